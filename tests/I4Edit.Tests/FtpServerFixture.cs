@@ -1,0 +1,52 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using GarneZo;
+
+namespace I4Edit.Tests
+{
+    /// <summary>
+    /// A real FTP server (Debian's python3-pyftpdlib) on 127.0.0.1, a free port and a temporary
+    /// folder, with one user who may write.
+    /// </summary>
+    public sealed class FtpServerFixture : IDisposable
+    {
+        public string Root { get; } = Path.Combine(Path.GetTempPath(), "i4edit-ftp-" + Guid.NewGuid().ToString("N"));
+        public int Port { get; }
+        private readonly Process process;
+
+        public FtpServerFixture()
+        {
+            Directory.CreateDirectory(Root);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            process = Process.Start(new ProcessStartInfo("/usr/bin/python3",
+                $"-m pyftpdlib -i 127.0.0.1 -p {Port} -w -d \"{Root}\" -u tester -P secret")
+            { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+            process.BeginErrorReadLine();
+            process.BeginOutputReadLine();
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", Port)) return; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            throw new InvalidOperationException("the FTP server did not start");
+        }
+
+        public FtpServer Server(string password = "secret") => new FtpServer
+        {
+            ID = "1", Caption = "local", Host = "127.0.0.1", Port = Port, UserName = "tester", Password = password,
+        };
+
+        public void Dispose()
+        {
+            try { process.Kill(); } catch (InvalidOperationException) { }
+            Directory.Delete(Root, true);
+        }
+    }
+}

@@ -357,7 +357,7 @@ namespace I4Edit
                     // Handlers can be raised off the UI thread. This re-enters the same method
                     // through Invoke so the status caption is only touched on the thread that owns
                     // the form.
-                    StatusMessageCallback callback = new StatusMessageCallback(this.FormI4Editor_Editor_Message);
+                    I4EditComponent.EditorMessageHandler callback = new I4EditComponent.EditorMessageHandler(this.FormI4Editor_Editor_Message);
                     this.Invoke(callback, new Object[] { text });
                 }
                 else

@@ -239,7 +239,7 @@ namespace I4Edit
                 // The current encoding is passed so the conversion can measure column widths the
                 // same way the document is stored.
                 CurrentEditor.I4Edit.SelectedView.RaiseEditCommand(
-                    new CustomCommand.ConvertTabsToSpacesCommand(CurrentEditor.I4Edit.CurrentEncoding));
+                    new SyneTro.CustomCommand.ConvertTabsToSpacesCommand(CurrentEditor.I4Edit.CurrentEncoding));
             }
         }
 
@@ -248,7 +248,7 @@ namespace I4Edit
             if (CurrentEditor != null)
             {
                 CurrentEditor.I4Edit.SelectedView.RaiseEditCommand(
-                    new CustomCommand.ConvertSpacesToTabsCommand(CurrentEditor.I4Edit.CurrentEncoding));
+                    new SyneTro.CustomCommand.ConvertSpacesToTabsCommand(CurrentEditor.I4Edit.CurrentEncoding));
             }
         }
 
@@ -269,7 +269,7 @@ namespace I4Edit
         {
             if (CurrentEditor != null)
             {
-                CurrentEditor.I4Edit.SelectedView.RaiseEditCommand(new CustomCommand.DeleteBlankLinesCommand());
+                CurrentEditor.I4Edit.SelectedView.RaiseEditCommand(new SyneTro.CustomCommand.DeleteBlankLinesCommand());
             }
         }
 
@@ -461,7 +461,7 @@ namespace I4Edit
             {
                 // Justification uses the encoding to count character widths when padding lines.
                 CurrentEditor.I4Edit.SelectedView.RaiseEditCommand(
-                    new CustomCommand.LeftJustifyCommand(CurrentEditor.I4Edit.CurrentEncoding));
+                    new SyneTro.CustomCommand.LeftJustifyCommand(CurrentEditor.I4Edit.CurrentEncoding));
             }
         }
 
@@ -470,7 +470,7 @@ namespace I4Edit
             if (CurrentEditor != null)
             {
                 CurrentEditor.I4Edit.SelectedView.RaiseEditCommand(
-                    new CustomCommand.CenterJustifyCommand(CurrentEditor.I4Edit.CurrentEncoding));
+                    new SyneTro.CustomCommand.CenterJustifyCommand(CurrentEditor.I4Edit.CurrentEncoding));
             }
         }
 
@@ -479,7 +479,7 @@ namespace I4Edit
             if (CurrentEditor != null)
             {
                 CurrentEditor.I4Edit.SelectedView.RaiseEditCommand(
-                    new CustomCommand.RightJustifyCommand(CurrentEditor.I4Edit.CurrentEncoding));
+                    new SyneTro.CustomCommand.RightJustifyCommand(CurrentEditor.I4Edit.CurrentEncoding));
             }
         }
 
@@ -517,10 +517,10 @@ namespace I4Edit
             // 異常控制
             barButtonItemLanguageNone.Down = language == Language.None;
             barButtonItemLanguageAssembly.Down = language == Language.Assembly;
-            barButtonItemLanguageBatch.Down = language == Language.Batch;
+            barButtonItemLanguageBatch.Down = language == Language.BatchFile;
             barButtonItemLanguageC.Down = language == Language.C;
             barButtonItemLanguageCSharp.Down = language == Language.CSharp;
-            barButtonItemLanguageCpp.Down = language == Language.CPP;
+            barButtonItemLanguageCpp.Down = language == Language.Cpp;
             barButtonItemLanguageCSS.Down = language == Language.CSS;
             barButtonItemLanguageHTML.Down = language == Language.HTML;
             barButtonItemLanguageINIFile.Down = language == Language.INIFile;
@@ -534,14 +534,14 @@ namespace I4Edit
             barButtonItemLanguagePHP.Down = language == Language.PHP;
             barButtonItemLanguagePowerShell.Down = language == Language.PowerShell;
             barButtonItemLanguagePython.Down = language == Language.Python;
-            barButtonItemLanguageRtf.Down = language == Language.RTF;
+            barButtonItemLanguageRtf.Down = language == Language.Rtf;
             barButtonItemLanguageRuby.Down = language == Language.Ruby;
             barButtonItemLanguageSQL.Down = language == Language.SQL;
-            barButtonItemLanguageVBDotNet.Down = language == Language.VBDotNET;
+            barButtonItemLanguageVBDotNet.Down = language == Language.VBDotNet;
             barButtonItemLanguageVBScript.Down = language == Language.VBScript;
             barButtonItemLanguageXAML.Down = language == Language.XAML;
             barButtonItemLanguageXML.Down = language == Language.XML;
-            barButtonItemLanguageCustom.Down = language == Language.Custom;
+            barButtonItemLanguageCustom.Down = language == Language.CustomDynamic;
             // 正常控制
             if (CurrentEditor != null && CurrentEditor.I4Edit.CurrentLanguage != language)
             {
@@ -556,7 +556,7 @@ namespace I4Edit
 
         private void barButtonItemLanguageBatch_ItemClick(object sender, ItemClickEventArgs e)
         {
-            LoadLanguageDefinition(Language.Batch);
+            LoadLanguageDefinition(Language.BatchFile);
         }
 
         private void barButtonItemLanguageC_ItemClick(object sender, ItemClickEventArgs e)
@@ -571,7 +571,7 @@ namespace I4Edit
 
         private void barButtonItemLanguageCpp_ItemClick(object sender, ItemClickEventArgs e)
         {
-            LoadLanguageDefinition(Language.CPP);
+            LoadLanguageDefinition(Language.Cpp);
         }
 
         private void barButtonItemLanguageCSS_ItemClick(object sender, ItemClickEventArgs e)
@@ -641,7 +641,7 @@ namespace I4Edit
 
         private void barButtonItemLanguageRtf_ItemClick(object sender, ItemClickEventArgs e)
         {
-            LoadLanguageDefinition(Language.RTF);
+            LoadLanguageDefinition(Language.Rtf);
         }
 
         private void barButtonItemLanguageRuby_ItemClick(object sender, ItemClickEventArgs e)
@@ -656,7 +656,7 @@ namespace I4Edit
 
         private void barButtonItemLanguageVBDotNet_ItemClick(object sender, ItemClickEventArgs e)
         {
-            LoadLanguageDefinition(Language.VBDotNET);
+            LoadLanguageDefinition(Language.VBDotNet);
         }
 
         private void barButtonItemLanguageVBScript_ItemClick(object sender, ItemClickEventArgs e)
@@ -676,7 +676,7 @@ namespace I4Edit
 
         private void barButtonItemLanguageCustom_ItemClick(object sender, ItemClickEventArgs e)
         {
-            LoadLanguageDefinition(Language.Custom);
+            LoadLanguageDefinition(Language.CustomDynamic);
         }
 
         private void barButtonItemLanguageNone_ItemClick(object sender, ItemClickEventArgs e)

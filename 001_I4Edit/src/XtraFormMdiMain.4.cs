@@ -50,7 +50,7 @@ namespace I4Edit
                         {
                             // Saved files that no longer exist, or entries with an empty name, are
                             // skipped instead of opening an empty tab.
-                            if (string.IsNullOrEmpty(collection[i].DocumentFilename) || !File.Exists(collection[i].DocumentFilename)) continue;
+                            if (string.IsNullOrEmpty(collection[i].DocumentFilename) || !System.IO.File.Exists(collection[i].DocumentFilename)) continue;
 
                             OpenEditor(collection[i].DocumentFilename);
                         }
@@ -75,7 +75,7 @@ namespace I4Edit
                 // start at 1; arguments that are not existing files are ignored.
                 for (var i = 1; i < args.Length; i++)
                 {
-                    if (File.Exists(args[i]))
+                    if (System.IO.File.Exists(args[i]))
                     {
                         OpenEditor(args[i]);
                     }
@@ -210,7 +210,7 @@ namespace I4Edit
 
             // The chosen Total Commander path is stored in setup only when it exists on disk, so a
             // bad entry is not kept for the next run.
-            if (info.TotalCommanderPath != string.Empty && File.Exists(info.TotalCommanderPath))
+            if (info.TotalCommanderPath != string.Empty && System.IO.File.Exists(info.TotalCommanderPath))
             {
                 this.editOptions.TotalCommanderExecPath = info.TotalCommanderPath;
                 this.SaveSetup();
@@ -241,11 +241,11 @@ namespace I4Edit
             if (this.CurrentEditor == null) return;
 
             if (this.editOptions.TotalCommanderExecPath == null || this.editOptions.TotalCommanderExecPath == string.Empty ||
-                !File.Exists(this.editOptions.TotalCommanderExecPath))
+                !System.IO.File.Exists(this.editOptions.TotalCommanderExecPath))
                 this.editOptions.TotalCommanderExecPath = Files.ChooseTotalCommanderPath();
 
             if (this.editOptions.TotalCommanderExecPath == null || this.editOptions.TotalCommanderExecPath == string.Empty ||
-                !File.Exists(this.editOptions.TotalCommanderExecPath)) return;
+                !System.IO.File.Exists(this.editOptions.TotalCommanderExecPath)) return;
 
             // /O reuses an existing Total Commander window, and /L= or /R= opens the current file
             // in the left or right panel.

@@ -550,12 +550,12 @@ namespace SyneTro
         /// <returns></returns>
         public static void GetFileInfo(string fpath, out string path, out string file)
         {
-            int p = fpath.LastIndexOf('\\');
+            int p = fpath.LastIndexOfAny(new char[] { '\\', System.IO.Path.DirectorySeparatorChar });
             if (p != -1)
             {
                 // fpath.Length - (fpath.Length - p) equals p, so path stops before the last
-                // backslash: "C:\a\b.txt" gives "C:\a" and "b.txt". A trailing backslash gives an
-                // empty file. With no backslash, both outputs get the whole string.
+                // separator: "C:\a\b.txt" gives "C:\a" and "b.txt". A trailing separator gives an
+                // empty file. With no separator, both outputs get the whole string.
                 path = fpath.Substring(0, fpath.Length - (fpath.Length - p));
                 file = fpath.Substring(p + 1);
             }

@@ -85,6 +85,10 @@ namespace I4Edit.Tests
             ((Button)button).PerformClick();
         }
 
+        /// <summary>The text of a message box (Mono draws it, so it is no control's Text).</summary>
+        protected static string MessageText(Form box) =>
+            box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) as string;
+
         protected static Control[] All(Control root) =>
             root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
     }

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using I4Edit;
+using SyneTro;
+using Xunit;
+
+namespace I4Edit.Tests
+{
+    public class WindowJobsTests : UiTest
+    {
+        static readonly string Stubs = FindStubs(AppDomain.CurrentDomain.BaseDirectory);
+
+        static string FindStubs(string dir) =>
+            Directory.Exists(Path.Combine(dir, "stubs")) ? Path.Combine(dir, "stubs") : FindStubs(Path.GetDirectoryName(dir.TrimEnd('/')));
+
+        XtraFormMdiMain Start(params string[] texts)
+        {
+            var main = new XtraFormMdiMain();
+            main.Show();
+            Pump();
+            for (int i = 0; i < texts.Length; i++)
+            {
+                string file = Path.Combine(Home, "f" + i + ".txt");
+                File.WriteAllText(file, texts[i]);
+                main.OpenEditor(file);
+            }
+            Pump();
+            return main;
+        }
+
+        static string[] Recorded(string log, int lines)
+        {
+            for (int i = 0; i < 200 && (!File.Exists(log) || File.ReadAllLines(log).Length < lines); i++) Thread.Sleep(20);
+            return File.Exists(log) ? File.ReadAllLines(log) : new string[0];
+        }
+
+        [Fact]
+        public void ExplorerAndTotalCommanderGetTheFilesOfTheDocuments()
+        {
+            string log = Path.Combine(Home, "started.log"), f0 = Path.Combine(Home, "f0.txt"), f1 = Path.Combine(Home, "f1.txt");
+            string tc = Path.Combine(Stubs, "totalcmd", "TOTALCMD.EXE");
+            Environment.SetEnvironmentVariable("I4EDIT_STUB_LOG", log);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Stubs, "explorer") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Run(() =>
+            {
+                var main = Start("a", "b");
+                OnDialog(picker => Press(picker, "Cancel"));
+                Click(main, "barButtonItemViewInTotalCommanderLeft");
+                Assert.False(File.Exists(log));
+
+                OnDialog(choose =>
+                {
+                    Field<TextEdit>(choose, "textEditTotalCommander").Text = tc;
+                    Press(choose, "OK");
+                });
+                Click(main, "barButtonItemFileDiffWithTC");
+                Click(main, "barButtonItemViewInTotalCommanderLeft");
+                Click(main, "barButtonItemViewInTotalCommanderRight");
+                Click(main, "barButtonItemViewInExplorer");
+                main.Close();
+            });
+            Assert.Equal(new[] { "/O /L=" + f1, "/O /R=" + f1, "/S=C " + f1 + " " + f0, "/select," + f1 }, Recorded(log, 4).OrderBy(l => l, StringComparer.Ordinal));
+        }
+    }
+}

@@ -65,5 +65,38 @@ namespace I4Edit.Tests
             });
             Assert.Equal(new[] { "/O /L=" + f1, "/O /R=" + f1, "/S=C " + f1 + " " + f0, "/select," + f1 }, Recorded(log, 4).OrderBy(l => l, StringComparer.Ordinal));
         }
+
+        [Fact]
+        public void OpenWithI4EditIsWrittenToMonosRegistry()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Home, "registry"));
+            string said = null;
+            Run(() =>
+            {
+                var main = Start();
+                OnDialog(box => { said = MessageText(box); box.Close(); });
+                Click(main, "barButtonItemOpenInWindowsPopupMenu");
+                main.Close();
+            });
+            Assert.Equal("Job success..", said);
+            var command = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"*\shell\I4Edit\command").GetValue("") as string;
+            Assert.EndsWith(".exe\" \"%1\"", command);
+        }
+
+        [Fact]
+        public void ThePickedColourIsCopiedAsItsNumber()
+        {
+            Run(() =>
+            {
+                var main = Start();
+                var item = Field<DevExpress.XtraBars.BarEditItem>(main, "barEditItemCopyColor");
+                item.EditValue = System.Drawing.Color.Red;
+                var host = Field<System.Collections.Generic.List<ToolStripItem>>(item, "Uis").First();
+                OnDialog(dialog => Press(dialog, "OK"));
+                Field<ColorEdit>(host, "Editor").ShowPopup();
+                Assert.Equal("-65536", Clipboard.GetText());
+                main.Close();
+            });
+        }
     }
 }

@@ -98,5 +98,42 @@ namespace I4Edit.Tests
                 main.Close();
             });
         }
+
+        [Fact]
+        public void TabsSplitsLayoutsAndCtrlTabToThePreviousDocument()
+        {
+            Run(() =>
+            {
+                var main = Start("a", "b", "c");
+                var tabs = Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(main, "xtraTabbedMdiManagerMain");
+                var editor = (XtraFormI4Editor)main.ActiveMdiChild;
+                string[] splits = { "barButtonItemNoSplits", "barButtonItemSplitHorizontally", "barButtonItemSplitVertically", "barButtonItemSplitFourWay" };
+                foreach (string split in splits.Reverse())
+                {
+                    Click(main, split);
+                    Assert.Equal(new[] { split }, splits.Where(b => Field<DevExpress.XtraBars.BarButtonItem>(main, b).Down));
+                }
+                Assert.False(editor.I4Edit.HasHorizontalSplit || editor.I4Edit.HasVerticalSplit);
+
+                Click(main, "barButtonItemTabMdi");
+                Assert.Null(tabs.MdiParent);
+                Assert.All(main.MdiChildren, c => Assert.Equal(FormWindowState.Normal, c.WindowState));
+                Click(main, "barButtonItemTileVerticalWindow");
+                Assert.Equal(3, main.MdiChildren.Select(c => c.Left).Distinct().Count());
+                Click(main, "barButtonItemCascadeWindow");
+                Assert.Equal(3, main.MdiChildren.Select(c => c.Top).Distinct().Count());
+                Click(main, "barButtonItemTileHorizontalWindow");
+                Assert.Equal(3, main.MdiChildren.Select(c => c.Top).Distinct().Count());
+                Click(main, "barButtonItemArrangeIconsWindow");
+                Click(main, "barButtonItemTabMdi");
+                Assert.Equal(3, tabs.Pages.Count);
+
+                var args = new object[] { new Message(), Keys.Control | Keys.Tab };
+                typeof(Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, args);
+                Pump();
+                Assert.EndsWith("f1.txt", ((XtraFormI4Editor)main.ActiveMdiChild).FileName);
+                main.Close();
+            });
+        }
     }
 }

@@ -135,5 +135,22 @@ namespace I4Edit.Tests
                 main.Close();
             });
         }
+
+        [Fact]
+        public void HelpSaysItsMessageAndAboutShowsTheVersion()
+        {
+            Run(() =>
+            {
+                var main = Start();
+                string help = null, about = null;
+                OnDialog(box => { help = MessageText(box); box.Close(); });
+                Click(main, "barButtonItemHelp");
+                OnDialog(dialog => { about = Assert.IsType<XtraFormAbout>(dialog).Controls.OfType<LabelControl>().Single().Text; Press(dialog, "OK"); });
+                Click(main, "barButtonItemAbout");
+                Assert.Equal("준비중입니다.. :(", help);
+                Assert.Contains("Version " + Application.ProductVersion, about);
+                main.Close();
+            });
+        }
     }
 }

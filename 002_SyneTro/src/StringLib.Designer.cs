@@ -115,7 +115,7 @@ namespace SyneTro {
         }
         
         /// <summary>
-        ///   ファイルサイズ: に似ている型 System.String のローカライズされた文字列を検索します。
+        ///   ファイルサイズ:{0} に似ている型 System.String のローカライズされた文字列を検索します。
         /// </summary>
         public static string Editor_File_Size {
             get {

@@ -152,5 +152,41 @@ namespace I4Edit.Tests
                 main.Close();
             });
         }
+
+        [Fact]
+        public void StatusBarShowsCaretSelectionModeAndCodeAndReadOnlyRefusesEdits()
+        {
+            Run(() =>
+            {
+                var main = Start("AB\ncd");
+                var editor = (XtraFormI4Editor)main.ActiveMdiChild;
+                var view = editor.I4Edit.SelectedView;
+                Func<string, string> caption = name => Field<DevExpress.XtraBars.BarItem>(main, name).Caption;
+                view.PerformKey(Keys.Control | Keys.End);
+                view.PerformKey(Keys.Left);
+                Pump();
+                Assert.Equal(string.Format(StringLib.Editor_Row_Column_Index, 2, 2), caption("barStaticItemEditorInfo"));
+                Assert.EndsWith(":5", caption("barStaticItemFileInfo"));
+                Assert.Equal("Dec:100", caption("barButtonItemDec"));
+                Click(main, "barButtonItemDec");
+                Assert.Equal("100", Clipboard.GetText());
+                Click(main, "barButtonItemHex");
+                Assert.Equal("0x64", Clipboard.GetText());
+
+                view.PerformKey(Keys.Shift | Keys.Up);
+                Pump();
+                Assert.Equal(string.Format(StringLib.Editor_Select_Byte, view.SelectedText.Length, 1, 4), caption("barStaticItemFileInfo"));
+                view.PerformKey(Keys.Insert);
+                Pump();
+                Assert.Equal(StringLib.OverwriteModeOVR, caption("barStaticItemOverwriteMode"));
+
+                Click(main, "barButtonItemReadOnly");
+                Assert.Equal("R/O", caption("barButtonItemReadOnly"));
+                view.TypeText("x");
+                view.PerformKey(Keys.Delete);
+                Assert.Equal("AB\ncd", editor.I4Edit.Document.Text);
+                main.Close();
+            });
+        }
     }
 }

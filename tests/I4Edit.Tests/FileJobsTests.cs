@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using SyneTro;
+using Xunit;
+
+namespace I4Edit.Tests
+{
+    public class FileJobsTests : UiTest
+    {
+        /// <summary>The program reads its language files beside Application.StartupPath, which is the test host's folder here.</summary>
+        static FileJobsTests()
+        {
+            var languages = Path.Combine(Application.StartupPath, "Languages");
+            if (!Directory.Exists(languages))
+                System.Diagnostics.Process.Start("ln", "-sfn \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages") + "\" \"" + languages + "\"").WaitForExit();
+        }
+
+        [Fact]
+        public void NewFileNumbersTheTabsAndEnablesTheEditingMenus()
+        {
+            Run(() =>
+            {
+                I4EditComponent.NewFileSequence = 0;
+                var main = Start();
+                Assert.False(Field<BarItem>(main, "barButtonItemSaveFile").Enabled);
+                Click(main, "barButtonItemNewFile");
+                Click(main, "barButtonItemNewFile");
+                Assert.Equal(StringLib.New_File_Title + " 2", main.ActiveMdiChild.Text);
+                Assert.Equal(2, main.MdiChildren.Length);
+                foreach (var item in new[] { "barButtonItemSaveFile", "barButtonItemCloseAllFiles", "barButtonItemExecSort", "barSubItemEdit", "barSubItemSearch" })
+                    Assert.True(Field<BarItem>(main, item).Enabled, item);
+            });
+        }
+
+        [Fact]
+        public void OpenShowsSeveralFilesWithTheirLanguageAndLineEnds()
+        {
+            var cs = Write("a.cs", "class A {}\nint b;\n");
+            var txt = Write("b.txt", "one\r\ntwo\r\n");
+            Run(() =>
+            {
+                var main = Start();
+                OnDialog(d => Answer(d, "\"" + cs + "\" \"" + txt + "\""));
+                Click(main, "barButtonItemOpenFile");
+                Assert.Equal(2, main.MdiChildren.Length);
+                var editor = Editor(main);
+                Assert.Equal(new[] { "a.cs", "b.txt" }, main.MdiChildren.Select(f => f.Text).OrderBy(t => t));
+                Assert.Equal("two", editor.I4Edit.Document.Lines[1].Text);
+                Assert.Equal("DOS", Field<BarItem>(main, "barSubItemFileType").Caption);
+
+                main.OpenEditor(cs);
+                Pump();
+                Assert.Equal(2, main.MdiChildren.Length);
+                Assert.Equal("a.cs", Editor(main).Text);
+                Assert.Equal(Language.CSharp, Editor(main).I4Edit.CurrentLanguage);
+                Assert.True(Field<BarButtonItem>(main, "barButtonItemLanguageCSharp").Down);
+                Assert.Equal("UNIX", Field<BarItem>(main, "barSubItemFileType").Caption);
+            });
+        }
+
+        XtraFormMdiMain Start()
+        {
+            var main = new XtraFormMdiMain();
+            main.Show();
+            Pump();
+            return main;
+        }
+
+        static XtraFormI4Editor Editor(Form main) => (XtraFormI4Editor)main.ActiveMdiChild;
+
+        string Write(string name, string text)
+        {
+            var path = Path.Combine(Home, name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        /// <summary>Answers Mono's file dialog: the name goes into its file-name box, then Open or Save is pressed.</summary>
+        static void Answer(Form dialog, string names)
+        {
+            All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = names;
+            All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+        }
+    }
+}

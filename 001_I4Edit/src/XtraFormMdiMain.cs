@@ -283,8 +283,13 @@ namespace I4Edit
 			// starts an empty collection.
 			if (null != this.RecentFiles)
 			{
-				for (int iloop = 0; iloop < this.RecentFiles.Count; iloop++)
-					MakeRecentFilesMenu(this.RecentFiles[iloop].Server, this.RecentFiles[iloop].DocumentFilename, this.RecentFiles[iloop].RemoteFilename);
+				// Each replay moves its entry to the top, so the last (oldest) entry goes first and
+				// the saved order comes back.
+				for (int iloop = this.RecentFiles.Count - 1; iloop >= 0; iloop--)
+				{
+					RecentFile last = this.RecentFiles[this.RecentFiles.Count - 1];
+					MakeRecentFilesMenu(last.Server, last.DocumentFilename, last.RemoteFilename);
+				}
 			}
 			else
 				this.RecentFiles = new RecentFileCollection();

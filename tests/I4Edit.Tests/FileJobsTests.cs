@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using SyneTro;
+using RecentFile = SyneTro.Setup.RecentFile;
 using Xunit;
 
 namespace I4Edit.Tests
@@ -58,6 +59,37 @@ namespace I4Edit.Tests
                 Assert.Equal(Language.CSharp, Editor(main).I4Edit.CurrentLanguage);
                 Assert.True(Field<BarButtonItem>(main, "barButtonItemLanguageCSharp").Down);
                 Assert.Equal("UNIX", Field<BarItem>(main, "barSubItemFileType").Caption);
+            });
+        }
+
+        [Fact]
+        public void RecentFilesComeBackNewestFirstAndOpenOrTellTheFileIsGone()
+        {
+            var a = Write("a.txt", "a");
+            var b = Write("b.txt", "b");
+            Run(() =>
+            {
+                var main = Start();
+                main.OpenEditor(a);
+                main.OpenEditor(b);
+                Click(main, "barButtonItemCloseAllFiles");
+                main.Close();
+            });
+            Run(() =>
+            {
+                var main = Start();
+                var links = Field<BarSubItem>(main, "barSubItemRecentFiles").ItemLinks;
+                Assert.Equal(new[] { b, a }, links.Select(l => ((RecentFile)l.Item.Tag).DocumentFilename));
+                links[1].Item.PerformClick();
+                Assert.Equal("a.txt", main.ActiveMdiChild.Text);
+                Assert.Equal(new[] { a, b }, links.Select(l => ((RecentFile)l.Item.Tag).DocumentFilename));
+
+                File.Delete(b);
+                string message = null;
+                OnDialog(box => { message = MessageText(box); Press(box, "OK"); });
+                links[1].Item.PerformClick();
+                Assert.Equal(string.Format(StringLib.Error_File_Not_Found, b), message);
+                Assert.Single(main.MdiChildren);
             });
         }
 

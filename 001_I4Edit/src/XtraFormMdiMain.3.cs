@@ -34,6 +34,8 @@ namespace I4Edit
 
         private void barButtonItemCloseAllFiles_ItemClick(object sender, ItemClickEventArgs e)
         {
+            // A Cancel of an earlier prompt must not stop this run.
+            Ask.CancelExit = false;
             // Children are walked from the last index down because each Close removes a form from
             // MdiChildren; counting upward would skip forms and run past the shrinking array.
             for (int i = this.MdiChildren.Length - 1; i >= 0; i--)

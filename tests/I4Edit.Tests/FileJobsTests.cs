@@ -93,6 +93,37 @@ namespace I4Edit.Tests
             });
         }
 
+        [Fact]
+        public void CloseAndCloseAllAskToSaveEachModifiedDocument()
+        {
+            var a = Write("a.txt", "a");
+            var b = Write("b.txt", "b");
+            Run(() =>
+            {
+                var main = Start();
+                foreach (var path in new[] { a, b, "" })
+                {
+                    main.OpenEditor(path);
+                    Editor(main).I4Edit.SelectedView.TypeText("1");
+                }
+                string asked = null;
+                OnDialog(box => { asked = MessageText(box); Press(box, "Cancel"); });
+                Click(main, "barButtonItemCloseFile");
+                Assert.Equal(string.Format(StringLib.Ask_Save, StringLib.New_File_Title + " " + I4EditComponent.NewFileSequence), asked);
+                Assert.Equal(3, main.MdiChildren.Length);
+
+                OnDialog(first =>
+                {
+                    OnDialog(second => { OnDialog(third => Press(third, "No")); Press(second, "Yes"); });
+                    Press(first, "No");
+                });
+                Click(main, "barButtonItemCloseAllFiles");
+                Assert.Empty(main.MdiChildren);
+            });
+            Assert.Equal("a", File.ReadAllText(a));
+            Assert.Equal("b1", File.ReadAllText(b));
+        }
+
         XtraFormMdiMain Start()
         {
             var main = new XtraFormMdiMain();

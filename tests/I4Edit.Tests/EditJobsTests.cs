@@ -1,0 +1,46 @@
+using System.Windows.Forms;
+using I4Edit;
+using SyneTro;
+using Xunit;
+
+namespace I4Edit.Tests
+{
+    public class EditJobsTests : UiTest
+    {
+        /// <summary>The main window with one new document to type in.</summary>
+        static XtraFormMdiMain Start(out I4EditComponent edit, string text = "")
+        {
+            var main = new XtraFormMdiMain();
+            main.Show();
+            Pump();
+            Click(main, "barButtonItemNewFile");
+            edit = ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit;
+            edit.SelectedView.TypeText(text);
+            Pump();
+            return main;
+        }
+
+        static bool Enabled(Form main, string item) => Field<DevExpress.XtraBars.BarItem>(main, item).Enabled;
+
+        [Fact]
+        public void UndoAndRedoAreEnabledOnlyWithSomethingToUndoOrRedo()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit);
+                Assert.False(Enabled(main, "barButtonItemUndo"));
+                Assert.False(Enabled(main, "barButtonItemRedo"));
+                edit.SelectedView.TypeText("abc");
+                Assert.True(Enabled(main, "barButtonItemUndo"));
+                Assert.False(Enabled(main, "barButtonItemRedo"));
+                Click(main, "barButtonItemUndo");
+                Assert.Equal("", edit.Document.Text);
+                Assert.False(Enabled(main, "barButtonItemUndo"));
+                Assert.True(Enabled(main, "barButtonItemRedo"));
+                Click(main, "barButtonItemRedo");
+                Assert.Equal("abc", edit.Document.Text);
+                Assert.False(Enabled(main, "barButtonItemRedo"));
+            });
+        }
+    }
+}

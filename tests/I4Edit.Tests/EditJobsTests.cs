@@ -42,5 +42,27 @@ namespace I4Edit.Tests
                 Assert.False(Enabled(main, "barButtonItemRedo"));
             });
         }
+
+        [Fact]
+        public void SelectAllWordAndBracketInNormalAndColumnMode()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "call(one,\ntwo) word_x");
+                foreach (bool column in new[] { false, true })
+                {
+                    if (column) Click(main, "barButtonItemColumnMode");
+                    Assert.Equal(column, edit.ColumnMode);
+                    Click(main, "barButtonItemSelectAll");
+                    Assert.Equal("call(one,\r\ntwo) word_x", edit.SelectedView.SelectedText);
+                    edit.Caret.Offset = 18;
+                    Click(main, "barButtonItemSelectWord");
+                    Assert.Equal("word_x", edit.SelectedView.SelectedText);
+                    edit.Caret.Offset = 4;
+                    Click(main, "barButtonItemSelectToMatchingBracket");
+                    Assert.Equal("(one,\r\ntwo)", edit.SelectedView.SelectedText);
+                }
+            });
+        }
     }
 }

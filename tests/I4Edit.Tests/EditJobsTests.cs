@@ -64,5 +64,33 @@ namespace I4Edit.Tests
                 }
             });
         }
+
+        [Fact]
+        public void CutCopyPasteAlsoPlainTextInColumnModeAndABoxInNormalMode()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "ab\ncd\nef");
+                edit.SelectedView.Selection.SelectRange(0, 2, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Click(main, "barButtonItemCut");
+                Assert.Equal("\ncd\nef", edit.Document.Text);
+                Click(main, "barButtonItemPaste");
+                Click(main, "barButtonItemPaste");
+                Assert.Equal("abab\ncd\nef", edit.Document.Text);
+                edit.SelectedView.Selection.SelectRange(5, 10, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Click(main, "barButtonItemCopy");
+                Click(main, "barButtonItemColumnMode");
+                edit.Caret.Offset = 1;
+                Click(main, "barButtonItemPaste");
+                Assert.Equal("acdbab\ncefd\nef", edit.Document.Text);
+                edit.SelectedView.Selection.SelectRange(0, 9, ActiproSoftware.SyntaxEditor.SelectionModes.Box);
+                Click(main, "barButtonItemCopy");
+                Assert.Equal("ac\r\nce", edit.SelectedView.SelectedText);
+                Click(main, "barButtonItemColumnMode");
+                edit.Caret.Offset = edit.Document.Length;
+                Click(main, "barButtonItemPaste");
+                Assert.Equal("acdbab\ncefd\nefac\nce", edit.Document.Text);
+            });
+        }
     }
 }

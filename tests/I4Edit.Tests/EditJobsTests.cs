@@ -92,5 +92,27 @@ namespace I4Edit.Tests
                 Assert.Equal("acdbab\ncefd\nefac\nce", edit.Document.Text);
             });
         }
+
+        [Fact]
+        public void VirtualSpaceAtLineEndAndDocumentEndFollowTheirItems()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "ab");
+                Assert.True(Field<DevExpress.XtraBars.BarButtonItem>(main, "barButtonItemVirtualSpaceAtLineEnd").Down);
+                edit.SelectedView.PerformKey(Keys.Right);
+                edit.SelectedView.TypeText("x");
+                Assert.Equal("ab x", edit.Document.Text);
+                Click(main, "barButtonItemVirtualSpaceAtLineEnd");
+                edit.SelectedView.PerformKey(Keys.Right);
+                Assert.Equal(4, edit.Caret.EditPosition.Character);
+                Click(main, "barButtonItemVirtualSpaceAtDocumentEnd");
+                Assert.True(edit.VirtualSpaceAtDocumentEndEnabled);
+                Click(main, "barButtonItemNewFile");
+                var second = ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit;
+                Assert.False(second.VirtualSpaceAtLineEndEnabled);
+                Assert.True(second.VirtualSpaceAtDocumentEndEnabled);
+            });
+        }
     }
 }

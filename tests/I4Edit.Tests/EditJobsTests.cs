@@ -114,5 +114,20 @@ namespace I4Edit.Tests
                 Assert.True(second.VirtualSpaceAtDocumentEndEnabled);
             });
         }
+
+        [Fact]
+        public void InsertDateTimeReplacesTheSelectionWithNow()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "at: now");
+                edit.SelectedView.Selection.SelectRange(4, 7, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Click(main, "barButtonItemInsertDataTime");
+                Assert.StartsWith("at: ", edit.Document.Text);
+                var inserted = System.DateTime.Parse(edit.Document.Text.Substring(4));
+                Assert.InRange(System.DateTime.Now - inserted, System.TimeSpan.Zero, System.TimeSpan.FromMinutes(1));
+                Assert.Equal(edit.Document.Length, edit.Caret.Offset);
+            });
+        }
     }
 }

@@ -378,7 +378,7 @@ namespace DevExpress.XtraBars
 			foreach (BarDockControl d in DockControls) d.Fit();
 		}
 
-		/// <summary>Raises ItemClick of the enabled, visible item of a manager of this form whose ItemShortcut is these keys.</summary>
+		/// <summary>Raises ItemClick of the enabled item of a manager of this form whose ItemShortcut is these keys; a hidden item keeps its shortcut.</summary>
 		internal static bool ProcessShortcut(Form form, Keys keys)
 		{
 			// Delete and Backspace stay with a focused text box.
@@ -391,7 +391,7 @@ namespace DevExpress.XtraBars
 			{
 				if (m.form != form) continue;
 				foreach (BarItem item in m.Items)
-					if (item.ItemShortcut != null && item.ItemShortcut.Key == keys && !(item is BarSubItem) && item.Clickable) { item.PerformClick(); return true; }
+					if (item.ItemShortcut != null && item.ItemShortcut.Key == keys && !(item is BarSubItem) && item.Enabled) { item.OnClick(null); return true; }
 			}
 			return false;
 		}

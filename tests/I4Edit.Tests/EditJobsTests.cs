@@ -20,6 +20,15 @@ namespace I4Edit.Tests
             return main;
         }
 
+        /// <summary>Presses keys in the editor's text box, as a user does; shortcuts reach the main menu from there.</summary>
+        protected static void Key(I4EditComponent edit, Keys keys)
+        {
+            var msg = new Message();
+            typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(edit.TextArea, new object[] { msg, keys });
+            Pump();
+        }
+
         static bool Enabled(Form main, string item) => Field<DevExpress.XtraBars.BarItem>(main, item).Enabled;
 
         [Fact]
@@ -127,6 +136,21 @@ namespace I4Edit.Tests
                 var inserted = System.DateTime.Parse(edit.Document.Text.Substring(4));
                 Assert.InRange(System.DateTime.Now - inserted, System.TimeSpan.Zero, System.TimeSpan.FromMinutes(1));
                 Assert.Equal(edit.Document.Length, edit.Caret.Offset);
+            });
+        }
+
+        [Fact]
+        public void CommentAndUncommentTheSelectedLinesByTheirShortcuts()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit);
+                edit.Document.Text = "a\n  b\nc";
+                edit.SelectedView.Selection.SelectRange(0, 5, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Key(edit, Keys.Control | Keys.Alt | Keys.B);
+                Assert.Equal("--a\n--  b\nc", edit.Document.Text);
+                Key(edit, Keys.Control | Keys.Alt | Keys.Shift | Keys.B);
+                Assert.Equal("a\n  b\nc", edit.Document.Text);
             });
         }
     }

@@ -116,14 +116,18 @@ namespace DevExpress.XtraEditors
 		internal virtual void UpdateView() { }
 
 		public event EventHandler EditValueChanged;
+		/// <summary>Raised before a new value is stored; Cancel keeps the old one.</summary>
+		public event ChangingEventHandler EditValueChanging;
 		public virtual object EditValue { get { return editValue; } set { SetValue(value, false); } }
 		/// <summary>Stores a value; the view is updated unless the value came from it; events only on a change.</summary>
 		internal void SetValue(object value, bool fromView)
 		{
 			if (Syncing || Equals(editValue, value)) return;
-			editValue = value;
-			if (!fromView) { Syncing = true; try { UpdateView(); } finally { Syncing = false; } }
-			OnEditValueChanged(EventArgs.Empty);
+			var changing = new ChangingEventArgs(editValue, value);
+			EditValueChanging?.Invoke(this, changing);
+			if (!changing.Cancel) editValue = value;
+			if (!fromView || changing.Cancel) { Syncing = true; try { UpdateView(); } finally { Syncing = false; } }
+			if (!changing.Cancel) OnEditValueChanged(EventArgs.Empty);
 		}
 		protected virtual void OnEditValueChanged(EventArgs e) { EditValueChanged?.Invoke(this, e); }
 
@@ -602,6 +606,7 @@ namespace DevExpress.XtraEditors.Controls
 		public object OldValue { get; }
 		public object NewValue { get; set; }
 	}
+	public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 
 	public class RadioGroupItem
 	{

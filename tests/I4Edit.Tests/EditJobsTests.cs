@@ -8,7 +8,7 @@ namespace I4Edit.Tests
     public class EditJobsTests : UiTest
     {
         /// <summary>The main window with one new document to type in.</summary>
-        static XtraFormMdiMain Start(out I4EditComponent edit, string text = "")
+        internal static XtraFormMdiMain Start(out I4EditComponent edit, string text = "")
         {
             var main = new XtraFormMdiMain();
             main.Show();
@@ -21,7 +21,7 @@ namespace I4Edit.Tests
         }
 
         /// <summary>Presses keys in the editor's text box, as a user does; shortcuts reach the main menu from there.</summary>
-        protected static void Key(I4EditComponent edit, Keys keys)
+        internal static void Key(I4EditComponent edit, Keys keys)
         {
             var msg = new Message();
             typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)

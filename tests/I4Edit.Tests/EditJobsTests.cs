@@ -1,0 +1,157 @@
+using System.Windows.Forms;
+using I4Edit;
+using SyneTro;
+using Xunit;
+
+namespace I4Edit.Tests
+{
+    public class EditJobsTests : UiTest
+    {
+        /// <summary>The main window with one new document to type in.</summary>
+        internal static XtraFormMdiMain Start(out I4EditComponent edit, string text = "")
+        {
+            var main = new XtraFormMdiMain();
+            main.Show();
+            Pump();
+            Click(main, "barButtonItemNewFile");
+            edit = ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit;
+            edit.SelectedView.TypeText(text);
+            Pump();
+            return main;
+        }
+
+        /// <summary>Presses keys in the editor's text box, as a user does; shortcuts reach the main menu from there.</summary>
+        internal static void Key(I4EditComponent edit, Keys keys)
+        {
+            var msg = new Message();
+            typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(edit.TextArea, new object[] { msg, keys });
+            Pump();
+        }
+
+        static bool Enabled(Form main, string item) => Field<DevExpress.XtraBars.BarItem>(main, item).Enabled;
+
+        [Fact]
+        public void UndoAndRedoAreEnabledOnlyWithSomethingToUndoOrRedo()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit);
+                Assert.False(Enabled(main, "barButtonItemUndo"));
+                Assert.False(Enabled(main, "barButtonItemRedo"));
+                edit.SelectedView.TypeText("abc");
+                Assert.True(Enabled(main, "barButtonItemUndo"));
+                Assert.False(Enabled(main, "barButtonItemRedo"));
+                Click(main, "barButtonItemUndo");
+                Assert.Equal("", edit.Document.Text);
+                Assert.False(Enabled(main, "barButtonItemUndo"));
+                Assert.True(Enabled(main, "barButtonItemRedo"));
+                Click(main, "barButtonItemRedo");
+                Assert.Equal("abc", edit.Document.Text);
+                Assert.False(Enabled(main, "barButtonItemRedo"));
+            });
+        }
+
+        [Fact]
+        public void SelectAllWordAndBracketInNormalAndColumnMode()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "call(one,\ntwo) word_x");
+                foreach (bool column in new[] { false, true })
+                {
+                    if (column) Click(main, "barButtonItemColumnMode");
+                    Assert.Equal(column, edit.ColumnMode);
+                    Click(main, "barButtonItemSelectAll");
+                    Assert.Equal("call(one,\r\ntwo) word_x", edit.SelectedView.SelectedText);
+                    edit.Caret.Offset = 18;
+                    Click(main, "barButtonItemSelectWord");
+                    Assert.Equal("word_x", edit.SelectedView.SelectedText);
+                    edit.Caret.Offset = 4;
+                    Click(main, "barButtonItemSelectToMatchingBracket");
+                    Assert.Equal("(one,\r\ntwo)", edit.SelectedView.SelectedText);
+                }
+            });
+        }
+
+        [Fact]
+        public void CutCopyPasteAlsoPlainTextInColumnModeAndABoxInNormalMode()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "ab\ncd\nef");
+                edit.SelectedView.Selection.SelectRange(0, 2, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Click(main, "barButtonItemCut");
+                Assert.Equal("\ncd\nef", edit.Document.Text);
+                Click(main, "barButtonItemPaste");
+                Click(main, "barButtonItemPaste");
+                Assert.Equal("abab\ncd\nef", edit.Document.Text);
+                edit.SelectedView.Selection.SelectRange(5, 10, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Click(main, "barButtonItemCopy");
+                Click(main, "barButtonItemColumnMode");
+                edit.Caret.Offset = 1;
+                Click(main, "barButtonItemPaste");
+                Assert.Equal("acdbab\ncefd\nef", edit.Document.Text);
+                edit.SelectedView.Selection.SelectRange(0, 9, ActiproSoftware.SyntaxEditor.SelectionModes.Box);
+                Click(main, "barButtonItemCopy");
+                Assert.Equal("ac\r\nce", edit.SelectedView.SelectedText);
+                Click(main, "barButtonItemColumnMode");
+                edit.Caret.Offset = edit.Document.Length;
+                Click(main, "barButtonItemPaste");
+                Assert.Equal("acdbab\ncefd\nefac\nce", edit.Document.Text);
+            });
+        }
+
+        [Fact]
+        public void VirtualSpaceAtLineEndAndDocumentEndFollowTheirItems()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "ab");
+                Assert.True(Field<DevExpress.XtraBars.BarButtonItem>(main, "barButtonItemVirtualSpaceAtLineEnd").Down);
+                edit.SelectedView.PerformKey(Keys.Right);
+                edit.SelectedView.TypeText("x");
+                Assert.Equal("ab x", edit.Document.Text);
+                Click(main, "barButtonItemVirtualSpaceAtLineEnd");
+                edit.SelectedView.PerformKey(Keys.Right);
+                Assert.Equal(4, edit.Caret.EditPosition.Character);
+                Click(main, "barButtonItemVirtualSpaceAtDocumentEnd");
+                Assert.True(edit.VirtualSpaceAtDocumentEndEnabled);
+                Click(main, "barButtonItemNewFile");
+                var second = ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit;
+                Assert.False(second.VirtualSpaceAtLineEndEnabled);
+                Assert.True(second.VirtualSpaceAtDocumentEndEnabled);
+            });
+        }
+
+        [Fact]
+        public void InsertDateTimeReplacesTheSelectionWithNow()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "at: now");
+                edit.SelectedView.Selection.SelectRange(4, 7, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Click(main, "barButtonItemInsertDataTime");
+                Assert.StartsWith("at: ", edit.Document.Text);
+                var inserted = System.DateTime.Parse(edit.Document.Text.Substring(4));
+                Assert.InRange(System.DateTime.Now - inserted, System.TimeSpan.Zero, System.TimeSpan.FromMinutes(1));
+                Assert.Equal(edit.Document.Length, edit.Caret.Offset);
+            });
+        }
+
+        [Fact]
+        public void CommentAndUncommentTheSelectedLinesByTheirShortcuts()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit);
+                edit.Document.Text = "a\n  b\nc";
+                edit.SelectedView.Selection.SelectRange(0, 5, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Key(edit, Keys.Control | Keys.Alt | Keys.B);
+                Assert.Equal("--a\n--  b\nc", edit.Document.Text);
+                Key(edit, Keys.Control | Keys.Alt | Keys.Shift | Keys.B);
+                Assert.Equal("a\n  b\nc", edit.Document.Text);
+            });
+        }
+    }
+}

@@ -210,6 +210,7 @@ namespace SyneTro
             set
             {
                 normalModeFont = value;
+                if (value != null) Normal_Font_Size = value.Size;
                 if (!column_mode) this.Font = value;
             }
         }
@@ -219,6 +220,7 @@ namespace SyneTro
             set
             {
                 columnModeFont = value;
+                if (value != null) Column_Font_Size = value.Size;
                 if (column_mode) this.Font = value;
             }
         }

@@ -91,5 +91,29 @@ namespace I4Edit.Tests
                 main.Close();
             });
         }
+
+        [Fact]
+        public void ViewTogglesShowAndHideMarksAndGuidesInTheEditorAndLaterOnes()
+        {
+            Run(() =>
+            {
+                var main = Start();
+                var editor = NewFile(main).I4Edit;
+                Assert.True(editor.LineNumberMarginVisible);
+                Assert.False(editor.WhitespaceSpacesVisible || editor.WhitespaceTabsVisible || editor.WhitespaceLineEndsVisible);
+                foreach (var item in new[] { "barButtonItemShowLineNumber", "barButtonItemShowSpace", "barButtonItemShowTab", "barButtonItemShowEndOfLine", "barButtonItemShowIndentationGuides" })
+                    Click(main, item);
+                Field<DevExpress.XtraBars.BarEditItem>(main, "barEditItemIndentGuideLineColor").EditValue = System.Drawing.Color.Red;
+                foreach (var shown in new[] { editor, NewFile(main).I4Edit })
+                {
+                    Assert.False(shown.LineNumberMarginVisible || shown.IndentationGuidesVisible);
+                    Assert.True(shown.WhitespaceSpacesVisible && shown.WhitespaceTabsVisible && shown.WhitespaceLineEndsVisible);
+                    Assert.Equal(System.Drawing.Color.Red, shown.RendererResolved.IndentationGuideColor);
+                }
+                Click(main, "barButtonItemShowSpace");
+                Assert.False(((XtraFormI4Editor)main.ActiveMdiChild).I4Edit.WhitespaceSpacesVisible);
+                main.Close();
+            });
+        }
     }
 }

@@ -442,7 +442,7 @@ namespace I4Edit
                 // code-point buttons are hidden.
                 if (this.CurrentEditor.I4Edit.SelectedView.SelectedText.Length > 0)
                 {
-                    this.barStaticItemFileInfo.Caption = string.Format(SyneTro.StringLib.Editor_Select_Byte, CurrentEditor.I4Edit.SelectedView.SelectedText.Length);
+                    this.barStaticItemFileInfo.Caption = string.Format(SyneTro.StringLib.Editor_Select_Byte, CurrentEditor.I4Edit.SelectedView.SelectedText.Length, CurrentEditor.I4Edit.SelectedView.Selection.FirstOffset, CurrentEditor.I4Edit.SelectedView.Selection.LastOffset);
 
                     barButtonItemDec.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                     barButtonItemHex.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;

@@ -500,6 +500,7 @@ namespace SyneTro
                 string result = string.Empty;
                 if (casing == CharacterCasing.Lower) result = this.SelectedView.SelectedText.ToLower();
                 else if (casing == CharacterCasing.Upper) result = this.SelectedView.SelectedText.ToUpper();
+                else result = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(this.SelectedView.SelectedText.ToLower());
 
                 this.SelectedView.ReplaceSelectedText(DocumentModificationType.Replace, result, DocumentModificationOptions.TrimToBoxSelection);
                 this.SelectedView.Selection.SelectRange(StartEditPosition, EndEditPosition, SelectionModes.Box);

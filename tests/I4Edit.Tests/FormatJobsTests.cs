@@ -1,0 +1,119 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using SyneTro;
+using Xunit;
+
+namespace I4Edit.Tests
+{
+    public class FormatJobsTests : UiTest
+    {
+        /// <summary>Starts the main window with a new file holding the typed text; runs the job, then exits without saving.</summary>
+        void WithEditor(string typed, Action<XtraFormMdiMain, I4EditComponent> job)
+        {
+            Run(() =>
+            {
+                var main = new XtraFormMdiMain();
+                main.Show();
+                Pump();
+                Click(main, "barButtonItemNewFile");
+                var editor = ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit;
+                editor.SelectedView.TypeText(typed);
+                job(main, editor);
+                OnDialog(ask => Press(ask, "No"));
+                Click(main, "barButtonItemExit");
+            });
+        }
+
+        static void Select(I4EditComponent editor, int start, int end) =>
+            editor.SelectedView.Selection.SelectRange(start, end, ActiproSoftware.SyntaxEditor.SelectionModes.Stream);
+
+        [Fact]
+        public void TabsToSpacesAndBackAreOneUndoStepEach()
+        {
+            WithEditor("", (main, editor) =>
+            {
+                editor.Document.Text = "\ta\n    b";
+                Click(main, "barButtonItemTabToSpace");
+                Assert.Equal("    a\n    b", editor.Document.Text);
+                Click(main, "barButtonItemUndo");
+                Assert.Equal("\ta\n    b", editor.Document.Text);
+                Click(main, "barButtonItemSpaceToTab");
+                Assert.Equal("\ta\n\tb", editor.Document.Text);
+                Click(main, "barButtonItemUndo");
+                Assert.Equal("\ta\n    b", editor.Document.Text);
+                Select(editor, 3, 9);
+                Click(main, "barButtonItemSpaceToTab");
+                Assert.Equal("\ta\n\tb", editor.Document.Text);
+            });
+        }
+
+        [Fact]
+        public void TrimAndDeleteBlankLinesWorkOnTheDocumentOrTheSelection()
+        {
+            WithEditor("a  \n\nb \t\n\nc ", (main, editor) =>
+            {
+                Select(editor, 0, 4);
+                Click(main, "barButtonItemTrimTailingSpace");
+                Assert.Equal("a\n\nb \t\n\nc ", editor.Document.Text);
+                editor.Caret.Offset = 0;
+                Click(main, "barButtonItemTrimTailingSpace");
+                Assert.Equal("a\n\nb\n\nc", editor.Document.Text);
+                Select(editor, 0, 4);
+                Click(main, "barButtonItemDeleteBlankLine");
+                Assert.Equal("a\nb\n\nc", editor.Document.Text);
+                editor.Caret.Offset = 0;
+                Click(main, "barButtonItemDeleteBlankLine");
+                Assert.Equal("a\nb\nc", editor.Document.Text);
+            });
+        }
+
+        [Fact]
+        public void IndentOutdentAndAutoIndenting()
+        {
+            WithEditor("a\nb", (main, editor) =>
+            {
+                Select(editor, 0, 3);
+                Click(main, "barButtonItemIndent");
+                Assert.Equal("\ta\n\tb", editor.Document.Text);
+                Click(main, "barButtonItemOutdent");
+                Assert.Equal("a\nb", editor.Document.Text);
+                editor.Document.Text = "\tx";
+                editor.Caret.Offset = 2;
+                Click(main, "barButtonItemAutoIndenting");
+                editor.SelectedView.TypeText("\ny");
+                Assert.Equal("\tx\ny", editor.Document.Text);
+                editor.Caret.Offset = 2;
+                Click(main, "barButtonItemAutoIndenting");
+                editor.SelectedView.TypeText("\nz");
+                Assert.Equal("\tx\n\tz\ny", editor.Document.Text);
+            });
+        }
+
+        [Fact]
+        public void CaseChangesInNormalAndColumnMode()
+        {
+            WithEditor("hello wORLD\nfoo bAR", (main, editor) =>
+            {
+                Select(editor, 0, 11);
+                Click(main, "barButtonItemToUpperCase");
+                Assert.Equal("HELLO WORLD\nfoo bAR", editor.Document.Text);
+                Click(main, "barButtonItemToLowerCase");
+                Assert.Equal("hello world\nfoo bAR", editor.Document.Text);
+                Click(main, "barButtonItemCapitalize");
+                Assert.Equal("Hello World\nfoo bAR", editor.Document.Text);
+                Click(main, "barButtonItemInvertCase");
+                Assert.Equal("hELLO wORLD\nfoo bAR", editor.Document.Text);
+
+                Click(main, "barButtonItemColumnMode");
+                editor.SelectedView.Selection.SelectRange(new ActiproSoftware.SyntaxEditor.EditPosition(0, 4), new ActiproSoftware.SyntaxEditor.EditPosition(1, 7), ActiproSoftware.SyntaxEditor.SelectionModes.Box);
+                Click(main, "barButtonItemToUpperCase");
+                Assert.Equal("hELLO WORLD\nfoo BAR", editor.Document.Text);
+                Click(main, "barButtonItemCapitalize");
+                Assert.Equal("hELLO WORLD\nfoo Bar", editor.Document.Text);
+                Click(main, "barButtonItemInvertCase");
+                Assert.Equal("hELLo wORLD\nfoo bAR", editor.Document.Text);
+            });
+        }
+    }
+}

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SyneTro;
@@ -36,6 +37,54 @@ namespace I4Edit.Tests
         private static string[] Servers(XtraFormFtpOpen dialog) =>
             Field<ImageComboBoxEdit>(dialog, "imageComboBoxEditServers").Properties.Items.Select(i => i.ToString()).ToArray();
 
+
+        /// <summary>Opens File > FTP Open, enters the server when the manager opens by itself, sets the temporary folder and connects.</summary>
+        private XtraFormFtpOpen Connect(XtraFormMdiMain main, string password = "secret")
+        {
+            OnDialog(manager => { Enter(manager, "local", "Add", password); Press(manager, "Close"); });
+            Click(main, "barButtonItemFtpOpenFile");
+            return Connect(FtpDialog());
+        }
+
+        private XtraFormFtpOpen Connect(XtraFormFtpOpen dialog)
+        {
+            string temp = Directory.CreateDirectory(Path.Combine(Home, "temp")).FullName;
+            Field<DevExpress.XtraBars.BarEditItem>(dialog, "barEditItemTemporaryFolder").EditValue = temp;
+            Field<SimpleButton>(dialog, "simpleButtonConnect").PerformClick();
+            Pump();
+            return dialog;
+        }
+
+        private static string[] Rows(XtraFormFtpOpen dialog) =>
+            Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles").Nodes.Select(n => (string)n.GetValue("FileName")).ToArray();
+
+        private static DevExpress.XtraTreeList.Nodes.TreeListNode Row(XtraFormFtpOpen dialog, string name) =>
+            Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles").Nodes.First(n => (string)n.GetValue("FileName") == name);
+
+        /// <summary>Clicks one of the buttons of the path box, as shown beside it.</summary>
+        private static void PathButton(XtraFormFtpOpen dialog, string caption)
+        {
+            var edit = Field<ButtonEdit>(dialog, "buttonEditPath");
+            var button = edit.Properties.Buttons.First(b => b.Caption == caption);
+            var side = edit.Properties.Buttons.Where(b => b.Visible && b.IsLeft == button.IsLeft).ToList();
+            var panel = edit.Controls.OfType<Panel>().First(p => p.Dock == (button.IsLeft ? DockStyle.Left : DockStyle.Right));
+            ((Button)panel.Controls[side.IndexOf(button)]).PerformClick();
+            Pump();
+        }
+
+        /// <summary>Focuses the row and double-clicks it, or presses Enter on it.</summary>
+        private static void Activate(XtraFormFtpOpen dialog, string name, bool enter = false)
+        {
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles");
+            var node = Row(dialog, name);
+            tree.FocusedNode = node;
+            var bounds = tree.Items[tree.Nodes.ToList().IndexOf(node)].Bounds;
+            var method = enter ? "OnKeyDown" : "OnMouseDoubleClick";
+            var arg = enter ? (object)new KeyEventArgs(Keys.Return) : new MouseEventArgs(MouseButtons.Left, 2, bounds.X + 5, bounds.Y + bounds.Height / 2, 0);
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new[] { arg });
+            Pump();
+        }
+
         [Fact]
         public void ServerManagerOpensByItselfAddsEditsDeletesAndKeepsTheList()
         {
@@ -61,6 +110,120 @@ namespace I4Edit.Tests
                 main = Main();
                 Click(main, "barButtonItemFtpOpenFile");
                 Assert.Equal(new[] { $"deux [127.0.0.1:{ftp.Port}]" }, Servers(FtpDialog()));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void FtpOpenBrowsesAndOpensFilesIntoTabsAndRecentFiles()
+        {
+            string root = Directory.CreateDirectory(Path.Combine(ftp.Root, "open", "sub")).Parent.FullName;
+            File.WriteAllText(Path.Combine(root, "a.txt"), "alpha");
+            File.WriteAllText(Path.Combine(root, "b.txt"), "beta");
+            File.WriteAllText(Path.Combine(root, "sub", "c.txt"), "gamma");
+            Run(() =>
+            {
+                var main = Main();
+                var dialog = Connect(main);
+                Assert.StartsWith("230 Login successful", Field<DevExpress.XtraLayout.SimpleLabelItem>(dialog, "simpleLabelItemStatus").Text);
+                Assert.Contains("open", Rows(dialog));
+
+                Field<ButtonEdit>(dialog, "buttonEditPath").Text = "open/";
+                PathButton(dialog, "Go");
+                Assert.Equal(new[] { "..", "sub", "a.txt", "b.txt" }, Rows(dialog));
+                Activate(dialog, "sub");
+                Assert.Equal(new[] { "..", "c.txt" }, Rows(dialog));
+                Activate(dialog, "..", enter: true);
+                Assert.Equal("open", Field<ButtonEdit>(dialog, "buttonEditPath").Text);
+                PathButton(dialog, "Root");
+                Assert.Equal("/", Field<ButtonEdit>(dialog, "buttonEditPath").Text);
+                Assert.Contains("open", Rows(dialog));
+                Activate(dialog, "open");
+                Assert.Equal("/open", Field<ButtonEdit>(dialog, "buttonEditPath").Text);
+                File.WriteAllText(Path.Combine(root, "d.txt"), "delta");
+                PathButton(dialog, "Reload");
+                Assert.Contains("d.txt", Rows(dialog));
+
+                Activate(dialog, "a.txt");
+                var editor = (XtraFormI4Editor)main.ActiveMdiChild;
+                Assert.Equal("alpha", editor.I4Edit.Document.Text);
+                Assert.Equal("/open/a.txt", editor.RemoteFileName);
+                Assert.Equal("a.txt", editor.Text);
+                Assert.StartsWith($"local [127.0.0.1:{ftp.Port}] - [/open/a.txt]", main.Text);
+
+                Row(dialog, "a.txt").Checked = true;
+                Row(dialog, "b.txt").Checked = true;
+                OnDialog(ask => Press(ask, "OK"));
+                Field<SimpleButton>(dialog, "simpleButtonOpen").PerformClick();
+                Pump();
+                Assert.Equal(2, main.MdiChildren.Length);
+                Assert.Equal("beta", ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit.Document.Text);
+                Activate(dialog, "a.txt", enter: true);
+                Assert.Same(editor, main.ActiveMdiChild);
+                Assert.Equal(2, main.MdiChildren.Length);
+
+                PathButton(dialog, "Home");
+                Assert.Equal("", Field<ButtonEdit>(dialog, "buttonEditPath").Text);
+                dialog.Close();
+
+                var recent = Field<DevExpress.XtraBars.BarSubItem>(main, "barSubItemRecentFiles").ItemLinks[0].Item;
+                Assert.EndsWith("ftp://local//open/b.txt", recent.Caption);
+                main.MdiChildren.First(f => f != editor).Close();
+                File.WriteAllText(Path.Combine(root, "b.txt"), "beta 2");
+                recent.PerformClick();
+                Assert.Equal("beta 2", ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit.Document.Text);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void FtpSaveUploadsIntoTheCurrentFolderAndAsksBeforeOverwriting()
+        {
+            Directory.CreateDirectory(Path.Combine(ftp.Root, "save"));
+            Run(() =>
+            {
+                var main = Main();
+                Click(main, "barButtonItemNewFile");
+                var editor = (XtraFormI4Editor)main.ActiveMdiChild;
+                editor.I4Edit.SelectedView.TypeText("one");
+                string[] errors = null;
+                OnDialog(manager =>
+                {
+                    Enter(manager, "local", "Add");
+                    OnDialog(form =>
+                    {
+                        var dialog = (XtraFormFtpOpen)form;
+                        var mark = Field<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(dialog, "dxErrorProvider");
+                        bool saveBeforeConnect = Field<SimpleButton>(dialog, "simpleButtonSave").Enabled;
+                        Connect(dialog);
+                        Field<ButtonEdit>(dialog, "buttonEditPath").Text = "save";
+                        PathButton(dialog, "Go");
+                        Field<TextEdit>(dialog, "textEditSaveFileName").Text = " ";
+                        Press(dialog, "Save");
+                        errors = new[] { saveBeforeConnect.ToString(), mark.GetError(Field<TextEdit>(dialog, "textEditSaveFileName")) };
+                        Field<TextEdit>(dialog, "textEditSaveFileName").Text = "new.txt";
+                        Press(dialog, "Save");
+                    });
+                    Press(manager, "Close");
+                });
+                Click(main, "barButtonItemFtpSaveFile");
+                Assert.Equal(new[] { "False", StringLib.Req_input }, errors);
+                Assert.Equal("one", File.ReadAllText(Path.Combine(ftp.Root, "save", "new.txt")));
+                Assert.Equal("save/new.txt", editor.RemoteFileName);
+
+                editor.I4Edit.SelectedView.TypeText(" two");
+                string question = null;
+                OnDialog(form =>
+                {
+                    Connect((XtraFormFtpOpen)form);
+                    Field<ButtonEdit>(form, "buttonEditPath").Text = "save";
+                    PathButton((XtraFormFtpOpen)form, "Go");
+                    OnDialog(ask => { question = MessageText(ask); Press(ask, "OK"); });
+                    Press(form, "Save");
+                });
+                Click(main, "barButtonItemFtpSaveFile");
+                Assert.Equal("\"new.txt\" already exists.\r\nOverwrite \"new.txt\"?", question);
+                Assert.Equal("one two", File.ReadAllText(Path.Combine(ftp.Root, "save", "new.txt")));
                 main.Close();
             });
         }

@@ -85,6 +85,13 @@ namespace I4Edit.Tests
             Pump();
         }
 
+        private static void Key(Form form, Keys keys)
+        {
+            var args = new object[] { new Message(), keys };
+            form.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+            Pump();
+        }
+
         [Fact]
         public void ServerManagerOpensByItselfAddsEditsDeletesAndKeepsTheList()
         {
@@ -224,6 +231,33 @@ namespace I4Edit.Tests
                 Click(main, "barButtonItemFtpSaveFile");
                 Assert.Equal("\"new.txt\" already exists.\r\nOverwrite \"new.txt\"?", question);
                 Assert.Equal("one two", File.ReadAllText(Path.Combine(ftp.Root, "save", "new.txt")));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void CtrlSUploadsAnFtpDocumentAndReopenDownloadsItAgain()
+        {
+            Directory.CreateDirectory(Path.Combine(ftp.Root, "keys"));
+            File.WriteAllText(Path.Combine(ftp.Root, "keys", "k.txt"), "key");
+            Run(() =>
+            {
+                var main = Main();
+                var dialog = Connect(main);
+                Activate(dialog, "keys");
+                Activate(dialog, "k.txt");
+                dialog.Close();
+                var editor = (XtraFormI4Editor)main.ActiveMdiChild;
+                editor.I4Edit.SelectedView.PerformKey(Keys.Control | Keys.End);
+                editor.I4Edit.SelectedView.TypeText("s");
+                OnDialog(ask => Press(ask, "OK"));
+                Key(main, Keys.Control | Keys.S);
+                Assert.Equal("keys", File.ReadAllText(Path.Combine(ftp.Root, "keys", "k.txt")));
+                Assert.Equal("keys", File.ReadAllText(editor.FileName));
+
+                File.WriteAllText(Path.Combine(ftp.Root, "keys", "k.txt"), "changed on the server");
+                Click(main, "barButtonItemReopen");
+                Assert.Equal("changed on the server", editor.I4Edit.Document.Text);
                 main.Close();
             });
         }

@@ -261,5 +261,43 @@ namespace I4Edit.Tests
                 main.Close();
             });
         }
+
+        [Fact]
+        public void FtpDialogRenamesCreatesSelectsAndDeletesRecursively()
+        {
+            string root = Directory.CreateDirectory(Path.Combine(ftp.Root, "manage", "dir", "deep")).Parent.Parent.FullName;
+            File.WriteAllText(Path.Combine(root, "old.txt"), "o");
+            File.WriteAllText(Path.Combine(root, "dir", "in.txt"), "i");
+            File.WriteAllText(Path.Combine(root, "dir", "deep", "z.txt"), "z");
+            Run(() =>
+            {
+                var main = Main();
+                var dialog = Connect(main);
+                Activate(dialog, "manage");
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles");
+
+                tree.FocusedNode = Row(dialog, "old.txt");
+                OnDialog(rename => { Field<TextEdit>(rename, "textEditName").Text = "new.txt"; Press(rename, "OK"); });
+                Key(dialog, Keys.F2);
+                OnDialog(create => { Field<TextEdit>(create, "textEditName").Text = "made"; Press(create, "OK"); });
+                Key(dialog, Keys.F7);
+                Assert.Equal(new[] { "..", "dir", "made", "new.txt" }, Rows(dialog));
+                Assert.Equal("made", tree.FocusedNode.GetValue("FileName"));
+                Assert.True(Directory.Exists(Path.Combine(root, "made")));
+
+                Click(dialog, "barButtonItemSelectAll");
+                Assert.All(tree.Nodes, n => Assert.True(n.Checked));
+                Click(dialog, "barButtonItemUnselectAll");
+                Assert.All(tree.Nodes, n => Assert.False(n.Checked));
+
+                Row(dialog, "dir").Checked = true;
+                Row(dialog, "new.txt").Checked = true;
+                OnDialog(ask => Press(ask, "OK"));
+                Key(dialog, Keys.Delete);
+                Assert.Equal(new[] { "..", "made" }, Rows(dialog));
+                Assert.Equal(new[] { "made" }, Directory.GetFileSystemEntries(root).Select(Path.GetFileName));
+                main.Close();
+            });
+        }
     }
 }

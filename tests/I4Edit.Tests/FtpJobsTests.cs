@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -296,6 +297,75 @@ namespace I4Edit.Tests
                 Key(dialog, Keys.Delete);
                 Assert.Equal(new[] { "..", "made" }, Rows(dialog));
                 Assert.Equal(new[] { "made" }, Directory.GetFileSystemEntries(root).Select(Path.GetFileName));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void FtpDialogDownloadsUploadsAndShowsSizesAndUrls()
+        {
+            string root = Directory.CreateDirectory(Path.Combine(ftp.Root, "files", "dir")).Parent.FullName;
+            File.WriteAllText(Path.Combine(root, "x.txt"), new string('x', 1536));
+            File.WriteAllText(Path.Combine(root, "dir", "in.txt"), "in");
+            string down = Directory.CreateDirectory(Path.Combine(Home, "down")).FullName;
+            string up = Path.Combine(Home, "up.txt");
+            File.WriteAllText(up, "up");
+            string drop = Directory.CreateDirectory(Path.Combine(Home, "drop")).FullName;
+            File.WriteAllText(Path.Combine(drop, "d.txt"), "dropped");
+            string log = Path.Combine(Home, "explorer.log"), stubs = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(stubs, "stubs"))) stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
+            Environment.SetEnvironmentVariable("I4EDIT_STUB_LOG", log);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "explorer") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Run(() =>
+            {
+                var main = Main();
+                var dialog = Connect(main);
+                Assert.Equal(Path.Combine(Home, "temp"), Field<EditOptions>(main, "editOptions").FtpTempFolder);
+                Activate(dialog, "files");
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles");
+                int size = ((ListView)tree).Columns.Cast<ColumnHeader>().ToList().FindIndex(c => c.Text == "Size");
+                Assert.Equal("1.50KB", tree.Items[2].SubItems[size].Text);
+                Click(dialog, "barButtonItemShowKB");
+                Assert.Equal(1536.ToString("N0"), tree.Items[2].SubItems[size].Text);
+
+                tree.FocusedNode = Row(dialog, "x.txt");
+                Click(dialog, "barButtonItemCopyFileName");
+                Assert.Equal($"ftp://127.0.0.1:{ftp.Port}/files/x.txt", Clipboard.GetText());
+
+                Row(dialog, "x.txt").Checked = true;
+                Row(dialog, "dir").Checked = true;
+                OnDialog(ask =>
+                {
+                    OnDialog(folder =>
+                    {
+                        var picker = folder.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(folder);
+                        picker.GetType().GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(picker, down);
+                        Press(folder, "OK");
+                    });
+                    Press(ask, "OK");
+                });
+                Key(dialog, Keys.F5);
+                Assert.Equal(1536, new FileInfo(Path.Combine(down, "x.txt")).Length);
+                Assert.Equal("in", File.ReadAllText(Path.Combine(down, "dir", "in.txt")));
+                for (int i = 0; i < 100 && !File.Exists(log); i++) System.Threading.Thread.Sleep(20);
+                Assert.Equal(down, File.ReadAllText(log).Trim());
+
+                OnDialog(open =>
+                {
+                    var picker = open.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(picker)).Text = up;
+                    Press(open, "Open");
+                });
+                Key(dialog, Keys.F6);
+                Assert.Equal("up", File.ReadAllText(Path.Combine(root, "up.txt")));
+
+                OnDialog(ask => Press(ask, "OK"));
+                var data = new DataObject(DataFormats.FileDrop, new[] { drop });
+                typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                Pump();
+                Assert.Equal("dropped", File.ReadAllText(Path.Combine(root, "drop", "d.txt")));
+                Assert.Contains("drop", Rows(dialog));
                 main.Close();
             });
         }

@@ -1,0 +1,373 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using SyneTro;
+using Xunit;
+
+namespace I4Edit.Tests
+{
+    public class FtpJobsTests : UiTest, IClassFixture<FtpServerFixture>
+    {
+        private readonly FtpServerFixture ftp;
+        public FtpJobsTests(FtpServerFixture ftp) { this.ftp = ftp; }
+
+        private static XtraFormMdiMain Main()
+        {
+            var main = new XtraFormMdiMain();
+            main.Show();
+            Pump();
+            return main;
+        }
+
+        /// <summary>Fills the server manager's boxes and presses the button.</summary>
+        private void Enter(Form manager, string caption, string button, string password = "secret")
+        {
+            Field<TextEdit>(manager, "textEditCaption").Text = caption;
+            Field<TextEdit>(manager, "textEditHost").Text = "127.0.0.1";
+            Field<SpinEdit>(manager, "spinEditPort").EditValue = ftp.Port;
+            Field<TextEdit>(manager, "textEditUserName").Text = "tester";
+            Field<TextBox>(manager, "textBoxPassword").Text = password;
+            Press(manager, button);
+        }
+
+        private static XtraFormFtpOpen FtpDialog() => Application.OpenForms.OfType<XtraFormFtpOpen>().Single();
+
+        private static string[] Servers(XtraFormFtpOpen dialog) =>
+            Field<ImageComboBoxEdit>(dialog, "imageComboBoxEditServers").Properties.Items.Select(i => i.ToString()).ToArray();
+
+
+        /// <summary>Opens File > FTP Open, enters the server when the manager opens by itself, sets the temporary folder and connects.</summary>
+        private XtraFormFtpOpen Connect(XtraFormMdiMain main, string password = "secret")
+        {
+            OnDialog(manager => { Enter(manager, "local", "Add", password); Press(manager, "Close"); });
+            Click(main, "barButtonItemFtpOpenFile");
+            return Connect(FtpDialog());
+        }
+
+        private XtraFormFtpOpen Connect(XtraFormFtpOpen dialog)
+        {
+            string temp = Directory.CreateDirectory(Path.Combine(Home, "temp")).FullName;
+            Field<DevExpress.XtraBars.BarEditItem>(dialog, "barEditItemTemporaryFolder").EditValue = temp;
+            Field<SimpleButton>(dialog, "simpleButtonConnect").PerformClick();
+            Pump();
+            return dialog;
+        }
+
+        private static string[] Rows(XtraFormFtpOpen dialog) =>
+            Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles").Nodes.Select(n => (string)n.GetValue("FileName")).ToArray();
+
+        private static DevExpress.XtraTreeList.Nodes.TreeListNode Row(XtraFormFtpOpen dialog, string name) =>
+            Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles").Nodes.First(n => (string)n.GetValue("FileName") == name);
+
+        /// <summary>Clicks one of the buttons of the path box, as shown beside it.</summary>
+        private static void PathButton(XtraFormFtpOpen dialog, string caption)
+        {
+            var edit = Field<ButtonEdit>(dialog, "buttonEditPath");
+            var button = edit.Properties.Buttons.First(b => b.Caption == caption);
+            var side = edit.Properties.Buttons.Where(b => b.Visible && b.IsLeft == button.IsLeft).ToList();
+            var panel = edit.Controls.OfType<Panel>().First(p => p.Dock == (button.IsLeft ? DockStyle.Left : DockStyle.Right));
+            ((Button)panel.Controls[side.IndexOf(button)]).PerformClick();
+            Pump();
+        }
+
+        /// <summary>Focuses the row and double-clicks it, or presses Enter on it.</summary>
+        private static void Activate(XtraFormFtpOpen dialog, string name, bool enter = false)
+        {
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles");
+            var node = Row(dialog, name);
+            tree.FocusedNode = node;
+            var bounds = tree.Items[tree.Nodes.ToList().IndexOf(node)].Bounds;
+            var method = enter ? "OnKeyDown" : "OnMouseDoubleClick";
+            var arg = enter ? (object)new KeyEventArgs(Keys.Return) : new MouseEventArgs(MouseButtons.Left, 2, bounds.X + 5, bounds.Y + bounds.Height / 2, 0);
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new[] { arg });
+            Pump();
+        }
+
+        private static void Key(Form form, Keys keys)
+        {
+            var args = new object[] { new Message(), keys };
+            form.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+            Pump();
+        }
+
+        [Fact]
+        public void ServerManagerOpensByItselfAddsEditsDeletesAndKeepsTheList()
+        {
+            Run(() =>
+            {
+                var main = Main();
+                OnDialog(manager =>
+                {
+                    Enter(manager, "one", "Add");
+                    Enter(manager, "two", "Add");
+                    Enter(manager, "deux", "Update");
+                    var list = Field<ListBoxControl>(manager, "listBoxControlServers");
+                    list.SelectedIndex = 0;
+                    Press(manager, "Delete");
+                    Press(manager, "Close");
+                });
+                Click(main, "barButtonItemFtpOpenFile");
+                Assert.Equal(new[] { $"deux [127.0.0.1:{ftp.Port}]" }, Servers(FtpDialog()));
+                FtpDialog().Close();
+                main.Close();
+                Pump();
+
+                main = Main();
+                Click(main, "barButtonItemFtpOpenFile");
+                Assert.Equal(new[] { $"deux [127.0.0.1:{ftp.Port}]" }, Servers(FtpDialog()));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void FtpOpenBrowsesAndOpensFilesIntoTabsAndRecentFiles()
+        {
+            string root = Directory.CreateDirectory(Path.Combine(ftp.Root, "open", "sub")).Parent.FullName;
+            File.WriteAllText(Path.Combine(root, "a.txt"), "alpha");
+            File.WriteAllText(Path.Combine(root, "b.txt"), "beta");
+            File.WriteAllText(Path.Combine(root, "sub", "c.txt"), "gamma");
+            Run(() =>
+            {
+                var main = Main();
+                var dialog = Connect(main);
+                Assert.StartsWith("230 Login successful", Field<DevExpress.XtraLayout.SimpleLabelItem>(dialog, "simpleLabelItemStatus").Text);
+                Assert.Contains("open", Rows(dialog));
+
+                Field<ButtonEdit>(dialog, "buttonEditPath").Text = "open/";
+                PathButton(dialog, "Go");
+                Assert.Equal(new[] { "..", "sub", "a.txt", "b.txt" }, Rows(dialog));
+                Activate(dialog, "sub");
+                Assert.Equal(new[] { "..", "c.txt" }, Rows(dialog));
+                Activate(dialog, "..", enter: true);
+                Assert.Equal("open", Field<ButtonEdit>(dialog, "buttonEditPath").Text);
+                PathButton(dialog, "Root");
+                Assert.Equal("/", Field<ButtonEdit>(dialog, "buttonEditPath").Text);
+                Assert.Contains("open", Rows(dialog));
+                Activate(dialog, "open");
+                Assert.Equal("/open", Field<ButtonEdit>(dialog, "buttonEditPath").Text);
+                File.WriteAllText(Path.Combine(root, "d.txt"), "delta");
+                PathButton(dialog, "Reload");
+                Assert.Contains("d.txt", Rows(dialog));
+
+                Activate(dialog, "a.txt");
+                var editor = (XtraFormI4Editor)main.ActiveMdiChild;
+                Assert.Equal("alpha", editor.I4Edit.Document.Text);
+                Assert.Equal("/open/a.txt", editor.RemoteFileName);
+                Assert.Equal("a.txt", editor.Text);
+                Assert.StartsWith($"local [127.0.0.1:{ftp.Port}] - [/open/a.txt]", main.Text);
+
+                Row(dialog, "a.txt").Checked = true;
+                Row(dialog, "b.txt").Checked = true;
+                OnDialog(ask => Press(ask, "OK"));
+                Field<SimpleButton>(dialog, "simpleButtonOpen").PerformClick();
+                Pump();
+                Assert.Equal(2, main.MdiChildren.Length);
+                Assert.Equal("beta", ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit.Document.Text);
+                Activate(dialog, "a.txt", enter: true);
+                Assert.Same(editor, main.ActiveMdiChild);
+                Assert.Equal(2, main.MdiChildren.Length);
+
+                PathButton(dialog, "Home");
+                Assert.Equal("", Field<ButtonEdit>(dialog, "buttonEditPath").Text);
+                dialog.Close();
+
+                var recent = Field<DevExpress.XtraBars.BarSubItem>(main, "barSubItemRecentFiles").ItemLinks[0].Item;
+                Assert.EndsWith("ftp://local//open/b.txt", recent.Caption);
+                main.MdiChildren.First(f => f != editor).Close();
+                File.WriteAllText(Path.Combine(root, "b.txt"), "beta 2");
+                recent.PerformClick();
+                Assert.Equal("beta 2", ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit.Document.Text);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void FtpSaveUploadsIntoTheCurrentFolderAndAsksBeforeOverwriting()
+        {
+            Directory.CreateDirectory(Path.Combine(ftp.Root, "save"));
+            Run(() =>
+            {
+                var main = Main();
+                Click(main, "barButtonItemNewFile");
+                var editor = (XtraFormI4Editor)main.ActiveMdiChild;
+                editor.I4Edit.SelectedView.TypeText("one");
+                string[] errors = null;
+                OnDialog(manager =>
+                {
+                    Enter(manager, "local", "Add");
+                    OnDialog(form =>
+                    {
+                        var dialog = (XtraFormFtpOpen)form;
+                        var mark = Field<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(dialog, "dxErrorProvider");
+                        bool saveBeforeConnect = Field<SimpleButton>(dialog, "simpleButtonSave").Enabled;
+                        Connect(dialog);
+                        Field<ButtonEdit>(dialog, "buttonEditPath").Text = "save";
+                        PathButton(dialog, "Go");
+                        Field<TextEdit>(dialog, "textEditSaveFileName").Text = " ";
+                        Press(dialog, "Save");
+                        errors = new[] { saveBeforeConnect.ToString(), mark.GetError(Field<TextEdit>(dialog, "textEditSaveFileName")) };
+                        Field<TextEdit>(dialog, "textEditSaveFileName").Text = "new.txt";
+                        Press(dialog, "Save");
+                    });
+                    Press(manager, "Close");
+                });
+                Click(main, "barButtonItemFtpSaveFile");
+                Assert.Equal(new[] { "False", StringLib.Req_input }, errors);
+                Assert.Equal("one", File.ReadAllText(Path.Combine(ftp.Root, "save", "new.txt")));
+                Assert.Equal("save/new.txt", editor.RemoteFileName);
+
+                editor.I4Edit.SelectedView.TypeText(" two");
+                string question = null;
+                OnDialog(form =>
+                {
+                    Connect((XtraFormFtpOpen)form);
+                    Field<ButtonEdit>(form, "buttonEditPath").Text = "save";
+                    PathButton((XtraFormFtpOpen)form, "Go");
+                    OnDialog(ask => { question = MessageText(ask); Press(ask, "OK"); });
+                    Press(form, "Save");
+                });
+                Click(main, "barButtonItemFtpSaveFile");
+                Assert.Equal("\"new.txt\" already exists.\r\nOverwrite \"new.txt\"?", question);
+                Assert.Equal("one two", File.ReadAllText(Path.Combine(ftp.Root, "save", "new.txt")));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void CtrlSUploadsAnFtpDocumentAndReopenDownloadsItAgain()
+        {
+            Directory.CreateDirectory(Path.Combine(ftp.Root, "keys"));
+            File.WriteAllText(Path.Combine(ftp.Root, "keys", "k.txt"), "key");
+            Run(() =>
+            {
+                var main = Main();
+                var dialog = Connect(main);
+                Activate(dialog, "keys");
+                Activate(dialog, "k.txt");
+                dialog.Close();
+                var editor = (XtraFormI4Editor)main.ActiveMdiChild;
+                editor.I4Edit.SelectedView.PerformKey(Keys.Control | Keys.End);
+                editor.I4Edit.SelectedView.TypeText("s");
+                OnDialog(ask => Press(ask, "OK"));
+                Key(main, Keys.Control | Keys.S);
+                Assert.Equal("keys", File.ReadAllText(Path.Combine(ftp.Root, "keys", "k.txt")));
+                Assert.Equal("keys", File.ReadAllText(editor.FileName));
+
+                File.WriteAllText(Path.Combine(ftp.Root, "keys", "k.txt"), "changed on the server");
+                Click(main, "barButtonItemReopen");
+                Assert.Equal("changed on the server", editor.I4Edit.Document.Text);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void FtpDialogRenamesCreatesSelectsAndDeletesRecursively()
+        {
+            string root = Directory.CreateDirectory(Path.Combine(ftp.Root, "manage", "dir", "deep")).Parent.Parent.FullName;
+            File.WriteAllText(Path.Combine(root, "old.txt"), "o");
+            File.WriteAllText(Path.Combine(root, "dir", "in.txt"), "i");
+            File.WriteAllText(Path.Combine(root, "dir", "deep", "z.txt"), "z");
+            Run(() =>
+            {
+                var main = Main();
+                var dialog = Connect(main);
+                Activate(dialog, "manage");
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles");
+
+                tree.FocusedNode = Row(dialog, "old.txt");
+                OnDialog(rename => { Field<TextEdit>(rename, "textEditName").Text = "new.txt"; Press(rename, "OK"); });
+                Key(dialog, Keys.F2);
+                OnDialog(create => { Field<TextEdit>(create, "textEditName").Text = "made"; Press(create, "OK"); });
+                Key(dialog, Keys.F7);
+                Assert.Equal(new[] { "..", "dir", "made", "new.txt" }, Rows(dialog));
+                Assert.Equal("made", tree.FocusedNode.GetValue("FileName"));
+                Assert.True(Directory.Exists(Path.Combine(root, "made")));
+
+                Click(dialog, "barButtonItemSelectAll");
+                Assert.All(tree.Nodes, n => Assert.True(n.Checked));
+                Click(dialog, "barButtonItemUnselectAll");
+                Assert.All(tree.Nodes, n => Assert.False(n.Checked));
+
+                Row(dialog, "dir").Checked = true;
+                Row(dialog, "new.txt").Checked = true;
+                OnDialog(ask => Press(ask, "OK"));
+                Key(dialog, Keys.Delete);
+                Assert.Equal(new[] { "..", "made" }, Rows(dialog));
+                Assert.Equal(new[] { "made" }, Directory.GetFileSystemEntries(root).Select(Path.GetFileName));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void FtpDialogDownloadsUploadsAndShowsSizesAndUrls()
+        {
+            string root = Directory.CreateDirectory(Path.Combine(ftp.Root, "files", "dir")).Parent.FullName;
+            File.WriteAllText(Path.Combine(root, "x.txt"), new string('x', 1536));
+            File.WriteAllText(Path.Combine(root, "dir", "in.txt"), "in");
+            string down = Directory.CreateDirectory(Path.Combine(Home, "down")).FullName;
+            string up = Path.Combine(Home, "up.txt");
+            File.WriteAllText(up, "up");
+            string drop = Directory.CreateDirectory(Path.Combine(Home, "drop")).FullName;
+            File.WriteAllText(Path.Combine(drop, "d.txt"), "dropped");
+            string log = Path.Combine(Home, "explorer.log"), stubs = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(stubs, "stubs"))) stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
+            Environment.SetEnvironmentVariable("I4EDIT_STUB_LOG", log);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "explorer") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Run(() =>
+            {
+                var main = Main();
+                var dialog = Connect(main);
+                Assert.Equal(Path.Combine(Home, "temp"), Field<EditOptions>(main, "editOptions").FtpTempFolder);
+                Activate(dialog, "files");
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles");
+                int size = ((ListView)tree).Columns.Cast<ColumnHeader>().ToList().FindIndex(c => c.Text == "Size");
+                Assert.Equal("1.50KB", tree.Items[2].SubItems[size].Text);
+                Click(dialog, "barButtonItemShowKB");
+                Assert.Equal(1536.ToString("N0"), tree.Items[2].SubItems[size].Text);
+
+                tree.FocusedNode = Row(dialog, "x.txt");
+                Click(dialog, "barButtonItemCopyFileName");
+                Assert.Equal($"ftp://127.0.0.1:{ftp.Port}/files/x.txt", Clipboard.GetText());
+
+                Row(dialog, "x.txt").Checked = true;
+                Row(dialog, "dir").Checked = true;
+                OnDialog(ask =>
+                {
+                    OnDialog(folder =>
+                    {
+                        var picker = folder.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(folder);
+                        picker.GetType().GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(picker, down);
+                        Press(folder, "OK");
+                    });
+                    Press(ask, "OK");
+                });
+                Key(dialog, Keys.F5);
+                Assert.Equal(1536, new FileInfo(Path.Combine(down, "x.txt")).Length);
+                Assert.Equal("in", File.ReadAllText(Path.Combine(down, "dir", "in.txt")));
+                for (int i = 0; i < 100 && !File.Exists(log); i++) System.Threading.Thread.Sleep(20);
+                Assert.Equal(down, File.ReadAllText(log).Trim());
+
+                OnDialog(open =>
+                {
+                    var picker = open.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(picker)).Text = up;
+                    Press(open, "Open");
+                });
+                Key(dialog, Keys.F6);
+                Assert.Equal("up", File.ReadAllText(Path.Combine(root, "up.txt")));
+
+                OnDialog(ask => Press(ask, "OK"));
+                var data = new DataObject(DataFormats.FileDrop, new[] { drop });
+                typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                Pump();
+                Assert.Equal("dropped", File.ReadAllText(Path.Combine(root, "drop", "d.txt")));
+                Assert.Contains("drop", Rows(dialog));
+                main.Close();
+            });
+        }
+    }
+}

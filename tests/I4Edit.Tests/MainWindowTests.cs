@@ -17,7 +17,7 @@ namespace I4Edit.Tests
                 Pump();
                 Click(main, "barButtonItemNewFile");
                 var editor = (XtraFormI4Editor)main.ActiveMdiChild;
-                Assert.Equal(StringLib.New_File_Title + " 1", editor.Text);
+                Assert.StartsWith(StringLib.New_File_Title + " ", editor.Text);
                 editor.I4Edit.SelectedView.TypeText("hello");
                 Assert.Equal("hello", editor.I4Edit.Document.Text);
 

@@ -31,11 +31,16 @@ namespace I4Edit.Tests
             try { Directory.Delete(Home, true); } catch (IOException) { }
         }
 
-        /// <summary>Runs the body on a new STA thread and rethrows what it threw.</summary>
+        /// <summary>Runs the body on a new STA thread, closes what it left open, and rethrows what it threw.</summary>
         protected static void Run(Action body)
         {
             Exception error = null;
-            var thread = new Thread(() => { try { body(); } catch (Exception ex) { error = ex; } });
+            var thread = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+                finally { foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose(); }
+            });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("the UI did not finish");

@@ -266,7 +266,8 @@ namespace DevExpress.XtraEditors
 		public RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)props; } }
 		public override object EditValue
 		{
-			get { return base.EditValue; }
+			// Reading Value takes a typed value that focus has not yet carried out of the box (Enter on the dialog's OK).
+			get { var typed = Spin.Value; return base.EditValue; }
 			set { try { value = value == null ? null : (object)Convert.ToDecimal(value); } catch (Exception) { } base.EditValue = value; }
 		}
 		public decimal Value { get { return EditValue is decimal d ? d : 0m; } set { EditValue = value; } }

@@ -9,7 +9,7 @@ namespace I4Edit.Tests
     public class FormatJobsTests : UiTest
     {
         /// <summary>Starts the main window with a new file holding the typed text; runs the job, then exits without saving.</summary>
-        void WithEditor(string typed, Action<XtraFormMdiMain, I4EditComponent> job)
+        internal static void WithEditor(string typed, Action<XtraFormMdiMain, I4EditComponent> job)
         {
             Run(() =>
             {
@@ -25,7 +25,7 @@ namespace I4Edit.Tests
             });
         }
 
-        static void Select(I4EditComponent editor, int start, int end) =>
+        internal static void Select(I4EditComponent editor, int start, int end) =>
             editor.SelectedView.Selection.SelectRange(start, end, ActiproSoftware.SyntaxEditor.SelectionModes.Stream);
 
         [Fact]
@@ -113,6 +113,26 @@ namespace I4Edit.Tests
                 Assert.Equal("hELLO WORLD\nfoo Bar", editor.Document.Text);
                 Click(main, "barButtonItemInvertCase");
                 Assert.Equal("hELLo wORLD\nfoo bAR", editor.Document.Text);
+            });
+        }
+
+        [Fact]
+        public void TabSizeFromTheMenuAndConvertingTabsWhileTyping()
+        {
+            WithEditor("", (main, editor) =>
+            {
+                var item = Field<DevExpress.XtraBars.BarEditItem>(main, "barEditItemTabSize");
+                var spin = Field<System.Collections.Generic.List<ToolStripItem>>(item, "Uis").OfType<ToolStripControlHost>()
+                    .SelectMany(h => All(h.Control)).OfType<NumericUpDown>().First();
+                Assert.Equal("4", spin.Text);
+                spin.Text = "8";
+                Pump();
+                Assert.Equal(8, editor.Document.TabSize);
+                editor.SelectedView.TypeText("a\tb");
+                Assert.Equal(9, editor.Caret.CharacterColumn);
+                Click(main, "barButtonItemAutoConvertTabsToSpaces");
+                editor.SelectedView.TypeText("\tc");
+                Assert.Equal("a\tb       c", editor.Document.Text);
             });
         }
     }

@@ -135,5 +135,37 @@ namespace I4Edit.Tests
                 Assert.Equal("a\tb       c", editor.Document.Text);
             });
         }
+
+        [Fact]
+        public void KeyboardMacroRecordPauseStopCancelAndRun()
+        {
+            WithEditor("", (main, editor) =>
+            {
+                var run = Field<DevExpress.XtraBars.BarItem>(main, "barButtonItemEditorMacroRun");
+                var status = Field<DevExpress.XtraBars.BarItem>(main, "barStaticItemStatus");
+                Assert.False(run.Enabled);
+                Click(main, "barButtonItemEditorMacroRecord");
+                Assert.Equal("Macro recording is active", status.Caption);
+                Assert.Equal(StringLib.Macro_Stop, Field<DevExpress.XtraBars.BarItem>(main, "barButtonItemEditorMacroRecord").Caption);
+                editor.SelectedView.TypeText("ab");
+                Click(main, "barButtonItemEditorMacroPause");
+                Assert.Equal("Macro recording is paused", status.Caption);
+                editor.SelectedView.TypeText("-");
+                Click(main, "barButtonItemEditorMacroPause");
+                editor.SelectedView.TypeText("c\n");
+                Assert.False(run.Enabled);
+                Click(main, "barButtonItemEditorMacroRecord");
+                Assert.True(run.Enabled);
+
+                Click(main, "barButtonItemEditorMacroRecord");
+                editor.SelectedView.TypeText("x");
+                Click(main, "barButtonItemEditorMacroCancel");
+                Assert.Equal("ab-c\nx", editor.Document.Text);
+                var msg = new Message();
+                main.GetType().GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(main, new object[] { msg, Keys.Control | Keys.M });
+                Assert.Equal("ab-c\nxabc\n", editor.Document.Text);
+            });
+        }
     }
 }

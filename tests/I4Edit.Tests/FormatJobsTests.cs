@@ -45,6 +45,12 @@ namespace I4Edit.Tests
                 Select(editor, 3, 9);
                 Click(main, "barButtonItemSpaceToTab");
                 Assert.Equal("\ta\n\tb", editor.Document.Text);
+                Click(main, "barButtonItemColumnMode");
+                editor.SelectedView.Selection.SelectRange(new ActiproSoftware.SyntaxEditor.EditPosition(0, 0), new ActiproSoftware.SyntaxEditor.EditPosition(1, 1), ActiproSoftware.SyntaxEditor.SelectionModes.Box);
+                Click(main, "barButtonItemTabToSpace");
+                Assert.Equal("    a\n    b", editor.Document.Text);
+                Click(main, "barButtonItemUndo");
+                Assert.Equal("\ta\n\tb", editor.Document.Text);
             });
         }
 

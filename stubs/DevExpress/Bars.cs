@@ -97,7 +97,7 @@ namespace DevExpress.XtraBars
 			foreach (ToolStripItem ui in items)
 			{
 				if (ui.Tag is BarItem item) item.Uis.Remove(ui);
-				if (ui is ToolStripDropDownItem dd) Release(dd.DropDownItems);
+				if (ui is ToolStripDropDownItem dd && dd.HasDropDownItems) Release(dd.DropDownItems);
 			}
 			items.Clear();
 		}

@@ -11,6 +11,13 @@ namespace I4Edit.Tests
         /// <summary>Starts the main window with a new file holding the typed text; runs the job, then exits without saving.</summary>
         internal static void WithEditor(string typed, Action<XtraFormMdiMain, I4EditComponent> job)
         {
+            // The untitled-file number counts on through the process; it is given back so other tests see their own.
+            int sequence = I4EditComponent.NewFileSequence;
+            try { RunEditor(typed, job); } finally { I4EditComponent.NewFileSequence = sequence; }
+        }
+
+        static void RunEditor(string typed, Action<XtraFormMdiMain, I4EditComponent> job)
+        {
             Run(() =>
             {
                 var main = new XtraFormMdiMain();

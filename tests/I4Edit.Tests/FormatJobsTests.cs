@@ -9,7 +9,14 @@ namespace I4Edit.Tests
     public class FormatJobsTests : UiTest
     {
         /// <summary>Starts the main window with a new file holding the typed text; runs the job, then exits without saving.</summary>
-        void WithEditor(string typed, Action<XtraFormMdiMain, I4EditComponent> job)
+        internal static void WithEditor(string typed, Action<XtraFormMdiMain, I4EditComponent> job)
+        {
+            // The untitled-file number counts on through the process; it is given back so other tests see their own.
+            int sequence = I4EditComponent.NewFileSequence;
+            try { RunEditor(typed, job); } finally { I4EditComponent.NewFileSequence = sequence; }
+        }
+
+        static void RunEditor(string typed, Action<XtraFormMdiMain, I4EditComponent> job)
         {
             Run(() =>
             {
@@ -25,7 +32,7 @@ namespace I4Edit.Tests
             });
         }
 
-        static void Select(I4EditComponent editor, int start, int end) =>
+        internal static void Select(I4EditComponent editor, int start, int end) =>
             editor.SelectedView.Selection.SelectRange(start, end, ActiproSoftware.SyntaxEditor.SelectionModes.Stream);
 
         [Fact]
@@ -44,6 +51,12 @@ namespace I4Edit.Tests
                 Assert.Equal("\ta\n    b", editor.Document.Text);
                 Select(editor, 3, 9);
                 Click(main, "barButtonItemSpaceToTab");
+                Assert.Equal("\ta\n\tb", editor.Document.Text);
+                Click(main, "barButtonItemColumnMode");
+                editor.SelectedView.Selection.SelectRange(new ActiproSoftware.SyntaxEditor.EditPosition(0, 0), new ActiproSoftware.SyntaxEditor.EditPosition(1, 1), ActiproSoftware.SyntaxEditor.SelectionModes.Box);
+                Click(main, "barButtonItemTabToSpace");
+                Assert.Equal("    a\n    b", editor.Document.Text);
+                Click(main, "barButtonItemUndo");
                 Assert.Equal("\ta\n\tb", editor.Document.Text);
             });
         }
@@ -113,6 +126,58 @@ namespace I4Edit.Tests
                 Assert.Equal("hELLO WORLD\nfoo Bar", editor.Document.Text);
                 Click(main, "barButtonItemInvertCase");
                 Assert.Equal("hELLo wORLD\nfoo bAR", editor.Document.Text);
+            });
+        }
+
+        [Fact]
+        public void TabSizeFromTheMenuAndConvertingTabsWhileTyping()
+        {
+            WithEditor("", (main, editor) =>
+            {
+                var item = Field<DevExpress.XtraBars.BarEditItem>(main, "barEditItemTabSize");
+                var spin = Field<System.Collections.Generic.List<ToolStripItem>>(item, "Uis").OfType<ToolStripControlHost>()
+                    .SelectMany(h => All(h.Control)).OfType<NumericUpDown>().First();
+                Assert.Equal("4", spin.Text);
+                spin.Text = "8";
+                Pump();
+                Assert.Equal(8, editor.Document.TabSize);
+                editor.SelectedView.TypeText("a\tb");
+                Assert.Equal(9, editor.Caret.CharacterColumn);
+                Click(main, "barButtonItemAutoConvertTabsToSpaces");
+                editor.SelectedView.TypeText("\tc");
+                Assert.Equal("a\tb       c", editor.Document.Text);
+            });
+        }
+
+        [Fact]
+        public void KeyboardMacroRecordPauseStopCancelAndRun()
+        {
+            WithEditor("", (main, editor) =>
+            {
+                var run = Field<DevExpress.XtraBars.BarItem>(main, "barButtonItemEditorMacroRun");
+                var status = Field<DevExpress.XtraBars.BarItem>(main, "barStaticItemStatus");
+                Assert.False(run.Enabled);
+                Click(main, "barButtonItemEditorMacroRecord");
+                Assert.Equal("Macro recording is active", status.Caption);
+                Assert.Equal(StringLib.Macro_Stop, Field<DevExpress.XtraBars.BarItem>(main, "barButtonItemEditorMacroRecord").Caption);
+                editor.SelectedView.TypeText("ab");
+                Click(main, "barButtonItemEditorMacroPause");
+                Assert.Equal("Macro recording is paused", status.Caption);
+                editor.SelectedView.TypeText("-");
+                Click(main, "barButtonItemEditorMacroPause");
+                editor.SelectedView.TypeText("c\n");
+                Assert.False(run.Enabled);
+                Click(main, "barButtonItemEditorMacroRecord");
+                Assert.True(run.Enabled);
+
+                Click(main, "barButtonItemEditorMacroRecord");
+                editor.SelectedView.TypeText("x");
+                Click(main, "barButtonItemEditorMacroCancel");
+                Assert.Equal("ab-c\nx", editor.Document.Text);
+                var msg = new Message();
+                main.GetType().GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(main, new object[] { msg, Keys.Control | Keys.M });
+                Assert.Equal("ab-c\nxabc\n", editor.Document.Text);
             });
         }
     }

@@ -1,3 +1,5 @@
+using System.Configuration;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using SyneTro;
@@ -25,9 +27,11 @@ namespace I4Edit.Tests
                 Click(main, "barButtonItemExit");
                 Assert.True(main.IsDisposed);
             });
-            var written = Directory.GetFiles(Home, "*", SearchOption.AllDirectories).Select(Path.GetFileName).ToList();
-            Assert.Contains("user.config", written);
-            Assert.Contains("Editor.bin", written);
+            Assert.Contains("Editor.bin", Directory.GetFiles(Home, "*", SearchOption.AllDirectories).Select(Path.GetFileName));
+            // Mono keeps one user.config for the whole process, so the saved window position is read back from it.
+            var settings = (ApplicationSettingsBase)typeof(XtraFormMdiMain).Assembly.GetType("I4Edit.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.Reload();
+            Assert.NotEqual(Rectangle.Empty, (Rectangle)settings["WindowPosition"]);
         }
     }
 }

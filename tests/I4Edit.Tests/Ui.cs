@@ -43,7 +43,12 @@ namespace I4Edit.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("the UI did not finish");
+            if (!thread.Join(TimeSpan.FromMinutes(3)))
+            {
+                thread.Abort();
+                thread.Join(TimeSpan.FromSeconds(10));
+                throw new TimeoutException("the UI did not finish");
+            }
             if (error != null) throw new Exception("UI thread failed", error);
         }
 

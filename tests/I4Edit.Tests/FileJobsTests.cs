@@ -124,6 +124,29 @@ namespace I4Edit.Tests
             Assert.Equal("b1", File.ReadAllText(b));
         }
 
+        [Fact]
+        public void ReopenReloadsTheFileKeepingTheCaretAndRefusesANewDocument()
+        {
+            var a = Write("a.txt", "line1\nline2\n");
+            Run(() =>
+            {
+                var main = Start();
+                main.OpenEditor(a);
+                Editor(main).I4Edit.Caret.Offset = 8;
+                File.WriteAllText(a, "LINE1\nLINE2\nline3\n");
+                Click(main, "barButtonItemReopen");
+                Assert.Equal("LINE1\nLINE2\nline3\n", Editor(main).I4Edit.Document.Text);
+                Assert.Equal(8, Editor(main).I4Edit.Caret.Offset);
+                Assert.False(Editor(main).Modified);
+
+                Click(main, "barButtonItemNewFile");
+                string message = null;
+                OnDialog(box => { message = MessageText(box); Press(box, "OK"); });
+                Click(main, "barButtonItemReopen");
+                Assert.Equal(StringLib.Error_Can_Not_Reload_New_File, message);
+            });
+        }
+
         XtraFormMdiMain Start()
         {
             var main = new XtraFormMdiMain();

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using SyneTro;
@@ -145,6 +146,39 @@ namespace I4Edit.Tests
                 Click(main, "barButtonItemReopen");
                 Assert.Equal(StringLib.Error_Can_Not_Reload_New_File, message);
             });
+        }
+
+        [Fact]
+        public void SaveSaveAsAndSaveAllWriteWithTheDocumentsEncodingAndLineEnds()
+        {
+            var py = Path.Combine(Home, "x.py");
+            var b = Path.Combine(Home, "b.txt");
+            File.WriteAllText(b, "b\n", Encoding.Unicode);
+            Run(() =>
+            {
+                var main = Start();
+                Click(main, "barButtonItemNewFile");
+                var created = Editor(main);
+                created.I4Edit.SelectedView.TypeText("print(1)\n");
+                OnDialog(d => Answer(d, py));
+                Click(main, "barButtonItemSaveFile");
+                Assert.Equal("print(1)\r\n", File.ReadAllText(py));
+                Assert.Equal("x.py", created.Text);
+                Assert.Equal(Language.Python, created.I4Edit.CurrentLanguage);
+                Assert.True(Field<BarButtonItem>(main, "barButtonItemLanguagePython").Down);
+
+                created.I4Edit.SelectedView.TypeText("2");
+                OnDialog(d => Press(d, "Cancel"));
+                Click(main, "barButtonItemSaveAsFile");
+                Assert.True(created.Modified);
+
+                main.OpenEditor(b);
+                Editor(main).I4Edit.SelectedView.TypeText("c\n");
+                Click(main, "barButtonItemSaveAllFiles");
+                Assert.False(created.Modified || Editor(main).Modified);
+            });
+            Assert.Equal("print(1)\r\n2", File.ReadAllText(py));
+            Assert.Equal(Encoding.Unicode.GetPreamble().Concat(Encoding.Unicode.GetBytes("b\nc\n")), File.ReadAllBytes(b));
         }
 
         XtraFormMdiMain Start()

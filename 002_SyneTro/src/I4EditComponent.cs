@@ -2071,7 +2071,7 @@ namespace SyneTro
                         if (!sortOptions.IsIgnoreCase && (elements[i - 1] == elements[i])) continue;
 
                     }
-                    text.AppendFormat("{0}{1}", elements[i], i + 1 < elements.Length ? newLine : string.Empty);
+                    text.AppendFormat("{0}{1}", i != 0 ? newLine : string.Empty, elements[i]);
                 }
                 // The whole text is swapped in one change rather than line by line.
                 this.Document.ReplaceText(DocumentModificationType.ReplaceAll, 0, this.Document.Length, text.ToString(), DocumentModificationOptions.None);

@@ -181,6 +181,31 @@ namespace I4Edit.Tests
             Assert.Equal(Encoding.Unicode.GetPreamble().Concat(Encoding.Unicode.GetBytes("b\nc\n")), File.ReadAllBytes(b));
         }
 
+        [Fact]
+        public void ExecSortOrdersTheLinesWithTheDialogsOptions()
+        {
+            Run(() =>
+            {
+                var main = Start();
+                Click(main, "barButtonItemNewFile");
+                var text = Editor(main).I4Edit.Document;
+                text.Text = "b\nC\na";
+                OnDialog(d => Press(d, "OK"));
+                Click(main, "barButtonItemExecSort");
+                Assert.Equal("a\nb\nC", text.Text);
+
+                text.Text = "b\na\nC\nB\na";
+                OnDialog(d =>
+                {
+                    All(d).OfType<RadioButton>().Single(r => r.Text == "Descending").PerformClick();
+                    foreach (var check in All(d).OfType<CheckBox>()) check.Checked = true;
+                    Press(d, "OK");
+                });
+                Click(main, "barButtonItemExecSort");
+                Assert.Equal("C\nB\nA", text.Text.ToUpper());
+            });
+        }
+
         XtraFormMdiMain Start()
         {
             var main = new XtraFormMdiMain();

@@ -206,6 +206,33 @@ namespace I4Edit.Tests
             });
         }
 
+        [Fact]
+        public void LineEndConversionIsSavedAndTheEncodingMenuRereadsTheFile()
+        {
+            var a = Path.Combine(Home, "a.txt");
+            File.WriteAllBytes(a, Encoding.GetEncoding(28591).GetBytes("caf\u00e9\r\nx"));
+            Run(() =>
+            {
+                var main = Start();
+                main.OpenEditor(a);
+                var editor = Editor(main);
+                Assert.NotEqual("caf\u00e9\nx", editor.I4Edit.Document.Text);
+                Field<BarSubItem>(main, "barSubItemCharEncoding").ItemLinks.Single(l => (int)l.Item.Tag == 28591).Item.PerformClick();
+                Pump();
+                Assert.Equal("caf\u00e9\nx", editor.I4Edit.Document.Text);
+                Assert.Equal("DOS", Field<BarItem>(main, "barSubItemFileType").Caption);
+
+                foreach (var (item, type, end) in new[] { ("DOS2UNIX", "UNIX", "\n"), ("DOS2MAC", "MAC", "\r"), ("UNIXMAC2DOS", "DOS", "\r\n") })
+                {
+                    Click(main, "barButtonItemConversion" + item);
+                    Assert.Equal(type, Field<BarItem>(main, "barSubItemFileType").Caption);
+                    Assert.True(editor.Modified);
+                    Click(main, "barButtonItemSaveFile");
+                    Assert.Equal("caf\u00e9" + end + "x", File.ReadAllText(a, Encoding.GetEncoding(28591)));
+                }
+            });
+        }
+
         XtraFormMdiMain Start()
         {
             var main = new XtraFormMdiMain();

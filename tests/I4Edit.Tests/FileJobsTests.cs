@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using SyneTro;
@@ -122,6 +123,114 @@ namespace I4Edit.Tests
             });
             Assert.Equal("a", File.ReadAllText(a));
             Assert.Equal("b1", File.ReadAllText(b));
+        }
+
+        [Fact]
+        public void ReopenReloadsTheFileKeepingTheCaretAndRefusesANewDocument()
+        {
+            var a = Write("a.txt", "line1\nline2\n");
+            Run(() =>
+            {
+                var main = Start();
+                main.OpenEditor(a);
+                Editor(main).I4Edit.Caret.Offset = 8;
+                File.WriteAllText(a, "LINE1\nLINE2\nline3\n");
+                Click(main, "barButtonItemReopen");
+                Assert.Equal("LINE1\nLINE2\nline3\n", Editor(main).I4Edit.Document.Text);
+                Assert.Equal(8, Editor(main).I4Edit.Caret.Offset);
+                Assert.False(Editor(main).Modified);
+
+                Click(main, "barButtonItemNewFile");
+                string message = null;
+                OnDialog(box => { message = MessageText(box); Press(box, "OK"); });
+                Click(main, "barButtonItemReopen");
+                Assert.Equal(StringLib.Error_Can_Not_Reload_New_File, message);
+            });
+        }
+
+        [Fact]
+        public void SaveSaveAsAndSaveAllWriteWithTheDocumentsEncodingAndLineEnds()
+        {
+            var py = Path.Combine(Home, "x.py");
+            var b = Path.Combine(Home, "b.txt");
+            File.WriteAllText(b, "b\n", Encoding.Unicode);
+            Run(() =>
+            {
+                var main = Start();
+                Click(main, "barButtonItemNewFile");
+                var created = Editor(main);
+                created.I4Edit.SelectedView.TypeText("print(1)\n");
+                OnDialog(d => Answer(d, py));
+                Click(main, "barButtonItemSaveFile");
+                Assert.Equal("print(1)\r\n", File.ReadAllText(py));
+                Assert.Equal("x.py", created.Text);
+                Assert.Equal(Language.Python, created.I4Edit.CurrentLanguage);
+                Assert.True(Field<BarButtonItem>(main, "barButtonItemLanguagePython").Down);
+
+                created.I4Edit.SelectedView.TypeText("2");
+                OnDialog(d => Press(d, "Cancel"));
+                Click(main, "barButtonItemSaveAsFile");
+                Assert.True(created.Modified);
+
+                main.OpenEditor(b);
+                Editor(main).I4Edit.SelectedView.TypeText("c\n");
+                Click(main, "barButtonItemSaveAllFiles");
+                Assert.False(created.Modified || Editor(main).Modified);
+            });
+            Assert.Equal("print(1)\r\n2", File.ReadAllText(py));
+            Assert.Equal(Encoding.Unicode.GetPreamble().Concat(Encoding.Unicode.GetBytes("b\nc\n")), File.ReadAllBytes(b));
+        }
+
+        [Fact]
+        public void ExecSortOrdersTheLinesWithTheDialogsOptions()
+        {
+            Run(() =>
+            {
+                var main = Start();
+                Click(main, "barButtonItemNewFile");
+                var text = Editor(main).I4Edit.Document;
+                text.Text = "b\nC\na";
+                OnDialog(d => Press(d, "OK"));
+                Click(main, "barButtonItemExecSort");
+                Assert.Equal("a\nb\nC", text.Text);
+
+                text.Text = "b\na\nC\nB\na";
+                OnDialog(d =>
+                {
+                    All(d).OfType<RadioButton>().Single(r => r.Text == "Descending").PerformClick();
+                    foreach (var check in All(d).OfType<CheckBox>()) check.Checked = true;
+                    Press(d, "OK");
+                });
+                Click(main, "barButtonItemExecSort");
+                Assert.Equal("C\nB\nA", text.Text.ToUpper());
+            });
+        }
+
+        [Fact]
+        public void LineEndConversionIsSavedAndTheEncodingMenuRereadsTheFile()
+        {
+            var a = Path.Combine(Home, "a.txt");
+            File.WriteAllBytes(a, Encoding.GetEncoding(28591).GetBytes("caf\u00e9\r\nx"));
+            Run(() =>
+            {
+                var main = Start();
+                main.OpenEditor(a);
+                var editor = Editor(main);
+                Assert.NotEqual("caf\u00e9\nx", editor.I4Edit.Document.Text);
+                Field<BarSubItem>(main, "barSubItemCharEncoding").ItemLinks.Single(l => (int)l.Item.Tag == 28591).Item.PerformClick();
+                Pump();
+                Assert.Equal("caf\u00e9\nx", editor.I4Edit.Document.Text);
+                Assert.Equal("DOS", Field<BarItem>(main, "barSubItemFileType").Caption);
+
+                foreach (var (item, type, end) in new[] { ("DOS2UNIX", "UNIX", "\n"), ("DOS2MAC", "MAC", "\r"), ("UNIXMAC2DOS", "DOS", "\r\n") })
+                {
+                    Click(main, "barButtonItemConversion" + item);
+                    Assert.Equal(type, Field<BarItem>(main, "barSubItemFileType").Caption);
+                    Assert.True(editor.Modified);
+                    Click(main, "barButtonItemSaveFile");
+                    Assert.Equal("caf\u00e9" + end + "x", File.ReadAllText(a, Encoding.GetEncoding(28591)));
+                }
+            });
         }
 
         XtraFormMdiMain Start()

@@ -222,10 +222,10 @@ namespace I4Edit {
         }
         /// <summary>
         /// Runs before FormClosed and may veto the close through e.Cancel; nothing is asked when
-        /// the document is unmodified.
+        /// the document is unmodified, or when an earlier MDI child has already cancelled the close.
         /// </summary>
         private void XtraFormI4Editor_FormClosing(object sender, FormClosingEventArgs e) {
-            if (i4Edit.Modified) {
+            if (i4Edit.Modified && !e.Cancel) {
                 String proc = Text;
                 String msg = String.Format(StringLib.Ask_Save, i4Edit.FileName);
                 // For a remote file the caption names the FTP server as "FTP : caption

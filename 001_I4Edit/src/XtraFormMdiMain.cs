@@ -561,6 +561,8 @@ namespace I4Edit
 		private void XtraFormMdiMain_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			System.Diagnostics.Debug.WriteLine("FormClosing");
+			// A save prompt cancelled in an editor cancels the exit: nothing is saved or cleaned up.
+			if (e.Cancel) return;
 			// The window leaves the clipboard viewer chain first so the chain is relinked before
 			// the handle goes away.
 			this.UnregisterClipboardViewer();

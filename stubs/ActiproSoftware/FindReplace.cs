@@ -110,6 +110,7 @@ namespace ActiproSoftware.SyntaxEditor
 	{
 		readonly EditorView view;
 		int seriesStart = -1, lastHitStart = -1, lastHitEnd = -1;
+		bool fresh;
 		string seriesKey;
 		TextRange seriesRange;
 		internal EditorViewFindReplace(EditorView view) { this.view = view; IncrementalSearch = new IncrementalSearch(view); }
@@ -122,7 +123,8 @@ namespace ActiproSoftware.SyntaxEditor
 			var sel = view.Selection;
 			string key = o.FindText + "\0" + o.SearchType + o.MatchCase + o.MatchWholeWord + o.SearchUp + o.SearchInSelection;
 			bool ownHit = sel.FirstOffset == lastHitStart && sel.LastOffset == lastHitEnd;
-			if (key != seriesKey || !ownHit)
+			fresh = key != seriesKey || !ownHit;
+			if (fresh)
 			{
 				seriesKey = key;
 				seriesStart = o.SearchUp ? sel.FirstOffset : sel.LastOffset;
@@ -140,7 +142,7 @@ namespace ActiproSoftware.SyntaxEditor
 			var matches = DocumentFindReplace.Matches(regex, Doc.Text, range.FirstOffset, range.LastOffset);
 			if (matches.Count == 0) return set;
 			var sel = view.Selection;
-			bool inSeries = sel.FirstOffset == lastHitStart && sel.LastOffset == lastHitEnd;
+			bool inSeries = !fresh;
 			int from = !inSeries ? seriesStart : options.SearchUp ? sel.FirstOffset : sel.LastOffset;
 			Match hit = null;
 			bool wrapped = false;
@@ -155,7 +157,7 @@ namespace ActiproSoftware.SyntaxEditor
 				if (hit == null) { hit = matches[matches.Count - 1]; wrapped = true; }
 			}
 			bool past = wrapped && (options.SearchUp ? hit.Index < seriesStart : hit.Index >= seriesStart)
-				|| !wrapped && inSeries && (options.SearchUp ? from > seriesStart && hit.Index < seriesStart : from < seriesStart && hit.Index >= seriesStart);
+				|| !wrapped && inSeries && (options.SearchUp ? from >= seriesStart && hit.Index < seriesStart : from <= seriesStart && hit.Index >= seriesStart);
 			set.Results.Add(new FindReplaceResult(hit.Index, hit.Length));
 			set.PastSearchStartOffset = past;
 			if (past) seriesStart = options.SearchUp ? hit.Index : hit.Index + hit.Length;
@@ -171,14 +173,19 @@ namespace ActiproSoftware.SyntaxEditor
 			view.ScrollToCaret();
 		}
 
-		/// <summary>Marks every match in a span indicator layer below the highlight layers and returns them.</summary>
+		/// <summary>Marks every match in a span indicator layer below the highlight layers, bookmarks their lines and returns them.</summary>
 		public FindReplaceResultSet MarkAll(FindReplaceOptions options)
 		{
 			var sel = view.Selection;
 			var set = options.SearchInSelection && sel.Length > 0 ? Doc.FindReplace.FindAll(options, new TextRange(sel.FirstOffset, sel.LastOffset)) : Doc.FindReplace.FindAll(options);
 			Doc.FindReplace.ClearSpanIndicatorMarks();
 			var layer = new SpanIndicatorLayer(DocumentFindReplace.MarkLayerKey, 0);
-			foreach (FindReplaceResult r in set) layer.Add(new SpanIndicator("FindReplaceMark"), r.StartOffset, r.Length);
+			foreach (FindReplaceResult r in set)
+			{
+				layer.Add(new SpanIndicator("FindReplaceMark"), r.StartOffset, r.Length);
+				int line = Doc.LineOf(r.StartOffset);
+				if (!Doc.Lines[line].LineIndicators.Contains(BookmarkLineIndicator.DefaultName)) Doc.LineIndicators.Add(new BookmarkLineIndicator(), line);
+			}
 			Doc.SpanIndicatorLayers.Add(layer);
 			return set;
 		}

@@ -12,7 +12,7 @@ namespace I4Edit.Tests
         static T Open<T>(I4EditComponent edit, Keys keys) where T : Form
         {
             Key(edit, keys);
-            return Application.OpenForms.OfType<T>().Single(f => f.Visible);
+            return Application.OpenForms.OfType<T>().Last(f => f.Visible);
         }
 
         /// <summary>Answers the next message box with OK and hands back its text.</summary>
@@ -61,6 +61,97 @@ namespace I4Edit.Tests
                 Assert.Equal(2, history.ItemLinks.Count);
                 history.ItemLinks.Single(l => l.Item.Caption.EndsWith("]zzz")).Item.PerformClick();
                 Assert.Equal("zzz", Field<MemoEdit>(find, "memoEditFindText").Text);
+            });
+        }
+
+        /// <summary>Finds with the dialog's options from the caret or selection; returns where the hit starts.</summary>
+        static int FindWith(I4EditComponent edit, string text, string type = "N", bool matchCase = false, bool word = false, bool up = false, bool inSelection = false)
+        {
+            var find = Open<XtraFormEditorFind>(edit, Keys.Control | Keys.F);
+            Field<MemoEdit>(find, "memoEditFindText").Text = text;
+            Field<RadioGroup>(find, "radioGroupSearchType").EditValue = type;
+            Field<CheckEdit>(find, "checkEditMatchCase").Checked = matchCase;
+            Field<CheckEdit>(find, "checkEditMatchWholeWord").Checked = word;
+            Field<RadioGroup>(find, "radioGroupDirection").EditValue = up;
+            Field<CheckEdit>(find, "checkEditSearchInSelection").Checked = inSelection;
+            Press(find, "Search");
+            Assert.True(find.IsDisposed, text);
+            return edit.SelectedView.Selection.FirstOffset;
+        }
+
+        [Fact]
+        public void FindOptionsCaseWordTypeDirectionAndSelection()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "One one ones\nt1o two");
+                edit.Caret.Offset = 0;
+                Assert.Equal(4, FindWith(edit, "one", matchCase: true));
+                edit.Caret.Offset = 5;
+                Assert.Equal(8, FindWith(edit, "one"));
+                edit.Caret.Offset = 5;
+                Assert.Equal(0, FindWith(edit, "one", word: true));
+                Assert.Equal(13, FindWith(edit, @"t\do", "R"));
+                Assert.Equal(17, FindWith(edit, "t?o", "W"));
+                edit.Caret.Offset = 12;
+                Assert.Equal(8, FindWith(edit, "one", up: true));
+                edit.SelectedView.Selection.SelectRange(5, 20, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Assert.Equal(8, FindWith(edit, "o", inSelection: true));
+            });
+        }
+
+        [Fact]
+        public void FindNextAndPreviousOnTheSelectionOrTheLastTextReportTheWrap()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "one two one\none");
+                edit.SelectedView.Selection.SelectRange(0, 3, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Key(edit, Keys.F3);
+                Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
+                Key(edit, Keys.F3);
+                Assert.Equal(12, edit.SelectedView.Selection.FirstOffset);
+                Key(edit, Keys.F3);
+                Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
+                Assert.Equal(StringLib.Find_result, Status(main));
+                Key(edit, Keys.F3);
+                Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
+                Assert.Equal(StringLib.Find_End_Of_Point, Status(main));
+                Key(edit, Keys.Control | Keys.F3);
+                Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
+                Assert.Equal(StringLib.Find_result, Status(main));
+                edit.Caret.Offset = 5;
+                Key(edit, Keys.F3);
+                Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
+            });
+        }
+
+        [Fact]
+        public void BookmarkAllMarksEveryMatchAndApplyToAllFilesCarriesTheFindOn()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "one two\nthree\ntwo");
+                edit.Caret.Offset = 0;
+                var find = Open<XtraFormEditorFind>(edit, Keys.Control | Keys.F);
+                Field<MemoEdit>(find, "memoEditFindText").Text = "two";
+                Field<CheckEdit>(find, "checkEditAppAllOpenFiles").Checked = true;
+                try
+                {
+                    Press(find, "Bookmark");
+                    Assert.True(find.IsDisposed);
+                    Assert.Equal(2, edit.Document.SpanIndicatorLayers[0].Count);
+                    Key(edit, Keys.F2);
+                    Assert.Equal(2, edit.Caret.DocumentPosition.Line);
+                    Key(edit, Keys.F3);
+                    Click(main, "barButtonItemNewFile");
+                    var second = ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit;
+                    second.SelectedView.TypeText("a two");
+                    second.Caret.Offset = 0;
+                    Key(second, Keys.F3);
+                    Assert.Equal("two", second.SelectedView.SelectedText);
+                }
+                finally { I4EditFindReplaceOptions.ApplyFindOptionAllFiles = false; }
             });
         }
     }

@@ -154,5 +154,44 @@ namespace I4Edit.Tests
                 finally { I4EditFindReplaceOptions.ApplyFindOptionAllFiles = false; }
             });
         }
+
+        [Fact]
+        public void ReplaceAsksAtEachMatchReplacesAllPreservesCaseAndRefusesReadOnly()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "cat Cat CAT\ncat");
+                edit.Caret.Offset = 0;
+                var replace = Open<XtraFormEditorReplace>(edit, Keys.Control | Keys.R);
+                Field<MemoEdit>(replace, "memoEditFindText").Text = "cat";
+                Field<MemoEdit>(replace, "memoEditReplaceText").Text = "dog";
+                Field<CheckEdit>(replace, "checkEditPreserveCase").Checked = true;
+                var seen = new System.Collections.Generic.List<string>();
+                OnDialog(ask =>
+                {
+                    Press(ask, "Replace");
+                    Press(ask, "Find Next");
+                    seen.Add(edit.SelectedView.SelectedText);
+                    Press(ask, "Replace");
+                    seen.Add(edit.SelectedView.SelectedText);
+                    Press(ask, "Cancel");
+                });
+                Press(replace, "Start");
+                Assert.True(replace.IsDisposed);
+                Assert.Equal(new[] { "CAT", "cat" }, seen);
+                Assert.Equal("dog Cat DOG\ncat", edit.Document.Text);
+
+                replace = Open<XtraFormEditorReplace>(edit, Keys.Control | Keys.R);
+                Field<MemoEdit>(replace, "memoEditFindText").Text = "cat";
+                Field<MemoEdit>(replace, "memoEditReplaceText").Text = "Bird";
+                Press(replace, "Replace all");
+                Assert.True(replace.IsDisposed);
+                Assert.Equal("dog Bird DOG\nbird", edit.Document.Text);
+
+                edit.ReadOnly = true;
+                Key(edit, Keys.Control | Keys.R);
+                Assert.DoesNotContain(Application.OpenForms.OfType<XtraFormEditorReplace>(), f => f.Visible);
+            });
+        }
     }
 }

@@ -193,5 +193,31 @@ namespace I4Edit.Tests
                 Assert.DoesNotContain(Application.OpenForms.OfType<XtraFormEditorReplace>(), f => f.Visible);
             });
         }
+
+        [Fact]
+        public void IncrementalSearchForwardAndBackward()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "abc abd abc");
+                edit.Caret.Offset = 0;
+                Key(edit, Keys.Control | Keys.I);
+                edit.SelectedView.TypeText("ab");
+                Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
+                edit.SelectedView.TypeText("d");
+                Assert.Equal(4, edit.SelectedView.Selection.FirstOffset);
+                Assert.Equal("abd", edit.SelectedView.SelectedText);
+                edit.SelectedView.PerformKey(Keys.Escape);
+                edit.Caret.Offset = 11;
+                Key(edit, Keys.Control | Keys.Shift | Keys.I);
+                edit.SelectedView.TypeText("abc");
+                Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
+                Key(edit, Keys.Control | Keys.Shift | Keys.I);
+                Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
+                edit.SelectedView.PerformKey(Keys.Escape);
+                edit.SelectedView.TypeText("x");
+                Assert.Equal("x abd abc", edit.Document.Text);
+            });
+        }
     }
 }

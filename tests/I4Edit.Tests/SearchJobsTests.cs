@@ -219,5 +219,24 @@ namespace I4Edit.Tests
                 Assert.Equal("x abd abc", edit.Document.Text);
             });
         }
+
+        [Fact]
+        public void GoToLineTakesTheTypedNumberOnEnter()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "a\nb\nc\nd");
+                OnDialog(dialog =>
+                {
+                    var box = All(dialog).OfType<NumericUpDown>().Single();
+                    box.Focus();
+                    box.Text = "3";
+                    typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(dialog, new object[] { Keys.Enter });
+                });
+                Key(edit, Keys.Control | Keys.G);
+                Assert.Equal(2, edit.Caret.DocumentPosition.Line);
+            });
+        }
     }
 }

@@ -238,5 +238,30 @@ namespace I4Edit.Tests
                 Assert.Equal(2, edit.Caret.DocumentPosition.Line);
             });
         }
+
+        [Fact]
+        public void BookmarksToggleNextPreviousAndClear()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "a\nb\nc\nd");
+                System.Func<Keys, int> line = keys => { Key(edit, keys); return edit.Caret.DocumentPosition.Line; };
+                edit.Caret.Offset = 2;
+                Key(edit, Keys.Control | Keys.F2);
+                edit.Caret.Offset = 6;
+                Key(edit, Keys.Control | Keys.F2);
+                edit.Caret.Offset = 0;
+                Assert.Equal(1, line(Keys.F2));
+                Assert.Equal(3, line(Keys.F2));
+                Assert.Equal(1, line(Keys.F2));
+                Assert.Equal(3, line(Keys.Alt | Keys.F2));
+                Key(edit, Keys.Control | Keys.F2);
+                Assert.Equal(1, line(Keys.F2));
+                Assert.Equal(1, line(Keys.F2));
+                Key(edit, Keys.Shift | Keys.F2);
+                edit.Caret.Offset = 0;
+                Assert.Equal(0, line(Keys.F2));
+            });
+        }
     }
 }

@@ -263,5 +263,51 @@ namespace I4Edit.Tests
                 Assert.Equal(0, line(Keys.F2));
             });
         }
+
+        /// <summary>The word-highlighting layers, once the pause after a selection has made the expected number.</summary>
+        static ActiproSoftware.SyntaxEditor.SpanIndicatorLayer[] Highlights(I4EditComponent edit, int expected)
+        {
+            for (int i = 0; i < 100 && Layers(edit).Length != expected; i++) Pump();
+            Pump(30);
+            return Layers(edit);
+        }
+        static ActiproSoftware.SyntaxEditor.SpanIndicatorLayer[] Layers(I4EditComponent edit) =>
+            Enumerable.Range(0, edit.Document.SpanIndicatorLayers.Count).Select(i => edit.Document.SpanIndicatorLayers[i])
+                .Where(l => l.Key.StartsWith("CustomHighLighting")).ToArray();
+
+        [Fact]
+        public void WordHighlightingBoxesTheSelectedWordTheSetupWindowRestylesListsAndDeletesAndEscClears()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "foo bar foo\nfoo bar");
+                edit.SelectedView.Selection.SelectRange(0, 3, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                var foo = Highlights(edit, 1)[0];
+                Assert.Equal(3, foo.Count);
+                var style = ((ActiproSoftware.SyntaxEditor.HighlightingStyleSpanIndicator)foo[0]).HighlightingStyle;
+                Assert.Equal(ActiproSoftware.SyntaxEditor.HighlightingStyleLineStyle.Solid, style.BorderStyle);
+                Key(edit, Keys.Control | Keys.H);
+                var setup = Application.OpenForms.OfType<SyneTro.Highlighting.FormHighlightingStyleSetup>().Last(f => f.Visible);
+                Assert.Equal(3, Field<ListBoxControl>(setup, "imageListBoxControlResult").Items.Count);
+                Field<CheckEdit>(setup, "checkEditStrikeOut").Checked = true;
+                Assert.Equal(ActiproSoftware.SyntaxEditor.HighlightingStyleLineStyle.None, style.BorderStyle);
+                Assert.Equal(ActiproSoftware.SyntaxEditor.HighlightingStyleLineStyle.Solid, style.StrikeOutStyle);
+                All(Field<ImageComboBoxEdit>(setup, "imageComboBoxEditHighlightText")).OfType<Button>().Single().PerformClick();
+                Assert.Empty(Layers(edit));
+
+                foreach (var keys in new[] { Keys.Escape, Keys.Shift | Keys.Escape })
+                {
+                    edit.Caret.Offset = 0;
+                    edit.SelectedView.Selection.SelectRange(0, 3, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                    foo = Highlights(edit, 1)[0];
+                    edit.SelectedView.Selection.SelectRange(4, 7, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                    Highlights(edit, 2);
+                    edit.Caret.Offset = 0;
+                    Key(edit, keys);
+                    Assert.Equal(keys == Keys.Escape ? new[] { foo } : new ActiproSoftware.SyntaxEditor.SpanIndicatorLayer[0], Layers(edit));
+                    Key(edit, Keys.Shift | Keys.Escape);
+                }
+            });
+        }
     }
 }

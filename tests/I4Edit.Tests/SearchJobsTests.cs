@@ -12,7 +12,7 @@ namespace I4Edit.Tests
         static T Open<T>(I4EditComponent edit, Keys keys) where T : Form
         {
             Key(edit, keys);
-            return Application.OpenForms.OfType<T>().Single(f => f.Visible);
+            return Application.OpenForms.OfType<T>().Last(f => f.Visible);
         }
 
         /// <summary>Answers the next message box with OK and hands back its text.</summary>
@@ -61,6 +61,252 @@ namespace I4Edit.Tests
                 Assert.Equal(2, history.ItemLinks.Count);
                 history.ItemLinks.Single(l => l.Item.Caption.EndsWith("]zzz")).Item.PerformClick();
                 Assert.Equal("zzz", Field<MemoEdit>(find, "memoEditFindText").Text);
+            });
+        }
+
+        /// <summary>Finds with the dialog's options from the caret or selection; returns where the hit starts.</summary>
+        static int FindWith(I4EditComponent edit, string text, string type = "N", bool matchCase = false, bool word = false, bool up = false, bool inSelection = false)
+        {
+            var find = Open<XtraFormEditorFind>(edit, Keys.Control | Keys.F);
+            Field<MemoEdit>(find, "memoEditFindText").Text = text;
+            Field<RadioGroup>(find, "radioGroupSearchType").EditValue = type;
+            Field<CheckEdit>(find, "checkEditMatchCase").Checked = matchCase;
+            Field<CheckEdit>(find, "checkEditMatchWholeWord").Checked = word;
+            Field<RadioGroup>(find, "radioGroupDirection").EditValue = up;
+            Field<CheckEdit>(find, "checkEditSearchInSelection").Checked = inSelection;
+            Press(find, "Search");
+            Assert.True(find.IsDisposed, text);
+            return edit.SelectedView.Selection.FirstOffset;
+        }
+
+        [Fact]
+        public void FindOptionsCaseWordTypeDirectionAndSelection()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "One one ones\nt1o two");
+                edit.Caret.Offset = 0;
+                Assert.Equal(4, FindWith(edit, "one", matchCase: true));
+                edit.Caret.Offset = 5;
+                Assert.Equal(8, FindWith(edit, "one"));
+                edit.Caret.Offset = 5;
+                Assert.Equal(0, FindWith(edit, "one", word: true));
+                Assert.Equal(13, FindWith(edit, @"t\do", "R"));
+                Assert.Equal(17, FindWith(edit, "t?o", "W"));
+                edit.Caret.Offset = 12;
+                Assert.Equal(8, FindWith(edit, "one", up: true));
+                edit.SelectedView.Selection.SelectRange(5, 20, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Assert.Equal(8, FindWith(edit, "o", inSelection: true));
+            });
+        }
+
+        [Fact]
+        public void FindNextAndPreviousOnTheSelectionOrTheLastTextReportTheWrap()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "one two one\none");
+                edit.SelectedView.Selection.SelectRange(0, 3, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Key(edit, Keys.F3);
+                Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
+                Key(edit, Keys.F3);
+                Assert.Equal(12, edit.SelectedView.Selection.FirstOffset);
+                Key(edit, Keys.F3);
+                Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
+                Assert.Equal(StringLib.Find_result, Status(main));
+                Key(edit, Keys.F3);
+                Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
+                Assert.Equal(StringLib.Find_End_Of_Point, Status(main));
+                Key(edit, Keys.Control | Keys.F3);
+                Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
+                Assert.Equal(StringLib.Find_result, Status(main));
+                edit.Caret.Offset = 5;
+                Key(edit, Keys.F3);
+                Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
+            });
+        }
+
+        [Fact]
+        public void BookmarkAllMarksEveryMatchAndApplyToAllFilesCarriesTheFindOn()
+        {
+            Run(() =>
+            {
+                var main = Start(out var edit, "one two\nthree\ntwo");
+                edit.Caret.Offset = 0;
+                var find = Open<XtraFormEditorFind>(edit, Keys.Control | Keys.F);
+                Field<MemoEdit>(find, "memoEditFindText").Text = "two";
+                Field<CheckEdit>(find, "checkEditAppAllOpenFiles").Checked = true;
+                try
+                {
+                    Press(find, "Bookmark");
+                    Assert.True(find.IsDisposed);
+                    Assert.Equal(2, edit.Document.SpanIndicatorLayers[0].Count);
+                    Key(edit, Keys.F2);
+                    Assert.Equal(2, edit.Caret.DocumentPosition.Line);
+                    Key(edit, Keys.F3);
+                    Click(main, "barButtonItemNewFile");
+                    var second = ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit;
+                    second.SelectedView.TypeText("a two");
+                    second.Caret.Offset = 0;
+                    Key(second, Keys.F3);
+                    Assert.Equal("two", second.SelectedView.SelectedText);
+                }
+                finally { I4EditFindReplaceOptions.ApplyFindOptionAllFiles = false; }
+            });
+        }
+
+        [Fact]
+        public void ReplaceAsksAtEachMatchReplacesAllPreservesCaseAndRefusesReadOnly()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "cat Cat CAT\ncat");
+                edit.Caret.Offset = 0;
+                var replace = Open<XtraFormEditorReplace>(edit, Keys.Control | Keys.R);
+                Field<MemoEdit>(replace, "memoEditFindText").Text = "cat";
+                Field<MemoEdit>(replace, "memoEditReplaceText").Text = "dog";
+                Field<CheckEdit>(replace, "checkEditPreserveCase").Checked = true;
+                var seen = new System.Collections.Generic.List<string>();
+                OnDialog(ask =>
+                {
+                    Press(ask, "Replace");
+                    Press(ask, "Find Next");
+                    seen.Add(edit.SelectedView.SelectedText);
+                    Press(ask, "Replace");
+                    seen.Add(edit.SelectedView.SelectedText);
+                    Press(ask, "Cancel");
+                });
+                Press(replace, "Start");
+                Assert.True(replace.IsDisposed);
+                Assert.Equal(new[] { "CAT", "cat" }, seen);
+                Assert.Equal("dog Cat DOG\ncat", edit.Document.Text);
+
+                replace = Open<XtraFormEditorReplace>(edit, Keys.Control | Keys.R);
+                Field<MemoEdit>(replace, "memoEditFindText").Text = "cat";
+                Field<MemoEdit>(replace, "memoEditReplaceText").Text = "Bird";
+                Press(replace, "Replace all");
+                Assert.True(replace.IsDisposed);
+                Assert.Equal("dog Bird DOG\nbird", edit.Document.Text);
+
+                edit.ReadOnly = true;
+                Key(edit, Keys.Control | Keys.R);
+                Assert.DoesNotContain(Application.OpenForms.OfType<XtraFormEditorReplace>(), f => f.Visible);
+            });
+        }
+
+        [Fact]
+        public void IncrementalSearchForwardAndBackward()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "abc abd abc");
+                edit.Caret.Offset = 0;
+                Key(edit, Keys.Control | Keys.I);
+                edit.SelectedView.TypeText("ab");
+                Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
+                edit.SelectedView.TypeText("d");
+                Assert.Equal(4, edit.SelectedView.Selection.FirstOffset);
+                Assert.Equal("abd", edit.SelectedView.SelectedText);
+                edit.SelectedView.PerformKey(Keys.Escape);
+                edit.Caret.Offset = 11;
+                Key(edit, Keys.Control | Keys.Shift | Keys.I);
+                edit.SelectedView.TypeText("abc");
+                Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
+                Key(edit, Keys.Control | Keys.Shift | Keys.I);
+                Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
+                edit.SelectedView.PerformKey(Keys.Escape);
+                edit.SelectedView.TypeText("x");
+                Assert.Equal("x abd abc", edit.Document.Text);
+            });
+        }
+
+        [Fact]
+        public void GoToLineTakesTheTypedNumberOnEnter()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "a\nb\nc\nd");
+                OnDialog(dialog =>
+                {
+                    var box = All(dialog).OfType<NumericUpDown>().Single();
+                    box.Focus();
+                    box.Text = "3";
+                    typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(dialog, new object[] { Keys.Enter });
+                });
+                Key(edit, Keys.Control | Keys.G);
+                Assert.Equal(2, edit.Caret.DocumentPosition.Line);
+            });
+        }
+
+        [Fact]
+        public void BookmarksToggleNextPreviousAndClear()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "a\nb\nc\nd");
+                System.Func<Keys, int> line = keys => { Key(edit, keys); return edit.Caret.DocumentPosition.Line; };
+                edit.Caret.Offset = 2;
+                Key(edit, Keys.Control | Keys.F2);
+                edit.Caret.Offset = 6;
+                Key(edit, Keys.Control | Keys.F2);
+                edit.Caret.Offset = 0;
+                Assert.Equal(1, line(Keys.F2));
+                Assert.Equal(3, line(Keys.F2));
+                Assert.Equal(1, line(Keys.F2));
+                Assert.Equal(3, line(Keys.Alt | Keys.F2));
+                Key(edit, Keys.Control | Keys.F2);
+                Assert.Equal(1, line(Keys.F2));
+                Assert.Equal(1, line(Keys.F2));
+                Key(edit, Keys.Shift | Keys.F2);
+                edit.Caret.Offset = 0;
+                Assert.Equal(0, line(Keys.F2));
+            });
+        }
+
+        /// <summary>The word-highlighting layers, once the pause after a selection has made the expected number.</summary>
+        static ActiproSoftware.SyntaxEditor.SpanIndicatorLayer[] Highlights(I4EditComponent edit, int expected)
+        {
+            for (int i = 0; i < 100 && Layers(edit).Length != expected; i++) Pump();
+            Pump(30);
+            return Layers(edit);
+        }
+        static ActiproSoftware.SyntaxEditor.SpanIndicatorLayer[] Layers(I4EditComponent edit) =>
+            Enumerable.Range(0, edit.Document.SpanIndicatorLayers.Count).Select(i => edit.Document.SpanIndicatorLayers[i])
+                .Where(l => l.Key.StartsWith("CustomHighLighting")).ToArray();
+
+        [Fact]
+        public void WordHighlightingBoxesTheSelectedWordTheSetupWindowRestylesListsAndDeletesAndEscClears()
+        {
+            Run(() =>
+            {
+                Start(out var edit, "foo bar foo\nfoo bar");
+                edit.SelectedView.Selection.SelectRange(0, 3, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                var foo = Highlights(edit, 1)[0];
+                Assert.Equal(3, foo.Count);
+                var style = ((ActiproSoftware.SyntaxEditor.HighlightingStyleSpanIndicator)foo[0]).HighlightingStyle;
+                Assert.Equal(ActiproSoftware.SyntaxEditor.HighlightingStyleLineStyle.Solid, style.BorderStyle);
+                Key(edit, Keys.Control | Keys.H);
+                var setup = Application.OpenForms.OfType<SyneTro.Highlighting.FormHighlightingStyleSetup>().Last(f => f.Visible);
+                Assert.Equal(3, Field<ListBoxControl>(setup, "imageListBoxControlResult").Items.Count);
+                Field<CheckEdit>(setup, "checkEditStrikeOut").Checked = true;
+                Assert.Equal(ActiproSoftware.SyntaxEditor.HighlightingStyleLineStyle.None, style.BorderStyle);
+                Assert.Equal(ActiproSoftware.SyntaxEditor.HighlightingStyleLineStyle.Solid, style.StrikeOutStyle);
+                All(Field<ImageComboBoxEdit>(setup, "imageComboBoxEditHighlightText")).OfType<Button>().Single().PerformClick();
+                Assert.Empty(Layers(edit));
+
+                foreach (var keys in new[] { Keys.Escape, Keys.Shift | Keys.Escape })
+                {
+                    edit.Caret.Offset = 0;
+                    edit.SelectedView.Selection.SelectRange(0, 3, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                    foo = Highlights(edit, 1)[0];
+                    edit.SelectedView.Selection.SelectRange(4, 7, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                    Highlights(edit, 2);
+                    edit.Caret.Offset = 0;
+                    Key(edit, keys);
+                    Assert.Equal(keys == Keys.Escape ? new[] { foo } : new ActiproSoftware.SyntaxEditor.SpanIndicatorLayer[0], Layers(edit));
+                    Key(edit, Keys.Shift | Keys.Escape);
+                }
             });
         }
     }

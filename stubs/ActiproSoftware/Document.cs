@@ -157,8 +157,8 @@ namespace ActiproSoftware.SyntaxEditor
 			int i = raw.IndexOfAny(new[] { '\r', '\n' });
 			LineTerminator found = i < 0 || (raw[i] == '\r' && i + 1 < raw.Length && raw[i + 1] == '\n') ? LineTerminator.CrLf
 				: raw[i] == '\n' ? LineTerminator.Lf : LineTerminator.Macintosh;
-			Text = raw;
 			Filename = path;
+			Text = raw;
 			Modified = false;
 			return found;
 		}

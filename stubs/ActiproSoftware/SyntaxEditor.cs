@@ -436,6 +436,12 @@ namespace ActiproSoftware.SyntaxEditor
 				if ((ModifierKeys & Keys.Control) == 0) base.OnMouseWheel(e);
 				editor.RaiseMouse(e, 3);
 			}
+			/// <summary>Colours given to the box before it had a window are lost when it gets one, so they are shown again.</summary>
+			protected override void OnHandleCreated(EventArgs e)
+			{
+				base.OnHandleCreated(e);
+				editor.RefreshDisplay();
+			}
 			protected override void WndProc(ref Message m)
 			{
 				base.WndProc(ref m);

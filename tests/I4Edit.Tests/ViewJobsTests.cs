@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -112,6 +114,77 @@ namespace I4Edit.Tests
                 }
                 Click(main, "barButtonItemShowSpace");
                 Assert.False(((XtraFormI4Editor)main.ActiveMdiChild).I4Edit.WhitespaceSpacesVisible);
+                main.Close();
+            });
+        }
+
+        static readonly string[] LanguageItems = { "None", "Assembly", "Batch", "C", "Cpp", "CSharp", "CSS", "HTML", "INIFile", "Java", "JScript", "Json", "Lua",
+            "Msil", "Pascal", "Perl", "PHP", "PowerShell", "Python", "Rtf", "Ruby", "SQL", "VBDotNet", "VBScript", "XAML", "XML", "Custom" };
+
+        /// <summary>The one language item that is down.</summary>
+        static string Checked(XtraFormMdiMain main) =>
+            LanguageItems.Single(l => Field<DevExpress.XtraBars.BarButtonItem>(main, "barButtonItemLanguage" + l).Down);
+
+        /// <summary>Whether the editor shows the character at an offset as a keyword (blue).</summary>
+        static bool Keyword(XtraFormI4Editor editor, int offset)
+        {
+            editor.I4Edit.TextArea.Select(offset + 1, 0);
+            return editor.I4Edit.TextArea.SelectionColor.ToArgb() == System.Drawing.Color.Blue.ToArgb();
+        }
+
+        /// <summary>Answers a file dialog with this path.</summary>
+        static void PickFile(Form dialog, string path)
+        {
+            All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Press(dialog, "Open");
+        }
+
+        /// <summary>
+        /// The built-in items read Application.StartupPath\Languages\Dynamic; under the test host that is the host's
+        /// own folder, so a definition there is loaded and colours its first keyword, and a missing one shows its
+        /// error and leaves the text plain. Custom reads the file the user picks.
+        /// </summary>
+        [Fact]
+        public void LanguageItemsAreCheckedOneAtATimeAndLoadTheirDefinitionOrShowItsError()
+        {
+            var definitions = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages", "Dynamic");
+            var script = Path.Combine(Home, "a.py");
+            File.WriteAllText(script, "def f");
+            Run(() =>
+            {
+                var main = Start();
+                var editor = NewFile(main);
+                Assert.Equal("None", Checked(main));
+                editor.I4Edit.Text = "class zz";
+                OnDialog(d => PickFile(d, Path.Combine(definitions, "I4Edit.CSharp.xml")));
+                Click(main, "barButtonItemLanguageCustom");
+                Assert.Equal("Custom", Checked(main));
+                Assert.True(Keyword(editor, 0));
+                Assert.False(Keyword(editor, 6));
+
+                for (int i = 1; i < LanguageItems.Length - 1; i++)
+                {
+                    var file = "I4Edit." + (Language)i + ".xml";
+                    var keyword = XDocument.Load(Path.Combine(definitions, file)).Root.Element("Keywords").Value.Split(' ')[0];
+                    var present = File.Exists(Path.Combine(Application.StartupPath, "Languages", "Dynamic", file));
+                    string error = null;
+                    if (!present) OnDialog(box => { error = MessageText(box); box.Close(); });
+                    editor.I4Edit.Text = keyword;
+                    Click(main, "barButtonItemLanguage" + LanguageItems[i]);
+                    Assert.Equal(LanguageItems[i], Checked(main));
+                    Assert.Equal((Language)i, editor.I4Edit.CurrentLanguage);
+                    Assert.Equal(present, Keyword(editor, 0));
+                    if (!present) Assert.Contains(file, error);
+                }
+                Click(main, "barButtonItemLanguageNone");
+                Assert.Equal("None", Checked(main));
+                Assert.False(Keyword(editor, 0));
+
+                if (!File.Exists(Path.Combine(Application.StartupPath, "Languages", "Dynamic", "I4Edit.Python.xml"))) OnDialog(box => box.Close());
+                var opened = main.OpenEditor(script);
+                Assert.Equal("Python", Checked(main));
+                Assert.True(Keyword(opened, 0));
+                OnDialog(ask => Press(ask, "No"));
                 main.Close();
             });
         }

@@ -188,5 +188,53 @@ namespace I4Edit.Tests
                 main.Close();
             });
         }
+
+        /// <summary>Presses keys in the editor, as a user does: shortcuts pass from its box up to the main form.</summary>
+        static void Key(XtraFormI4Editor editor, Keys keys)
+        {
+            var message = new Message();
+            typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(editor.I4Edit.TextArea, new object[] { message, keys });
+            Pump();
+        }
+
+        [Fact]
+        public void ColumnLineDialogSetsTheGuidesAndCtrlShiftGTogglesOneAtTheCaret()
+        {
+            Run(() =>
+            {
+                var main = Start();
+                var editor = NewFile(main);
+                editor.I4Edit.SelectedView.TypeText("abcdef");
+                OnDialog(d =>
+                {
+                    Field<DevExpress.XtraEditors.TextEdit>(d, "textEditIncrement").EditValue = "8";
+                    Field<Button>(d, "simpleButtonNew").PerformClick();
+                    Field<Button>(d, "simpleButtonNew").PerformClick();
+                    Field<DevExpress.XtraEditors.ColorEdit>(d, "colorEditColor").EditValue = System.Drawing.Color.Red;
+                    Field<DevExpress.XtraEditors.ComboBoxEdit>(d, "comboBoxEditType").SelectedIndex = 0;
+                    Field<DevExpress.XtraEditors.ComboBoxEdit>(d, "comboBoxEditDashStyle").SelectedIndex = 4;
+                    Field<DevExpress.XtraEditors.ImageListBoxControl>(d, "imageListBoxControlGuide").SelectedIndex = 0;
+                    Field<Button>(d, "simpleButtonDelete").PerformClick();
+                    Press(d, "OK");
+                });
+                Click(main, "barButtonItemSetColumnGuideLine");
+                var guide = editor.I4Edit.ColumnGuides.Single();
+                Assert.Equal(16, guide.Value);
+                Assert.Equal(System.Drawing.Color.Red, guide.Color);
+                Assert.Equal(ActiproSoftware.SyntaxEditor.ColumnGuideValueType.CharacterIndex, guide.ValueType);
+                Assert.Equal(System.Drawing.Drawing2D.DashStyle.Solid, guide.DashStyle);
+
+                Click(main, "barButtonItemShowColumnGuideLine");
+                Assert.Empty(editor.I4Edit.ColumnGuides);
+                Key(editor, Keys.Control | Keys.Shift | Keys.G);
+                Assert.True(Field<DevExpress.XtraBars.BarButtonItem>(main, "barButtonItemShowColumnGuideLine").Down);
+                Assert.Equal(new[] { 16, 6 }, editor.I4Edit.ColumnGuides.Select(g => g.Value));
+                Key(editor, Keys.Control | Keys.Shift | Keys.G);
+                Assert.Equal(16, editor.I4Edit.ColumnGuides.Single().Value);
+                OnDialog(ask => Press(ask, "No"));
+                main.Close();
+            });
+        }
     }
 }

@@ -236,5 +236,48 @@ namespace I4Edit.Tests
                 main.Close();
             });
         }
+
+        /// <summary>Copies text elsewhere and hands the main form the WM_DRAWCLIPBOARD that Windows' viewer chain sends then.</summary>
+        static void CopyElsewhere(XtraFormMdiMain main, string text)
+        {
+            Clipboard.SetText(text);
+            var message = Message.Create(main.Handle, 0x0308, IntPtr.Zero, IntPtr.Zero);
+            typeof(XtraFormMdiMain).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { message });
+        }
+
+        [Fact]
+        public void ClipboardHistoryListsTheCapturedEntriesPutsOneBackAndKeepsThemAfterARestart()
+        {
+            Run(() =>
+            {
+                var main = Start();
+                var editor = NewFile(main);
+                Click(main, "barButtonItemCaptureClipboard");
+                CopyElsewhere(main, "first");
+                CopyElsewhere(main, "second");
+                Click(main, "barButtonItemCaptureClipboard");
+
+                Key(editor, Keys.F8);
+                var history = Application.OpenForms.OfType<XtraFormCopyHistory>().Single();
+                var list = Field<ListBox>(history, "listBoxControlHistory");
+                Assert.EndsWith("second", list.Items[0].ToString());
+                list.SelectedIndex = 1;
+                Press(history, "Copy");
+                Assert.True(history.IsDisposed);
+                Assert.Equal("first", Clipboard.GetText());
+
+                Key(editor, Keys.Control | Keys.Shift | Keys.C);
+                Assert.Equal("second", Clipboard.GetText());
+                Click(main, "barButtonItemExit");
+            });
+            Run(() =>
+            {
+                var main = Start();
+                Click(main, "barButtonItemClipboardHistory");
+                var history = Application.OpenForms.OfType<XtraFormCopyHistory>().Single();
+                Assert.Equal(2, Field<ListBox>(history, "listBoxControlHistory").Items.Count);
+                main.Close();
+            });
+        }
     }
 }

@@ -188,5 +188,30 @@ namespace I4Edit.Tests
                 main.Close();
             });
         }
+
+        [Fact]
+        public void RightMouseButtonOpensTheEditorsPopupMenuWhoseItemsWork()
+        {
+            Run(() =>
+            {
+                var main = Start("abc");
+                var editor = (XtraFormI4Editor)main.ActiveMdiChild;
+                var box = All(editor.I4Edit).OfType<RichTextBox>().Single();
+                var popup = Field<DevExpress.XtraBars.PopupMenu>(main, "popupMenuEditor");
+                foreach (string item in new[] { "Select All", "Upper Case" })
+                {
+                    typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+                    Pump();
+                    Assert.True(popup.Control.Visible);
+                    popup.Control.Items.OfType<ToolStripMenuItem>().Single(i => i.Text.Replace("&", "") == item).PerformClick();
+                    popup.HidePopup();
+                    Pump();
+                }
+                Assert.Equal("ABC", editor.I4Edit.Document.Text);
+                OnDialog(ask => Press(ask, "No"));
+                main.Close();
+            });
+        }
     }
 }

@@ -369,5 +369,59 @@ namespace I4Edit.Tests
                 main.Close();
             });
         }
+
+        [Fact]
+        public void FavouritesAreAddedJumpedToManagedAndRemoved()
+        {
+            Directory.CreateDirectory(Path.Combine(ftp.Root, "fav", "one"));
+            Directory.CreateDirectory(Path.Combine(ftp.Root, "fav", "two"));
+            Run(() =>
+            {
+                var main = Main();
+                var dialog = Connect(main);
+                var server = (GarneZo.FtpServer)Field<ImageComboBoxEdit>(dialog, "imageComboBoxEditServers").EditValue;
+                var path = Field<ButtonEdit>(dialog, "buttonEditPath");
+                foreach (string dir in new[] { "one", "two" })
+                {
+                    path.Text = "fav/" + dir;
+                    PathButton(dialog, "Go");
+                    PathButton(dialog, "Favorite_Plus");
+                }
+                Assert.Equal(new[] { "fav/one", "fav/two" }, server.Favorite);
+                Assert.False(path.Properties.Buttons[4].Visible);
+
+                PathButton(dialog, "Home");
+                PathButton(dialog, "Favorite");
+                Field<DevExpress.XtraBars.PopupMenu>(dialog, "popupMenuFavorite").Control.Items.Cast<ToolStripItem>().First(i => i.Text == "fav/one").PerformClick();
+                Pump();
+                Assert.Equal("fav/one", path.Text);
+                Assert.True(path.Properties.Buttons[5].Visible);
+                OnDialog(ask => Press(ask, "Yes"));
+                PathButton(dialog, "Favorite_Minus");
+                Assert.Equal(new[] { "fav/two" }, server.Favorite);
+
+                server.AddFavorite("fav");
+                server.AddFavorite("");
+                OnDialog(manager =>
+                {
+                    var list = Field<ListBoxControl>(manager, "listBoxControlFavorite");
+                    list.SelectedIndex = 1;
+                    Press(manager, "Up");
+                    Assert.Equal(new[] { "fav", "fav/two", "" }, server.Favorite);
+                    Press(manager, "Down");
+                    Press(manager, "Down");
+                    Assert.Equal(new[] { "fav/two", "", "fav" }, server.Favorite);
+                    list.SelectedIndex = 0;
+                    Press(manager, "Delete");
+                    Assert.Equal(new[] { "", "fav" }, server.Favorite);
+                    Press(manager, "Clear all");
+                    Press(manager, "Close");
+                });
+                Click(dialog, "barButtonItemFavoriteManager");
+                Assert.Empty(server.Favorite);
+                Assert.True(path.Properties.Buttons[4].Visible);
+                main.Close();
+            });
+        }
     }
 }

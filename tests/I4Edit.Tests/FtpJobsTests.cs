@@ -40,9 +40,9 @@ namespace I4Edit.Tests
 
 
         /// <summary>Opens File > FTP Open, enters the server when the manager opens by itself, sets the temporary folder and connects.</summary>
-        private XtraFormFtpOpen Connect(XtraFormMdiMain main, string password = "secret")
+        private XtraFormFtpOpen Connect(XtraFormMdiMain main)
         {
-            OnDialog(manager => { Enter(manager, "local", "Add", password); Press(manager, "Close"); });
+            OnDialog(manager => { Enter(manager, "local", "Add"); Press(manager, "Close"); });
             Click(main, "barButtonItemFtpOpenFile");
             return Connect(FtpDialog());
         }
@@ -420,6 +420,37 @@ namespace I4Edit.Tests
                 Click(dialog, "barButtonItemFavoriteManager");
                 Assert.Empty(server.Favorite);
                 Assert.True(path.Properties.Buttons[4].Visible);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void AWrongPasswordAndAMissingFileShowTheServersMessage()
+        {
+            string gone = Path.Combine(Directory.CreateDirectory(Path.Combine(ftp.Root, "err")).FullName, "gone.txt");
+            File.WriteAllText(gone, "soon gone");
+            Run(() =>
+            {
+                var main = Main();
+                var messages = new System.Collections.Generic.List<string>();
+                OnDialog(manager => { Enter(manager, "local", "Add", "wrong"); Press(manager, "Close"); });
+                Click(main, "barButtonItemFtpOpenFile");
+                var dialog = FtpDialog();
+                Action<Form> answer = box => { messages.Add(MessageText(box)); Press(box, "OK"); };
+                OnDialog(box => { OnDialog(answer); answer(box); });
+                Press(dialog, "Connect");
+                Assert.Equal(2, messages.Count(m => m.StartsWith("530 ")));
+                Assert.Empty(Rows(dialog));
+                messages.Clear();
+                OnDialog(manager => { Enter(manager, "local", "Update"); Press(manager, "Close"); });
+                Press(dialog, "Servers");
+                dialog = Connect(dialog);
+                Activate(dialog, "err");
+                File.Delete(gone);
+                OnDialog(answer);
+                Activate(dialog, "gone.txt");
+                Assert.StartsWith("550 ", messages.Single());
+                Assert.Equal(0, main.MdiChildren.Length);
                 main.Close();
             });
         }

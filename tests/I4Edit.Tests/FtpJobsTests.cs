@@ -40,9 +40,9 @@ namespace I4Edit.Tests
 
 
         /// <summary>Opens File > FTP Open, enters the server when the manager opens by itself, sets the temporary folder and connects.</summary>
-        private XtraFormFtpOpen Connect(XtraFormMdiMain main, string password = "secret")
+        private XtraFormFtpOpen Connect(XtraFormMdiMain main)
         {
-            OnDialog(manager => { Enter(manager, "local", "Add", password); Press(manager, "Close"); });
+            OnDialog(manager => { Enter(manager, "local", "Add"); Press(manager, "Close"); });
             Click(main, "barButtonItemFtpOpenFile");
             return Connect(FtpDialog());
         }
@@ -366,6 +366,91 @@ namespace I4Edit.Tests
                 Pump();
                 Assert.Equal("dropped", File.ReadAllText(Path.Combine(root, "drop", "d.txt")));
                 Assert.Contains("drop", Rows(dialog));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void FavouritesAreAddedJumpedToManagedAndRemoved()
+        {
+            Directory.CreateDirectory(Path.Combine(ftp.Root, "fav", "one"));
+            Directory.CreateDirectory(Path.Combine(ftp.Root, "fav", "two"));
+            Run(() =>
+            {
+                var main = Main();
+                var dialog = Connect(main);
+                var server = (GarneZo.FtpServer)Field<ImageComboBoxEdit>(dialog, "imageComboBoxEditServers").EditValue;
+                var path = Field<ButtonEdit>(dialog, "buttonEditPath");
+                foreach (string dir in new[] { "one", "two" })
+                {
+                    path.Text = "fav/" + dir;
+                    PathButton(dialog, "Go");
+                    PathButton(dialog, "Favorite_Plus");
+                }
+                Assert.Equal(new[] { "fav/one", "fav/two" }, server.Favorite);
+                Assert.False(path.Properties.Buttons[4].Visible);
+
+                PathButton(dialog, "Home");
+                PathButton(dialog, "Favorite");
+                Field<DevExpress.XtraBars.PopupMenu>(dialog, "popupMenuFavorite").Control.Items.Cast<ToolStripItem>().First(i => i.Text == "fav/one").PerformClick();
+                Pump();
+                Assert.Equal("fav/one", path.Text);
+                Assert.True(path.Properties.Buttons[5].Visible);
+                OnDialog(ask => Press(ask, "Yes"));
+                PathButton(dialog, "Favorite_Minus");
+                Assert.Equal(new[] { "fav/two" }, server.Favorite);
+
+                server.AddFavorite("fav");
+                server.AddFavorite("");
+                OnDialog(manager =>
+                {
+                    var list = Field<ListBoxControl>(manager, "listBoxControlFavorite");
+                    list.SelectedIndex = 1;
+                    Press(manager, "Up");
+                    Assert.Equal(new[] { "fav", "fav/two", "" }, server.Favorite);
+                    Press(manager, "Down");
+                    Press(manager, "Down");
+                    Assert.Equal(new[] { "fav/two", "", "fav" }, server.Favorite);
+                    list.SelectedIndex = 0;
+                    Press(manager, "Delete");
+                    Assert.Equal(new[] { "", "fav" }, server.Favorite);
+                    Press(manager, "Clear all");
+                    Press(manager, "Close");
+                });
+                Click(dialog, "barButtonItemFavoriteManager");
+                Assert.Empty(server.Favorite);
+                Assert.True(path.Properties.Buttons[4].Visible);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void AWrongPasswordAndAMissingFileShowTheServersMessage()
+        {
+            string gone = Path.Combine(Directory.CreateDirectory(Path.Combine(ftp.Root, "err")).FullName, "gone.txt");
+            File.WriteAllText(gone, "soon gone");
+            Run(() =>
+            {
+                var main = Main();
+                var messages = new System.Collections.Generic.List<string>();
+                OnDialog(manager => { Enter(manager, "local", "Add", "wrong"); Press(manager, "Close"); });
+                Click(main, "barButtonItemFtpOpenFile");
+                var dialog = FtpDialog();
+                Action<Form> answer = box => { messages.Add(MessageText(box)); Press(box, "OK"); };
+                OnDialog(box => { OnDialog(answer); answer(box); });
+                Press(dialog, "Connect");
+                Assert.Equal(2, messages.Count(m => m.StartsWith("530 ")));
+                Assert.Empty(Rows(dialog));
+                messages.Clear();
+                OnDialog(manager => { Enter(manager, "local", "Update"); Press(manager, "Close"); });
+                Press(dialog, "Servers");
+                dialog = Connect(dialog);
+                Activate(dialog, "err");
+                File.Delete(gone);
+                OnDialog(answer);
+                Activate(dialog, "gone.txt");
+                Assert.StartsWith("550 ", messages.Single());
+                Assert.Equal(0, main.MdiChildren.Length);
                 main.Close();
             });
         }

@@ -206,6 +206,10 @@ namespace I4Edit.Tests
                 var main = Start();
                 var editor = NewFile(main);
                 editor.I4Edit.SelectedView.TypeText("abcdef");
+                Click(main, "barButtonItemShowColumnGuideLine");
+                OnDialog(d => Press(d, "Cancel"));
+                Click(main, "barButtonItemShowColumnGuideLine");
+                Assert.False(Field<DevExpress.XtraBars.BarButtonItem>(main, "barButtonItemShowColumnGuideLine").Down);
                 OnDialog(d =>
                 {
                     Field<DevExpress.XtraEditors.TextEdit>(d, "textEditIncrement").EditValue = "8";
@@ -219,6 +223,8 @@ namespace I4Edit.Tests
                     Press(d, "OK");
                 });
                 Click(main, "barButtonItemSetColumnGuideLine");
+                Assert.Empty(editor.I4Edit.ColumnGuides);
+                Click(main, "barButtonItemShowColumnGuideLine");
                 var guide = editor.I4Edit.ColumnGuides.Single();
                 Assert.Equal(16, guide.Value);
                 Assert.Equal(System.Drawing.Color.Red, guide.Color);
@@ -276,6 +282,26 @@ namespace I4Edit.Tests
                 Click(main, "barButtonItemClipboardHistory");
                 var history = Application.OpenForms.OfType<XtraFormCopyHistory>().Single();
                 Assert.Equal(2, Field<ListBox>(history, "listBoxControlHistory").Items.Count);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void CopyFileNameAndFullPathOfTheCurrentDocument()
+        {
+            var path = Path.Combine(Home, "notes.txt");
+            File.WriteAllText(path, "x");
+            Run(() =>
+            {
+                var main = Start();
+                var untitled = NewFile(main).Text;
+                Click(main, "barButtonItemCopyFileName");
+                Assert.Equal(untitled, Clipboard.GetText());
+                main.OpenEditor(path);
+                Click(main, "barButtonItemCopyFullFileName");
+                Assert.Equal(path, Clipboard.GetText());
+                Click(main, "barButtonItemCopyFileName");
+                Assert.Equal("notes.txt", Clipboard.GetText());
                 main.Close();
             });
         }

@@ -302,16 +302,12 @@ namespace I4Edit.Tests
         }
 
         [Fact]
-        public void FtpDialogDownloadsUploadsAndShowsSizesAndUrls()
+        public void FtpDialogDownloadsToAPickedFolderAndShowsSizesAndUrls()
         {
             string root = Directory.CreateDirectory(Path.Combine(ftp.Root, "files", "dir")).Parent.FullName;
             File.WriteAllText(Path.Combine(root, "x.txt"), new string('x', 1536));
             File.WriteAllText(Path.Combine(root, "dir", "in.txt"), "in");
             string down = Directory.CreateDirectory(Path.Combine(Home, "down")).FullName;
-            string up = Path.Combine(Home, "up.txt");
-            File.WriteAllText(up, "up");
-            string drop = Directory.CreateDirectory(Path.Combine(Home, "drop")).FullName;
-            File.WriteAllText(Path.Combine(drop, "d.txt"), "dropped");
             string log = Path.Combine(Home, "explorer.log"), stubs = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(stubs, "stubs"))) stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
             Environment.SetEnvironmentVariable("I4EDIT_STUB_LOG", log);
@@ -320,7 +316,6 @@ namespace I4Edit.Tests
             {
                 var main = Main();
                 var dialog = Connect(main);
-                Assert.Equal(Path.Combine(Home, "temp"), Field<EditOptions>(main, "editOptions").FtpTempFolder);
                 Activate(dialog, "files");
                 var tree = Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles");
                 int size = ((ListView)tree).Columns.Cast<ColumnHeader>().ToList().FindIndex(c => c.Text == "Size");
@@ -350,6 +345,25 @@ namespace I4Edit.Tests
                 for (int i = 0; i < 100 && !File.Exists(log); i++) System.Threading.Thread.Sleep(20);
                 Assert.Equal(down, File.ReadAllText(log).Trim());
 
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void FtpDialogUploadsPickedAndDroppedFiles()
+        {
+            string root = Directory.CreateDirectory(Path.Combine(ftp.Root, "uploads")).FullName;
+            string up = Path.Combine(Home, "up.txt");
+            File.WriteAllText(up, "up");
+            string drop = Directory.CreateDirectory(Path.Combine(Home, "drop")).FullName;
+            File.WriteAllText(Path.Combine(drop, "d.txt"), "dropped");
+            Run(() =>
+            {
+                var main = Main();
+                var dialog = Connect(main);
+                Assert.Equal(Path.Combine(Home, "temp"), Field<EditOptions>(main, "editOptions").FtpTempFolder);
+                Activate(dialog, "uploads");
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles");
                 OnDialog(open =>
                 {
                     var picker = open.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open);
@@ -392,7 +406,9 @@ namespace I4Edit.Tests
 
                 PathButton(dialog, "Home");
                 PathButton(dialog, "Favorite");
-                Field<DevExpress.XtraBars.PopupMenu>(dialog, "popupMenuFavorite").Control.Items.Cast<ToolStripItem>().First(i => i.Text == "fav/one").PerformClick();
+                var menu = Field<DevExpress.XtraBars.PopupMenu>(dialog, "popupMenuFavorite").Control;
+                menu.Items.Cast<ToolStripItem>().First(i => i.Text == "fav/one").PerformClick();
+                menu.Close();
                 Pump();
                 Assert.Equal("fav/one", path.Text);
                 Assert.True(path.Properties.Buttons[5].Visible);

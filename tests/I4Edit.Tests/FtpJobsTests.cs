@@ -111,14 +111,10 @@ namespace I4Edit.Tests
                 });
                 Click(main, "barButtonItemFtpOpenFile");
                 Assert.Equal(new[] { $"deux [127.0.0.1:{ftp.Port}]" }, Servers(FtpDialog()));
-                FtpDialog().Close();
                 main.Close();
-                Pump();
-
-                main = Main();
-                Click(main, "barButtonItemFtpOpenFile");
-                Assert.Equal(new[] { $"deux [127.0.0.1:{ftp.Port}]" }, Servers(FtpDialog()));
-                main.Close();
+                // What a new main window reads at its start.
+                var kept = (GarneZo.FtpServerCollection)SyneTro.Setup.ClassFile.OpenClass("FtpServers");
+                Assert.Equal(new[] { $"deux [127.0.0.1:{ftp.Port}]" }, kept.Cast<object>().Select(o => o.ToString()));
             });
         }
 

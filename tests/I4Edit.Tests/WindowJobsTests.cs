@@ -74,7 +74,7 @@ namespace I4Edit.Tests
             Run(() =>
             {
                 var main = Start();
-                OnDialog(box => { said = MessageText(box); box.Close(); });
+                OnDialog(box => { said = MessageText(box); Press(box, "OK"); });
                 Click(main, "barButtonItemOpenInWindowsPopupMenu");
                 main.Close();
             });
@@ -143,7 +143,7 @@ namespace I4Edit.Tests
             {
                 var main = Start();
                 string help = null, about = null;
-                OnDialog(box => { help = MessageText(box); box.Close(); });
+                OnDialog(box => { help = MessageText(box); Press(box, "OK"); });
                 Click(main, "barButtonItemHelp");
                 OnDialog(dialog => { about = Assert.IsType<XtraFormAbout>(dialog).Controls.OfType<LabelControl>().Single().Text; Press(dialog, "OK"); });
                 Click(main, "barButtonItemAbout");

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using I4Edit;
 using SyneTro;
@@ -7,6 +8,14 @@ namespace I4Edit.Tests
 {
     public class EditJobsTests : UiTest
     {
+        /// <summary>Runs the body, then disposes the forms it opened, so no window outlives its thread.</summary>
+        internal static void RunAndClose(System.Action body) => Run(() =>
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            try { body(); }
+            finally { foreach (var form in Application.OpenForms.Cast<Form>().Except(before).ToList()) form.Dispose(); Pump(); }
+        });
+
         /// <summary>The main window with one new document to type in.</summary>
         internal static XtraFormMdiMain Start(out I4EditComponent edit, string text = "")
         {
@@ -34,7 +43,7 @@ namespace I4Edit.Tests
         [Fact]
         public void UndoAndRedoAreEnabledOnlyWithSomethingToUndoOrRedo()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 var main = Start(out var edit);
                 Assert.False(Enabled(main, "barButtonItemUndo"));
@@ -55,7 +64,7 @@ namespace I4Edit.Tests
         [Fact]
         public void SelectAllWordAndBracketInNormalAndColumnMode()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 var main = Start(out var edit, "call(one,\ntwo) word_x");
                 foreach (bool column in new[] { false, true })
@@ -77,7 +86,7 @@ namespace I4Edit.Tests
         [Fact]
         public void CutCopyPasteAlsoPlainTextInColumnModeAndABoxInNormalMode()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 var main = Start(out var edit, "ab\ncd\nef");
                 edit.SelectedView.Selection.SelectRange(0, 2, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
@@ -105,7 +114,7 @@ namespace I4Edit.Tests
         [Fact]
         public void VirtualSpaceAtLineEndAndDocumentEndFollowTheirItems()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 var main = Start(out var edit, "ab");
                 Assert.True(Field<DevExpress.XtraBars.BarButtonItem>(main, "barButtonItemVirtualSpaceAtLineEnd").Down);
@@ -127,7 +136,7 @@ namespace I4Edit.Tests
         [Fact]
         public void InsertDateTimeReplacesTheSelectionWithNow()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 var main = Start(out var edit, "at: now");
                 edit.SelectedView.Selection.SelectRange(4, 7, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
@@ -142,7 +151,7 @@ namespace I4Edit.Tests
         [Fact]
         public void CommentAndUncommentTheSelectedLinesByTheirShortcuts()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 var main = Start(out var edit);
                 edit.Document.Text = "a\n  b\nc";

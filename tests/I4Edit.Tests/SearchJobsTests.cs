@@ -28,7 +28,7 @@ namespace I4Edit.Tests
         [Fact]
         public void FindDialogMarksAnEmptyInputCountsFindsAndKeepsItsHistory()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 var main = Start(out var edit, "one two One\ntwo one");
                 edit.Caret.Offset = 0;
@@ -82,7 +82,7 @@ namespace I4Edit.Tests
         [Fact]
         public void FindOptionsCaseWordTypeDirectionAndSelection()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 Start(out var edit, "One one ones\nt1o two");
                 edit.Caret.Offset = 0;
@@ -103,7 +103,7 @@ namespace I4Edit.Tests
         [Fact]
         public void FindNextAndPreviousOnTheSelectionOrTheLastTextReportTheWrap()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 var main = Start(out var edit, "one two one\none");
                 edit.SelectedView.Selection.SelectRange(0, 3, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
@@ -129,7 +129,7 @@ namespace I4Edit.Tests
         [Fact]
         public void BookmarkAllMarksEveryMatchAndApplyToAllFilesCarriesTheFindOn()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 var main = Start(out var edit, "one two\nthree\ntwo");
                 edit.Caret.Offset = 0;
@@ -158,7 +158,7 @@ namespace I4Edit.Tests
         [Fact]
         public void ReplaceAsksAtEachMatchReplacesAllPreservesCaseAndRefusesReadOnly()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 Start(out var edit, "cat Cat CAT\ncat");
                 edit.Caret.Offset = 0;
@@ -197,7 +197,7 @@ namespace I4Edit.Tests
         [Fact]
         public void IncrementalSearchForwardAndBackward()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 Start(out var edit, "abc abd abc");
                 edit.Caret.Offset = 0;
@@ -223,7 +223,7 @@ namespace I4Edit.Tests
         [Fact]
         public void GoToLineTakesTheTypedNumberOnEnter()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 Start(out var edit, "a\nb\nc\nd");
                 OnDialog(dialog =>
@@ -242,7 +242,7 @@ namespace I4Edit.Tests
         [Fact]
         public void BookmarksToggleNextPreviousAndClear()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 Start(out var edit, "a\nb\nc\nd");
                 System.Func<Keys, int> line = keys => { Key(edit, keys); return edit.Caret.DocumentPosition.Line; };
@@ -278,7 +278,7 @@ namespace I4Edit.Tests
         [Fact]
         public void WordHighlightingBoxesTheSelectedWordTheSetupWindowRestylesListsAndDeletesAndEscClears()
         {
-            Run(() =>
+            RunAndClose(() =>
             {
                 Start(out var edit, "foo bar foo\nfoo bar");
                 edit.SelectedView.Selection.SelectRange(0, 3, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);

@@ -233,6 +233,36 @@ namespace I4Edit.Tests
             });
         }
 
+        [Fact]
+        public void PrintPreviewAndPageSetupShowTheDocumentWithItsTitle()
+        {
+            var a = Write("a.txt", "one\ntwo\n");
+            Run(() =>
+            {
+                var main = Start();
+                main.OpenEditor(a);
+                PrintPreviewDialog preview = null;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    // Mono renders the pages behind a progress form; the preview is closed once that is gone.
+                    preview = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault(f => f.Visible);
+                    if (preview == null || Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "PrintingDialog")) return;
+                    timer.Stop();
+                    preview.Close();
+                };
+                timer.Start();
+                Click(main, "barButtonItemPrintPreview");
+                Assert.StartsWith("a.txt [Printed by ", preview.Document.DocumentName);
+                Assert.True(Editor(main).I4Edit.PrintSettings.LineNumberMarginVisible);
+
+                string setup = null;
+                OnDialog(d => { setup = d.Text; Press(d, "OK"); });
+                Click(main, "barButtonItemPrintPageSetup");
+                Assert.Equal("Page Setup", setup);
+            });
+        }
+
         XtraFormMdiMain Start()
         {
             var main = new XtraFormMdiMain();

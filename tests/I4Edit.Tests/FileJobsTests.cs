@@ -263,9 +263,19 @@ namespace I4Edit.Tests
             });
         }
 
+        readonly System.Collections.Generic.List<Form> started = new System.Collections.Generic.List<Form>();
+
+        /// <summary>Drops the test's windows without their closing work, so a later Exit does not save or ask for them.</summary>
+        public override void Dispose()
+        {
+            foreach (var main in started) main.Dispose();
+            base.Dispose();
+        }
+
         XtraFormMdiMain Start()
         {
             var main = new XtraFormMdiMain();
+            started.Add(main);
             main.Show();
             Pump();
             return main;

@@ -12,14 +12,6 @@ namespace I4Edit.Tests
 {
     public class FileJobsTests : UiTest
     {
-        /// <summary>The program reads its language files beside Application.StartupPath, which is the test host's folder here.</summary>
-        static FileJobsTests()
-        {
-            var languages = Path.Combine(Application.StartupPath, "Languages");
-            if (!Directory.Exists(languages))
-                System.Diagnostics.Process.Start("ln", "-sfn \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages") + "\" \"" + languages + "\"").WaitForExit();
-        }
-
         [Fact]
         public void NewFileNumbersTheTabsAndEnablesTheEditingMenus()
         {

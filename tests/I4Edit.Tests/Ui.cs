@@ -19,6 +19,17 @@ namespace I4Edit.Tests
     {
         protected readonly string Home = Path.Combine(Path.GetTempPath(), "i4edit-test-" + Guid.NewGuid().ToString("N"));
 
+        /// <summary>
+        /// The program reads its language files beside Application.StartupPath, which is the test
+        /// host's folder here: the built ones are linked there.
+        /// </summary>
+        static UiTest()
+        {
+            var languages = Path.Combine(Application.StartupPath, "Languages");
+            if (!Directory.Exists(languages))
+                System.Diagnostics.Process.Start("ln", "-sfn \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages") + "\" \"" + languages + "\"").WaitForExit();
+        }
+
         protected UiTest()
         {
             Directory.CreateDirectory(Home);

@@ -25,6 +25,8 @@ namespace I4Edit.Tests
         /// </summary>
         static UiTest()
         {
+            // Mono's file dialogs remember the folders of an earlier run here; those folders are gone.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
             var languages = Path.Combine(Application.StartupPath, "Languages");
             if (!Directory.Exists(languages))
                 System.Diagnostics.Process.Start("ln", "-sfn \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages") + "\" \"" + languages + "\"").WaitForExit();

@@ -769,6 +769,9 @@ namespace I4Edit
 
 		private void FormI4Editor_Editor_Closed(uint key)
 		{
+			// Mono raises no MdiChildActivate when a child closes: the window follows the child
+			// that is active now, or shows that none is open.
+			XtraFormMdiMain_MdiChildActivate(this, EventArgs.Empty);
 		}
 
 		private void FormI4Editor_Editor_EditorChangedFontSize(float size)

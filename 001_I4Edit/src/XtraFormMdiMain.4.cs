@@ -87,6 +87,8 @@ namespace I4Edit
                 // editor is open, the title is left to the code that opened it.
                 if (this.CurrentEditor == null) this.Text = this.saveTitle;
                 this.Enabled = true;
+                // The editors opened while the window was disabled could not take the focus.
+                if (this.CurrentEditor != null) this.CurrentEditor.I4Edit.Focus();
             }
         }
 

@@ -121,12 +121,14 @@ namespace DevExpress.XtraTabbedMdi
 			strip.Items.Add(page.CloseButton);
 			child.TextChanged += OnChildText;
 			child.FormClosed += OnChildClosed;
+			child.Activated += OnChildActivated;
 			child.WindowState = FormWindowState.Maximized;
 		}
 		void Unhook(XtraMdiTabPage page)
 		{
 			page.MdiChild.TextChanged -= OnChildText;
 			page.MdiChild.FormClosed -= OnChildClosed;
+			page.MdiChild.Activated -= OnChildActivated;
 			strip.Items.Remove(page.Tab);
 			strip.Items.Remove(page.CloseButton);
 		}
@@ -135,6 +137,19 @@ namespace DevExpress.XtraTabbedMdi
 			Unhook(page);
 			pages.Remove(page);
 			if (selected == page) { selected = null; OnChildActivate(null, EventArgs.Empty); }
+		}
+
+		/// <summary>
+		/// A child's own next-window keys (Ctrl+Tab, Ctrl+F6) activate another child without the parent's
+		/// MdiChildActivate: once that has been seen not to follow, SetNextMdiChild is raised and the page selected.
+		/// </summary>
+		void OnChildActivated(object sender, EventArgs e) { if (pages.Find(p => p.MdiChild == sender) != selected) mdiParent.BeginInvoke((MethodInvoker)NextChild); }
+		void NextChild()
+		{
+			XtraMdiTabPage page = pages.Find(p => p.MdiChild == mdiParent?.ActiveMdiChild);
+			if (page == null || page == selected) return;
+			SetNextMdiChild?.Invoke(this, new SetNextMdiChildEventArgs());
+			Select(page);
 		}
 
 		internal void Select(XtraMdiTabPage page)

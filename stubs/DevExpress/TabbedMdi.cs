@@ -91,6 +91,7 @@ namespace DevExpress.XtraTabbedMdi
 			if (client == null) return;
 			client.ControlAdded += OnChildAdded;
 			client.ControlRemoved += OnChildRemoved;
+			client.Layout += OnClientLayout;
 			foreach (Form child in mdiParent.MdiChildren) AddPage(child);
 			OnChildActivate(null, EventArgs.Empty);
 		}
@@ -99,7 +100,7 @@ namespace DevExpress.XtraTabbedMdi
 			if (mdiParent == null) return;
 			mdiParent.MdiChildActivate -= OnChildActivate;
 			mdiParent.ControlAdded -= OnParentControlAdded;
-			if (client != null) { client.ControlAdded -= OnChildAdded; client.ControlRemoved -= OnChildRemoved; }
+			if (client != null) { client.ControlAdded -= OnChildAdded; client.ControlRemoved -= OnChildRemoved; client.Layout -= OnClientLayout; }
 			foreach (XtraMdiTabPage p in pages.ToArray()) { Unhook(p); if (!p.MdiChild.IsDisposed) p.MdiChild.WindowState = FormWindowState.Normal; }
 			pages.Clear();
 			mdiParent.Controls.Remove(strip);
@@ -121,14 +122,12 @@ namespace DevExpress.XtraTabbedMdi
 			strip.Items.Add(page.CloseButton);
 			child.TextChanged += OnChildText;
 			child.FormClosed += OnChildClosed;
-			child.Activated += OnChildActivated;
 			child.WindowState = FormWindowState.Maximized;
 		}
 		void Unhook(XtraMdiTabPage page)
 		{
 			page.MdiChild.TextChanged -= OnChildText;
 			page.MdiChild.FormClosed -= OnChildClosed;
-			page.MdiChild.Activated -= OnChildActivated;
 			strip.Items.Remove(page.Tab);
 			strip.Items.Remove(page.CloseButton);
 		}
@@ -140,10 +139,10 @@ namespace DevExpress.XtraTabbedMdi
 		}
 
 		/// <summary>
-		/// A child's own next-window keys (Ctrl+Tab, Ctrl+F6) activate another child without the parent's
+		/// A child's own next-window keys (Ctrl+Tab, Ctrl+F6) bring another child to the front without the parent's
 		/// MdiChildActivate: once that has been seen not to follow, SetNextMdiChild is raised and the page selected.
 		/// </summary>
-		void OnChildActivated(object sender, EventArgs e) { if (pages.Find(p => p.MdiChild == sender) != selected) mdiParent.BeginInvoke((MethodInvoker)NextChild); }
+		void OnClientLayout(object sender, LayoutEventArgs e) { if (pages.Find(p => p.MdiChild == mdiParent.ActiveMdiChild) != selected) mdiParent.BeginInvoke((MethodInvoker)NextChild); }
 		void NextChild()
 		{
 			XtraMdiTabPage page = pages.Find(p => p.MdiChild == mdiParent?.ActiveMdiChild);

@@ -112,6 +112,9 @@ namespace I4Edit.Tests
                 });
                 Click(main, "barButtonItemCloseAllFiles");
                 Assert.Empty(main.MdiChildren);
+                Assert.Equal(Field<string>(main, "saveTitle"), main.Text);
+                Assert.False(Field<BarItem>(main, "barButtonItemCloseFile").Enabled);
+                Assert.True(Field<Control>(main, "panelControlDrop").Visible);
             });
             Assert.Equal("a", File.ReadAllText(a));
             Assert.Equal("b1", File.ReadAllText(b));

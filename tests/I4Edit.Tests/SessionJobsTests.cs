@@ -128,6 +128,7 @@ namespace I4Edit.Tests
                 Assert.Equal(new[] { "A", "draft" }, editors.Select(e => e.I4Edit.Document.Text).OrderBy(t => t));
                 Assert.True(editors.Single(e => e.NewFile).Modified);
                 Assert.False(editors.Single(e => !e.NewFile).Modified);
+                Assert.True(((XtraFormI4Editor)next.ActiveMdiChild).I4Edit.ContainsFocus);
                 next.Dispose();
             });
         }

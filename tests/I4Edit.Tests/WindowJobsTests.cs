@@ -128,10 +128,20 @@ namespace I4Edit.Tests
                 Click(main, "barButtonItemTabMdi");
                 Assert.Equal(3, tabs.Pages.Count);
 
-                var args = new object[] { new Message(), Keys.Control | Keys.Tab };
-                typeof(Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, args);
-                Pump();
+                // Ctrl+Tab goes where a key goes: from the active editor's text box up to the windows that hold it.
+                Action ctrlTab = () =>
+                {
+                    var args = new object[] { new Message(), Keys.Control | Keys.Tab };
+                    typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(All(main.ActiveMdiChild).OfType<RichTextBox>().First(), args);
+                    Pump();
+                };
+                ctrlTab();
                 Assert.EndsWith("f1.txt", ((XtraFormI4Editor)main.ActiveMdiChild).FileName);
+                var previous = main.ActiveMdiChild;
+                ctrlTab();
+                Assert.NotEqual(previous, main.ActiveMdiChild);
+                Assert.Equal(main.ActiveMdiChild, tabs.SelectedPage.MdiChild);
+                Assert.StartsWith("[" + ((XtraFormI4Editor)main.ActiveMdiChild).FileName + "]", main.Text);
                 main.Close();
             });
         }

@@ -70,6 +70,7 @@ namespace I4Edit
 
 		private I4EditFindReplaceOptions GlobalFindOption = new I4EditFindReplaceOptions();
 		private bool isFirst = true;
+		private bool isClosing = false;
 
 		#endregion
 
@@ -568,6 +569,7 @@ namespace I4Edit
 			System.Diagnostics.Debug.WriteLine("FormClosing");
 			// A save prompt cancelled in an editor cancels the exit: nothing is saved or cleaned up.
 			if (e.Cancel) return;
+			isClosing = true;
 			// The window leaves the clipboard viewer chain first so the chain is relinked before
 			// the handle goes away.
 			this.UnregisterClipboardViewer();
@@ -770,8 +772,9 @@ namespace I4Edit
 		private void FormI4Editor_Editor_Closed(uint key)
 		{
 			// Mono raises no MdiChildActivate when a child closes: the window follows the child
-			// that is active now, or shows that none is open.
-			XtraFormMdiMain_MdiChildActivate(this, EventArgs.Empty);
+			// that is active now, or shows that none is open. Not while the window itself closes:
+			// its FTP work folder is cleared by then, and the refresh would ask about those files.
+			if (!isClosing) XtraFormMdiMain_MdiChildActivate(this, EventArgs.Empty);
 		}
 
 		private void FormI4Editor_Editor_EditorChangedFontSize(float size)

@@ -31,8 +31,8 @@ namespace ActiproSoftware.SyntaxEditor
 		}
 
 		internal event DocumentModificationEventHandler PreTextChanging;
-		/// <summary>offset, deleted length, inserted text.</summary>
-		internal event Action<int, int, string> TextChanged;
+		/// <summary>offset, deleted length, inserted text, type.</summary>
+		internal event Action<int, int, string, DocumentModificationType> TextChanged;
 		internal event EventHandler ModifiedChanged, LanguageChanged;
 
 		public string Text
@@ -129,7 +129,7 @@ namespace ActiproSoftware.SyntaxEditor
 			}
 			if (!Undoing) UndoRedo.Record(offset, deleted, insert);
 			Modified = true;
-			TextChanged?.Invoke(offset, length, insert);
+			TextChanged?.Invoke(offset, length, insert, type);
 			return true;
 		}
 		public bool InsertText(DocumentModificationType type, int offset, string text, DocumentModificationOptions options)

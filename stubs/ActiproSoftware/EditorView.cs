@@ -86,23 +86,26 @@ namespace ActiproSoftware.SyntaxEditor
 		EditPosition Clamp(EditPosition p, SelectionModes mode)
 		{
 			int line = Math.Max(0, Math.Min(p.Line, Document.Lines.Count - 1)), character = Math.Max(0, p.Character);
-			if (mode != SelectionModes.Box && !Editor.VirtualSpaceAtLineEndEnabled) character = Math.Min(character, Document.Lines[line].Length);
+			if (mode != SelectionModes.Box && !VirtualSpace(line)) character = Math.Min(character, Document.Lines[line].Length);
 			return new EditPosition(line, character);
 		}
+		/// <summary>Whether a line's end takes virtual space: every line's with VirtualSpaceAtLineEndEnabled, the last one's with VirtualSpaceAtDocumentEndEnabled.</summary>
+		bool VirtualSpace(int line) { return Editor.VirtualSpaceAtLineEndEnabled || Editor.VirtualSpaceAtDocumentEndEnabled && line == Document.Lines.Count - 1; }
 		void CaretTo(int offset) { var p = PositionOf(offset); SetSelection(p, p, Editor.SelectionModesEnabled); ScrollToCaret(); }
 		internal void ScrollToCaret() { Editor.ScrollToCaret(); }
-		/// <summary>Keeps the selection on its text after a change made elsewhere.</summary>
-		internal void OnTextChanged(int offset, int deleted, int inserted)
+		/// <summary>Keeps the selection on its text after a change made elsewhere; a new text (ReplaceAll) puts the caret at its start.</summary>
+		internal void OnTextChanged(int offset, int deleted, int inserted, DocumentModificationType type)
 		{
-			if (Document.Undoing) { CaretTo(offset + inserted); return; }
+			if (Document.Undoing || type == DocumentModificationType.ReplaceAll) { CaretTo(Document.Undoing ? offset + inserted : 0); return; }
 			if (Selection.BoxMode == SelectionModes.Box) { SetSelection(Selection.Anchor, Selection.Active, SelectionModes.Box); return; }
 			int a = SpanIndicatorLayerCollection.Shift(PositionToOffset(Selection.Anchor), offset, deleted, inserted);
 			int b = SpanIndicatorLayerCollection.Shift(PositionToOffset(Selection.Active), offset, deleted, inserted);
 			SetSelection(PositionOf(a), PositionOf(b), SelectionModes.Stream);
 		}
-		/// <summary>Takes a selection made with the mouse in the inner text box.</summary>
+		/// <summary>Takes a selection made with the mouse in the inner text box; it ends an incremental search.</summary>
 		internal void ReadBack(int start, int length)
 		{
+			FindReplace.IncrementalSearch.End();
 			int anchor = PositionToOffset(Selection.Anchor);
 			if (length == 0 || anchor != start + length) anchor = start;
 			int active = anchor == start ? start + length : start;
@@ -128,8 +131,9 @@ namespace ActiproSoftware.SyntaxEditor
 		{
 			if (Selection.BoxMode == SelectionModes.Box) return BoxReplace(type, text, options);
 			text = Document.Normalize(text);
-			int start = Selection.IsZeroLength && text.Length > 0 ? Materialize(Selection.FirstEditPosition) : Selection.FirstOffset;
-			bool done = Document.ReplaceText(type, start, Selection.LastOffset - start, text, options);
+			int start = Selection.FirstOffset, length = Selection.LastOffset - start;
+			if (length == 0 && text.Length > 0) start = Materialize(Selection.FirstEditPosition);
+			bool done = Document.ReplaceText(type, start, length, text, options);
 			if (done) CaretTo(start + text.Length);
 			return done;
 		}
@@ -214,15 +218,11 @@ namespace ActiproSoftware.SyntaxEditor
 			bool shift = (keyData & Keys.Shift) != 0, ctrl = (keyData & Keys.Control) != 0;
 			if ((keyData & Keys.Alt) != 0 || key == Keys.ShiftKey || key == Keys.ControlKey) return false;
 			var incremental = FindReplace.IncrementalSearch;
-			if (incremental.Active)
-			{
-				if (key == Keys.Back) { incremental.Back(); return true; }
-				incremental.End();
-				if (key == Keys.Escape || key == Keys.Enter) return true;
-			}
+			if (incremental.Active && key == Keys.Back) { incremental.Back(); return true; }
+			if (incremental.Active && (key == Keys.Escape || key == Keys.Enter)) { incremental.End(); return true; }
 			var a = Selection.Active;
 			int line = a.Line, last = Document.Lines.Count - 1, length = Document.Lines[line].Length;
-			bool box = Editor.SelectionModesEnabled == SelectionModes.Box, virtualSpace = box || Editor.VirtualSpaceAtLineEndEnabled;
+			bool box = Editor.SelectionModesEnabled == SelectionModes.Box, virtualSpace = box || VirtualSpace(line);
 			EditPosition? to = null;
 			if (ctrl)
 			{
@@ -280,6 +280,7 @@ namespace ActiproSoftware.SyntaxEditor
 					default: return false;
 				}
 			}
+			incremental.End();
 			Editor.MacroRecording.Record(new KeyCommand(keyData));
 			if (to.HasValue)
 			{

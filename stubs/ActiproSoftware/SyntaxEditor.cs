@@ -131,8 +131,7 @@ namespace ActiproSoftware.SyntaxEditor
 		{
 			if (kind == 0) OnMouseDown(e);
 			else if (kind == 1) OnMouseMove(e);
-			else if (kind == 2) OnMouseUp(e);
-			else OnMouseWheel(e);
+			else OnMouseUp(e);
 		}
 		internal bool ParentCommandKey(ref Message msg, Keys keyData) { return base.ProcessCmdKey(ref msg, keyData); }
 
@@ -141,7 +140,7 @@ namespace ActiproSoftware.SyntaxEditor
 		/// Applies a change to the text box in place, and colours the changed lines. Changes inside an undo group or
 		/// an undo are gathered and shown by one full refresh when the group ends.
 		/// </summary>
-		void OnDocumentTextChanged(int offset, int deleted, string inserted)
+		void OnDocumentTextChanged(int offset, int deleted, string inserted, DocumentModificationType type)
 		{
 			if (document.UndoRedo.Grouping || document.Undoing) displayDirty = true;
 			else if (displayDirty || deleted + inserted.Length > 1000) RefreshDisplay();
@@ -153,10 +152,11 @@ namespace ActiproSoftware.SyntaxEditor
 					TextArea.Select(offset, deleted);
 					TextArea.SelectedText = inserted;
 					ColourLines(document.LineOf(offset), document.LineOf(offset + inserted.Length));
+					TextArea.Invalidate();
 				}
 				finally { syncing = false; }
 			}
-			view.OnTextChanged(offset, deleted, inserted.Length);
+			view.OnTextChanged(offset, deleted, inserted.Length, type);
 		}
 
 		/// <summary>Rebuilds the text box from the document (one RTF load), keeping the top line.</summary>
@@ -429,12 +429,16 @@ namespace ActiproSoftware.SyntaxEditor
 				bool own = !mouseCancelled && !boxDrag;
 				mouseCancelled = boxDrag = false;
 				if (own) base.OnMouseUp(e);
+				// A click past a line's end leaves the caret there where that line takes virtual space.
+				var hit = editor.HitTest(e.Location).EditPosition;
+				if (own && e.Button == MouseButtons.Left && ModifierKeys == Keys.None && editor.view.Selection.IsZeroLength && hit.Character > editor.document.Lines[hit.Line].Length)
+					editor.view.SetSelection(hit, hit, SelectionModes.Stream);
 				editor.RaiseMouse(e, 2);
 			}
+			/// <summary>Mono's default window procedure hands the wheel on to the editor, whose MouseWheel zooms with Ctrl.</summary>
 			protected override void OnMouseWheel(MouseEventArgs e)
 			{
 				if ((ModifierKeys & Keys.Control) == 0) base.OnMouseWheel(e);
-				editor.RaiseMouse(e, 3);
 			}
 			/// <summary>Colours given to the box before it had a window are lost when it gets one, so they are shown again.</summary>
 			protected override void OnHandleCreated(EventArgs e)

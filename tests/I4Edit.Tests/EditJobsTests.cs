@@ -38,6 +38,22 @@ namespace I4Edit.Tests
             Pump();
         }
 
+        /// <summary>
+        /// Types keys as a user's keyboard sends them to the editor's text box: each key down, pre-processed as
+        /// the message loop does, and unless that took it, dispatched with its character.
+        /// </summary>
+        internal static void Type(I4EditComponent edit, string keys)
+        {
+            foreach (char c in keys)
+            {
+                var down = Message.Create(edit.TextArea.Handle, 0x100, (System.IntPtr)char.ToUpperInvariant(c), System.IntPtr.Zero);
+                if (edit.TextArea.PreProcessMessage(ref down)) continue;
+                Send(edit.TextArea, 0x100, char.ToUpperInvariant(c), 0);
+                Send(edit.TextArea, 0x102, c, 0);
+            }
+            Pump();
+        }
+
         static bool Enabled(Form main, string item) => Field<DevExpress.XtraBars.BarItem>(main, item).Enabled;
 
         [Fact]
@@ -116,16 +132,24 @@ namespace I4Edit.Tests
         {
             RunAndClose(() =>
             {
-                var main = Start(out var edit, "ab");
+                var main = Start(out var edit, "ab\ncd");
                 Assert.True(Field<DevExpress.XtraBars.BarButtonItem>(main, "barButtonItemVirtualSpaceAtLineEnd").Down);
-                edit.SelectedView.PerformKey(Keys.Right);
-                edit.SelectedView.TypeText("x");
-                Assert.Equal("ab x", edit.Document.Text);
+                var end = edit.TextArea.GetPositionFromCharIndex(2);
+                Send(edit.TextArea, 0x201, 1, (end.Y + 2) << 16 | end.X + 40);
+                Send(edit.TextArea, 0x202, 0, (end.Y + 2) << 16 | end.X + 40);
+                int column = edit.Caret.EditPosition.Character;
+                Assert.True(column > 2);
+                Type(edit, "x");
+                Assert.Equal("ab" + new string(' ', column - 2) + "x\ncd", edit.Document.Text);
                 Click(main, "barButtonItemVirtualSpaceAtLineEnd");
-                edit.SelectedView.PerformKey(Keys.Right);
-                Assert.Equal(4, edit.Caret.EditPosition.Character);
+                Key(edit, Keys.Control | Keys.End);
+                Key(edit, Keys.Right);
+                Assert.Equal(2, edit.Caret.EditPosition.Character);
                 Click(main, "barButtonItemVirtualSpaceAtDocumentEnd");
                 Assert.True(edit.VirtualSpaceAtDocumentEndEnabled);
+                Key(edit, Keys.Right);
+                Type(edit, "y");
+                Assert.EndsWith("x\ncd y", edit.Document.Text);
                 Click(main, "barButtonItemNewFile");
                 var second = ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit;
                 Assert.False(second.VirtualSpaceAtLineEndEnabled);

@@ -43,6 +43,7 @@ namespace I4Edit.Tests
                 var editor = Editor(main);
                 Assert.Equal(new[] { "a.cs", "b.txt" }, main.MdiChildren.Select(f => f.Text).OrderBy(t => t));
                 Assert.Equal("two", editor.I4Edit.Document.Lines[1].Text);
+                Assert.Equal(0, editor.I4Edit.Caret.Offset);
                 Assert.Equal("DOS", Field<BarItem>(main, "barSubItemFileType").Caption);
 
                 main.OpenEditor(cs);

@@ -20,8 +20,13 @@ namespace I4Edit.Tests
                 Click(main, "barButtonItemNewFile");
                 var editor = (XtraFormI4Editor)main.ActiveMdiChild;
                 Assert.StartsWith(StringLib.New_File_Title + " ", editor.Text);
-                editor.I4Edit.SelectedView.TypeText("hello");
-                Assert.Equal("hello", editor.I4Edit.Document.Text);
+                editor.I4Edit.SelectedView.TypeText("hello\nworld");
+                var painted = new System.Collections.Generic.List<Rectangle>();
+                editor.I4Edit.TextArea.Invalidated += (s, e) => painted.Add(e.InvalidRect);
+                editor.I4Edit.Caret.Offset = 2;
+                EditJobsTests.Type(editor.I4Edit, "\r");
+                Assert.Equal("he\nllo\nworld", editor.I4Edit.Document.Text);
+                Assert.Contains(painted, r => r.Contains(editor.I4Edit.TextArea.GetPositionFromCharIndex(editor.I4Edit.Document.Length - 1)));
 
                 OnDialog(ask => Press(ask, "No"));
                 Click(main, "barButtonItemExit");

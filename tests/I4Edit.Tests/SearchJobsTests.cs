@@ -202,20 +202,21 @@ namespace I4Edit.Tests
                 Start(out var edit, "abc abd abc");
                 edit.Caret.Offset = 0;
                 Key(edit, Keys.Control | Keys.I);
-                edit.SelectedView.TypeText("ab");
+                Type(edit, "ab");
                 Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
-                edit.SelectedView.TypeText("d");
+                Type(edit, "d");
                 Assert.Equal(4, edit.SelectedView.Selection.FirstOffset);
                 Assert.Equal("abd", edit.SelectedView.SelectedText);
-                edit.SelectedView.PerformKey(Keys.Escape);
+                Type(edit, "\b");
+                Assert.Equal("ab", edit.SelectedView.SelectedText);
+                Type(edit, "\x1b");
                 edit.Caret.Offset = 11;
                 Key(edit, Keys.Control | Keys.Shift | Keys.I);
-                edit.SelectedView.TypeText("abc");
+                Type(edit, "abc");
                 Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
                 Key(edit, Keys.Control | Keys.Shift | Keys.I);
                 Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
-                edit.SelectedView.PerformKey(Keys.Escape);
-                edit.SelectedView.TypeText("x");
+                Type(edit, "\x1bx");
                 Assert.Equal("x abd abc", edit.Document.Text);
             });
         }

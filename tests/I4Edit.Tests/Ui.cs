@@ -71,6 +71,11 @@ namespace I4Edit.Tests
             for (int i = 0; i < times; i++) { Application.DoEvents(); Thread.Sleep(10); }
         }
 
+        /// <summary>Hands a window message (key, character, mouse button, wheel) to the control, as the message loop dispatches it.</summary>
+        protected static void Send(Control control, int msg, int wParam, int lParam) =>
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { Message.Create(control.Handle, msg, (IntPtr)wParam, (IntPtr)lParam) });
+
         /// <summary>A private field of a form, such as a menu item or a control.</summary>
         protected static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

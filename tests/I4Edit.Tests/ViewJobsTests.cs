@@ -41,11 +41,8 @@ namespace I4Edit.Tests
             table[0x11] = (byte)(down ? 0x80 : 0);
         }
 
-        static void Wheel(XtraFormI4Editor editor, int delta)
-        {
-            typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(editor.I4Edit.TextArea, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, delta) });
-        }
+        /// <summary>One wheel tick with Ctrl (MK_CONTROL), as the text box gets it.</summary>
+        static void Wheel(XtraFormI4Editor editor, int delta) => Send(editor.I4Edit.TextArea, 0x020A, delta << 16 | 8, 5 << 16 | 5);
 
         /// <summary>Picks a size in the font dialog that the button opens.</summary>
         static void PickSize(Form set, string button, string size)

@@ -210,7 +210,8 @@ namespace ActiproSoftware.SyntaxEditor
 
 		/// <summary>
 		/// Handles a key as the inner text box does: caret keys (Shift extends; in box mode as a box), Back, Delete,
-		/// Enter, Tab/Shift+Tab, Insert, Escape and the Ctrl+C/X/V/Z/Y/A shortcuts. Returns false for other keys.
+		/// Enter, Tab/Shift+Tab, Insert, Escape and the Ctrl+C/X/V/Z/Y/A shortcuts. Returns false for other keys, which
+		/// an incremental search then takes as typed; in one, Back shortens it and every key handled here ends it.
 		/// </summary>
 		public bool PerformKey(Keys keyData)
 		{

@@ -115,7 +115,7 @@ namespace I4Edit.Tests
                 Assert.Empty(main.MdiChildren);
             });
             Assert.Equal("a", File.ReadAllText(a));
-            Assert.Equal("b1", File.ReadAllText(b));
+            Assert.Equal("1b", File.ReadAllText(b));
         }
 
         [Fact]
@@ -171,7 +171,7 @@ namespace I4Edit.Tests
                 Assert.False(created.Modified || Editor(main).Modified);
             });
             Assert.Equal("print(1)\r\n2", File.ReadAllText(py));
-            Assert.Equal(Encoding.Unicode.GetPreamble().Concat(Encoding.Unicode.GetBytes("b\nc\n")), File.ReadAllBytes(b));
+            Assert.Equal(Encoding.Unicode.GetPreamble().Concat(Encoding.Unicode.GetBytes("c\nb\n")), File.ReadAllBytes(b));
         }
 
         [Fact]

@@ -43,6 +43,7 @@ namespace I4Edit.Tests
                 var editor = Editor(main);
                 Assert.Equal(new[] { "a.cs", "b.txt" }, main.MdiChildren.Select(f => f.Text).OrderBy(t => t));
                 Assert.Equal("two", editor.I4Edit.Document.Lines[1].Text);
+                Assert.Equal(0, editor.I4Edit.Caret.Offset);
                 Assert.Equal("DOS", Field<BarItem>(main, "barSubItemFileType").Caption);
 
                 main.OpenEditor(cs);
@@ -117,7 +118,7 @@ namespace I4Edit.Tests
                 Assert.True(Field<Control>(main, "panelControlDrop").Visible);
             });
             Assert.Equal("a", File.ReadAllText(a));
-            Assert.Equal("b1", File.ReadAllText(b));
+            Assert.Equal("1b", File.ReadAllText(b));
         }
 
         [Fact]
@@ -173,7 +174,7 @@ namespace I4Edit.Tests
                 Assert.False(created.Modified || Editor(main).Modified);
             });
             Assert.Equal("print(1)\r\n2", File.ReadAllText(py));
-            Assert.Equal(Encoding.Unicode.GetPreamble().Concat(Encoding.Unicode.GetBytes("b\nc\n")), File.ReadAllBytes(b));
+            Assert.Equal(Encoding.Unicode.GetPreamble().Concat(Encoding.Unicode.GetBytes("c\nb\n")), File.ReadAllBytes(b));
         }
 
         [Fact]

@@ -20,13 +20,13 @@ namespace I4Edit {
             // 
             this.labelControlProduct.Location = new System.Drawing.Point(12, 12);
             this.labelControlProduct.Name = "labelControlProduct";
-            this.labelControlProduct.Size = new System.Drawing.Size(260, 34);
+            this.labelControlProduct.Size = new System.Drawing.Size(400, 34);
             this.labelControlProduct.TabIndex = 0;
             this.labelControlProduct.Text = "";
             // 
             // simpleButtonOK
             // 
-            this.simpleButtonOK.Location = new System.Drawing.Point(197, 58);
+            this.simpleButtonOK.Location = new System.Drawing.Point(337, 58);
             this.simpleButtonOK.Name = "simpleButtonOK";
             this.simpleButtonOK.Size = new System.Drawing.Size(75, 23);
             this.simpleButtonOK.TabIndex = 1;
@@ -39,7 +39,7 @@ namespace I4Edit {
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.simpleButtonOK;
-            this.ClientSize = new System.Drawing.Size(284, 93);
+            this.ClientSize = new System.Drawing.Size(424, 93);
             this.Controls.Add(this.simpleButtonOK);
             this.Controls.Add(this.labelControlProduct);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

@@ -92,14 +92,21 @@ namespace DevExpress.XtraBars
 				target.Add(link.Item.CreateUi(kind, link));
 			}
 		}
+		/// <summary>
+		/// Removes and disposes the strip items and their drop-downs, here on the UI thread: Mono disposes neither a
+		/// removed item nor a drop-down, and left to the finalizer thread their Dispose crashes there.
+		/// </summary>
 		public static void Release(ToolStripItemCollection items)
 		{
-			foreach (ToolStripItem ui in items)
+			ToolStripItem[] uis = new ToolStripItem[items.Count];
+			items.CopyTo(uis, 0);
+			items.Clear();
+			foreach (ToolStripItem ui in uis)
 			{
 				if (ui.Tag is BarItem item) item.Uis.Remove(ui);
-				if (ui is ToolStripDropDownItem dd && dd.HasDropDownItems) Release(dd.DropDownItems);
+				if (ui is ToolStripDropDownItem dd && dd.HasDropDownItems) { Release(dd.DropDownItems); dd.DropDown.Dispose(); }
+				ui.Dispose();
 			}
-			items.Clear();
 		}
 	}
 
@@ -231,7 +238,20 @@ namespace DevExpress.XtraBars
 		sealed class EditHost : ToolStripControlHost
 		{
 			public readonly Label Label; public readonly BaseEdit Editor;
-			public EditHost(Label label, BaseEdit editor, Panel panel) : base(panel) { Label = label; Editor = editor; }
+			public EditHost(Label label, BaseEdit editor, Panel panel) : base(panel)
+			{
+				Label = label; Editor = editor;
+				// The strip's font, given to the panel when shown, makes the caption and editor bigger.
+				label.SizeChanged += (s, e) => Arrange();
+				editor.SizeChanged += (s, e) => Arrange();
+			}
+			/// <summary>The editor right of the caption; the panel and the item fit them.</summary>
+			public void Arrange()
+			{
+				Editor.Location = new Point(Label.Right + 4, 1);
+				Control.Size = new Size(Editor.Right + 2, Editor.Height + 2);
+				Size = Control.Size;
+			}
 		}
 		internal override ToolStripItem CreateUiCore(UiKind kind, BarItemLink link)
 		{
@@ -253,9 +273,7 @@ namespace DevExpress.XtraBars
 			EditHost host = ui as EditHost;
 			if (host == null) return;
 			host.Label.Text = Caption;
-			host.Editor.Location = new Point(host.Label.Right + 4, 1);
-			host.Editor.Parent.Width = host.Editor.Right + 2;
-			host.Size = host.Editor.Parent.Size;
+			host.Arrange();
 			pushing = true;
 			try { host.Editor.EditValue = editValue; } finally { pushing = false; }
 		}
@@ -381,10 +399,10 @@ namespace DevExpress.XtraBars
 		/// <summary>Raises ItemClick of the enabled item of a manager of this form whose ItemShortcut is these keys; a hidden item keeps its shortcut.</summary>
 		internal static bool ProcessShortcut(Form form, Keys keys)
 		{
-			// Delete and Backspace stay with a focused text box.
+			// Delete and Backspace stay with a focused text box, Ctrl+A with an editor's own box (the document view handles its own).
 			Control focused = form.ActiveControl;
 			while (focused is ContainerControl cc && cc.ActiveControl != null) focused = cc.ActiveControl;
-			if ((keys == Keys.Delete || keys == Keys.Back) && focused is TextBoxBase) return false;
+			if ((keys == Keys.Delete || keys == Keys.Back) && focused is TextBoxBase || keys == (Keys.Control | Keys.A) && focused is TextBox) return false;
 			BarManager[] list;
 			lock (managers) list = managers.ToArray();
 			foreach (BarManager m in list)
@@ -395,7 +413,12 @@ namespace DevExpress.XtraBars
 			}
 			return false;
 		}
-		protected override void Dispose(bool disposing) { lock (managers) managers.Remove(this); base.Dispose(disposing); }
+		protected override void Dispose(bool disposing)
+		{
+			lock (managers) managers.Remove(this);
+			if (disposing) foreach (Bar bar in Bars) if (bar.Strip != null) BarUi.Release(bar.Strip.Items);
+			base.Dispose(disposing);
+		}
 	}
 
 	/// <summary>A context menu (ContextMenuStrip) built from its links.</summary>

@@ -22,6 +22,16 @@ namespace DevExpress.XtraEditors
 	/// <summary>A plain Form; bar shortcuts of the managers bound to it are handled here.</summary>
 	public class XtraForm : Form
 	{
+		/// <summary>
+		/// Mono works a form's size out of its client size with the caption it has then; a caption that comes later
+		/// (Text set after ClientSize, ControlBox off) would take its height from the client area, so that is given back.
+		/// </summary>
+		protected override void CreateHandle()
+		{
+			Size client = ClientSize;
+			base.CreateHandle();
+			if (!IsMdiChild && ClientSize != client) ClientSize = client;
+		}
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
 			if (XtraBars.BarManager.ProcessShortcut(this, keyData)) return true;
@@ -145,8 +155,9 @@ namespace DevExpress.XtraEditors
 			inner.KeyUp += (s, e) => OnKeyUp(e);
 			inner.KeyPress += (s, e) => OnKeyPress(e);
 			Controls.Add(inner);
+			inner.BringToFront(); // docked last, it fills what the button panels (ShowButtons, which may come first) leave
 		}
-		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (Controls.Count > 0) Controls[Controls.Count - 1].Focus(); }
+		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (Controls.Count > 0) Controls[0].Focus(); }
 
 		/// <summary>Shows the repository's buttons (except the drop-down arrow) beside the text; a click raises ButtonClick.</summary>
 		internal void ShowButtons()
@@ -164,7 +175,7 @@ namespace DevExpress.XtraEditors
 			{
 				if (!b.Visible || b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown) continue;
 				EditorButton eb = b;
-				Button btn = new Button { Image = b.Image, Text = b.Image == null ? b.DisplayText : "", Enabled = b.Enabled, FlatStyle = FlatStyle.System };
+				Button btn = new Button { Image = b.Image, Text = b.Image == null ? b.DisplayText : "", Enabled = b.Enabled };
 				btn.Width = b.Width > 0 ? b.Width : Math.Max(22, b.Image == null ? TextRenderer.MeasureText(btn.Text, Font).Width + 10 : 24);
 				btn.Height = Height; btn.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
 				btn.Click += (s, e) => props.RaiseButtonClick(this, eb);
@@ -215,6 +226,8 @@ namespace DevExpress.XtraEditors
 	public class MemoEdit : TextEdit
 	{
 		public MemoEdit() { Box.Multiline = true; }
+		/// <summary>The box fills the memo: Mono gives a text box back the height last set on it when its window or font is made.</summary>
+		protected override void OnSizeChanged(EventArgs e) { Box.Height = ClientSize.Height; base.OnSizeChanged(e); }
 		internal override RepositoryItem CreateProperties() { return new RepositoryItemMemoEdit(); }
 		public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)props; } }
 		internal override void PropertiesChanged()
@@ -412,7 +425,7 @@ namespace DevExpress.XtraEditors
 		internal override void UpdateView() { Check.Checked = Checked; }
 	}
 
-	/// <summary>One radio button per item, in Properties.Columns columns; EditValue is the checked item's Value.</summary>
+	/// <summary>One radio button per item, in Properties.Columns columns (one when 0); EditValue is the checked item's Value.</summary>
 	public class RadioGroup : BaseEdit
 	{
 		readonly List<RadioButton> buttons = new List<RadioButton>();
@@ -441,7 +454,7 @@ namespace DevExpress.XtraEditors
 		void ArrangeButtons()
 		{
 			int n = buttons.Count; if (n == 0) return;
-			int cols = Properties.Columns > 0 ? Math.Min(Properties.Columns, n) : n, rows = (n + cols - 1) / cols;
+			int cols = Properties.Columns > 0 ? Math.Min(Properties.Columns, n) : 1, rows = (n + cols - 1) / cols;
 			int w = Math.Max(1, (ClientSize.Width - 4) / cols), h = Math.Max(1, (ClientSize.Height - 4) / rows);
 			for (int i = 0; i < n; i++) buttons[i].SetBounds(2 + (i % cols) * w, 2 + (i / cols) * h, w, h);
 		}

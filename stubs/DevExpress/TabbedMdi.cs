@@ -77,6 +77,7 @@ namespace DevExpress.XtraTabbedMdi
 				if (value == null) return;
 				strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, ShowItemToolTips = true, CanOverflow = true };
 				value.Controls.Add(strip);
+				strip.BringToFront(); // docked last: below the bars, as when it is made with the form
 				value.MdiChildActivate += OnChildActivate;
 				value.ControlAdded += OnParentControlAdded;
 				FindClient();

@@ -123,7 +123,7 @@ namespace DevExpress.XtraTreeList
 	/// </summary>
 	public class TreeList : ListView, ISupportInitialize
 	{
-		object dataSource; bool initializing;
+		object dataSource; bool initializing, doubleClick;
 		internal bool Syncing;
 		readonly List<TreeListColumn> shown = new List<TreeListColumn>();
 		readonly HashSet<TreeListNode> noCheckBox = new HashSet<TreeListNode>();
@@ -230,8 +230,12 @@ namespace DevExpress.XtraTreeList
 			if (!Syncing && node != null && noCheckBox.Contains(node)) e.NewValue = e.CurrentValue;
 			base.OnItemCheck(e);
 		}
+		// A double-click acts on the row (MouseDoubleClick): the tick Mono's ListView gives it then is taken back.
+		protected override void OnMouseDown(MouseEventArgs e) { doubleClick = e.Clicks > 1; base.OnMouseDown(e); }
+		protected override void OnMouseUp(MouseEventArgs e) { doubleClick = false; base.OnMouseUp(e); }
 		protected override void OnItemChecked(ItemCheckedEventArgs e)
 		{
+			if (doubleClick && !Syncing) { Syncing = true; e.Item.Checked = !e.Item.Checked; Syncing = false; return; }
 			if (!Syncing && e.Item.Tag is TreeListNode node) node.SetCheckedFromView(e.Item.Checked);
 			base.OnItemChecked(e);
 		}

@@ -138,6 +138,7 @@ namespace I4Edit.Tests
                 var spin = Field<System.Collections.Generic.List<ToolStripItem>>(item, "Uis").OfType<ToolStripControlHost>()
                     .SelectMany(h => All(h.Control)).OfType<NumericUpDown>().First();
                 Assert.Equal("4", spin.Text);
+                Assert.True(spin.Parent.Left > spin.Parent.Parent.Controls.OfType<Label>().Single().Right);
                 spin.Text = "8";
                 Pump();
                 Assert.Equal(8, editor.Document.TabSize);

@@ -80,6 +80,13 @@ namespace I4Edit.Tests
             var node = Row(dialog, name);
             tree.FocusedNode = node;
             var bounds = tree.Items[tree.Nodes.ToList().IndexOf(node)].Bounds;
+            if (!enter)
+            {
+                // The list's own mouse down of the second click comes first.
+                var rows = (Control)typeof(ListView).GetField("item_control", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree);
+                var down = new MouseEventArgs(MouseButtons.Left, 2, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { down });
+            }
             var method = enter ? "OnKeyDown" : "OnMouseDoubleClick";
             var arg = enter ? (object)new KeyEventArgs(Keys.Return) : new MouseEventArgs(MouseButtons.Left, 2, bounds.X + 5, bounds.Y + bounds.Height / 2, 0);
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new[] { arg });
@@ -135,6 +142,8 @@ namespace I4Edit.Tests
                 Field<ButtonEdit>(dialog, "buttonEditPath").Text = "open/";
                 PathButton(dialog, "Go");
                 Assert.Equal(new[] { "..", "sub", "a.txt", "b.txt" }, Rows(dialog));
+                var path = Field<ButtonEdit>(dialog, "buttonEditPath");
+                Assert.Equal(path.Controls.OfType<Panel>().Single(p => p.Dock == DockStyle.Left).Right, path.Controls.OfType<TextBox>().Single().Left);
                 Activate(dialog, "sub");
                 Assert.Equal(new[] { "..", "c.txt" }, Rows(dialog));
                 Activate(dialog, "..", enter: true);
@@ -149,6 +158,7 @@ namespace I4Edit.Tests
                 Assert.Contains("d.txt", Rows(dialog));
 
                 Activate(dialog, "a.txt");
+                Assert.False(Row(dialog, "a.txt").Checked);
                 var editor = (XtraFormI4Editor)main.ActiveMdiChild;
                 Assert.Equal("alpha", editor.I4Edit.Document.Text);
                 Assert.Equal("/open/a.txt", editor.RemoteFileName);
@@ -217,16 +227,21 @@ namespace I4Edit.Tests
 
                 editor.I4Edit.SelectedView.TypeText(" two");
                 string question = null;
+                bool unticked = false;
                 OnDialog(form =>
                 {
                     Connect((XtraFormFtpOpen)form);
                     Field<ButtonEdit>(form, "buttonEditPath").Text = "save";
                     PathButton((XtraFormFtpOpen)form, "Go");
+                    form.ActiveControl = Field<TextEdit>(form, "textEditSaveFileName").Controls.OfType<TextBox>().Single();
+                    Key(form, Keys.Control | Keys.A);
+                    unticked = !Row((XtraFormFtpOpen)form, "new.txt").Checked;
                     OnDialog(ask => { question = MessageText(ask); Press(ask, "OK"); });
                     Press(form, "Save");
                 });
                 Click(main, "barButtonItemFtpSaveFile");
                 Assert.Equal("\"new.txt\" already exists.\r\nOverwrite \"new.txt\"?", question);
+                Assert.True(unticked);
                 Assert.Equal("one two", File.ReadAllText(Path.Combine(ftp.Root, "save", "new.txt")));
                 main.Close();
             });

@@ -163,7 +163,9 @@ namespace I4Edit.Tests
                 Start(out var edit, "cat Cat CAT\ncat");
                 edit.Caret.Offset = 0;
                 var replace = Open<XtraFormEditorReplace>(edit, Keys.Control | Keys.R);
-                Field<MemoEdit>(replace, "memoEditFindText").Text = "cat";
+                var what = Field<MemoEdit>(replace, "memoEditFindText");
+                Assert.Equal(what.ClientSize, what.Controls.OfType<TextBox>().Single().Size);
+                what.Text = "cat";
                 Field<MemoEdit>(replace, "memoEditReplaceText").Text = "dog";
                 Field<CheckEdit>(replace, "checkEditPreserveCase").Checked = true;
                 var seen = new System.Collections.Generic.List<string>();

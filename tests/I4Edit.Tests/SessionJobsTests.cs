@@ -35,8 +35,11 @@ namespace I4Edit.Tests
                 Field<EditOptions>(main, "editOptions").FtpTempFolder = work;
                 foreach (var f in files) main.OpenEditor(f).I4Edit.SelectedView.TypeText("+");
 
-                OnDialog(ask => Press(ask, "Cancel"));
+                var tabSize = Field<System.Collections.Generic.List<ToolStripItem>>(Field<DevExpress.XtraBars.BarEditItem>(main, "barEditItemTabSize"), "Uis")[0];
+                var size = Size.Empty;
+                OnDialog(ask => { size = ask.ClientSize; Press(ask, "Cancel"); });
                 Click(main, "barButtonItemExit");
+                Assert.Equal(new Size(403, 95), size);
                 Assert.False(main.IsDisposed);
                 Assert.Equal(4, Editors(main).Count(e => e.Modified));
                 Assert.True(System.IO.File.Exists(Path.Combine(work, "remote.txt")));
@@ -44,6 +47,8 @@ namespace I4Edit.Tests
                 OnDialog(a => { Press(a, "Yes"); OnDialog(b => { Press(b, "No"); OnDialog(c => Press(c, "No to All")); }); });
                 Click(main, "barButtonItemExit");
                 Assert.True(main.IsDisposed);
+                // Disposed here, not left to the finalizer thread (where Mono's Dispose of a hosted editor crashes).
+                Assert.True(tabSize.IsDisposed);
                 Ask.SkipSaveQuestion = Ask.CancelExit = false;
             });
             Assert.Equal(1, files.Count(f => System.IO.File.ReadAllText(f).Length == 2));

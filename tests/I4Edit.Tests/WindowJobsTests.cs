@@ -127,6 +127,7 @@ namespace I4Edit.Tests
                 Click(main, "barButtonItemArrangeIconsWindow");
                 Click(main, "barButtonItemTabMdi");
                 Assert.Equal(3, tabs.Pages.Count);
+                Assert.True(tabs.TabStrip.Top >= Field<Control>(main, "barDockControlTop").Bottom);
 
                 var args = new object[] { new Message(), Keys.Control | Keys.Tab };
                 typeof(Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, args);
@@ -145,8 +146,16 @@ namespace I4Edit.Tests
                 string help = null, about = null;
                 OnDialog(box => { help = MessageText(box); Press(box, "OK"); });
                 Click(main, "barButtonItemHelp");
-                OnDialog(dialog => { about = Assert.IsType<XtraFormAbout>(dialog).Controls.OfType<LabelControl>().Single().Text; Press(dialog, "OK"); });
+                bool fits = false;
+                OnDialog(dialog =>
+                {
+                    var label = Assert.IsType<XtraFormAbout>(dialog).Controls.OfType<LabelControl>().Single();
+                    about = label.Text;
+                    fits = label.Right <= dialog.ClientSize.Width;
+                    Press(dialog, "OK");
+                });
                 Click(main, "barButtonItemAbout");
+                Assert.True(fits);
                 Assert.Equal("준비중입니다.. :(", help);
                 Assert.Contains("Version " + Application.ProductVersion, about);
                 main.Close();

@@ -243,7 +243,7 @@ namespace I4Edit {
                         case DialogResult.Yes:
                             // The second argument stays false here, unlike the one-argument Save
                             // used in the other close branch.
-                            i4Edit.Save(false, false); //remoteSave false
+                            if (!i4Edit.Save(false, false)) goto case DialogResult.Cancel; //remoteSave false
                             break;
                         case DialogResult.Cancel:
                             // Cancel resets SkipSaveQuestion and sets CancelExit so the main

@@ -58,7 +58,7 @@ namespace I4Edit
                 // NewFile is read before saving because Save clears the new-file state once a name
                 // is chosen; the flag tells whether the file just got a path and extension.
                 var newfile = CurrentEditor.I4Edit.NewFile;
-                CurrentEditor.Save(false);
+                if (!CurrentEditor.Save(false)) return;
                 // Only a first save of a new file can change the language (from the chosen
                 // extension) and gives a path worth adding to the recent-files menu; saving an
                 // existing file keeps both.

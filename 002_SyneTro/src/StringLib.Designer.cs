@@ -151,7 +151,7 @@ namespace SyneTro {
         }
         
         /// <summary>
-        ///   ファイルが見つかりません。 に似ている型 System.String のローカライズされた文字列を検索します。
+        ///   ファイルが見つかりません:{0} に似ている型 System.String のローカライズされた文字列を検索します。
         /// </summary>
         public static string Error_File_Not_Found {
             get {
@@ -187,7 +187,7 @@ namespace SyneTro {
         }
         
         /// <summary>
-        ///   検索結果 に似ている型 System.String のローカライズされた文字列を検索します。
+        ///   検索結果:{0} に似ている型 System.String のローカライズされた文字列を検索します。
         /// </summary>
         public static string Find_result {
             get {
@@ -268,7 +268,7 @@ namespace SyneTro {
         }
         
         /// <summary>
-        ///   置換完了 に似ている型 System.String のローカライズされた文字列を検索します。
+        ///   置換完了:{0} に似ている型 System.String のローカライズされた文字列を検索します。
         /// </summary>
         public static string Replace_Result {
             get {

@@ -2086,6 +2086,7 @@ namespace SyneTro
 					if(!treeListFiles.Nodes[i].Checked) continue;
 
 					string fileName = treeListFiles.Nodes[i].GetValue("FileName") as string;
+					if(fileName=="..") continue;
 					string remoteFile = GetRemoteFileFileName(fileName);
 					// A failure in a checked row offers to stop. Rows after it are skipped only
 					// when the user declines.

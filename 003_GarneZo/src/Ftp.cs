@@ -77,7 +77,7 @@ namespace GarneZo {
                 }
             } catch(WebException ex) {
                 FtpWebResponse response = ex.Response as FtpWebResponse;
-                Server.LastErrorMessage = response != null ? response.StatusDescription : ex.Message;
+                Server.LastErrorMessage = response != null && !string.IsNullOrEmpty(response.StatusDescription) ? response.StatusDescription : ex.Message;
                 Server.HasError = true;
             } catch(Exception ex) {
                 Server.LastErrorMessage = ex.Message;

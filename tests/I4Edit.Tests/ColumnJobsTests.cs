@@ -94,6 +94,15 @@ namespace I4Edit.Tests
                 Assert.Equal("    ab\n  cdef", editor.Document.Text);
                 Click(main, "barButtonItemCenterJustify");
                 Assert.Equal("  ab  \n cdef ", editor.Document.Text);
+
+                // One column wide: a line that fills it or runs past it gets no padding.
+                editor.Document.Text = "abcdef\nabc";
+                foreach (var item in new[] { "Left", "Center", "Right" })
+                {
+                    FormatJobsTests.Select(editor, 2, 8);
+                    Click(main, "barButtonItem" + item + "Justify");
+                    Assert.Equal("abcdef\nabc", editor.Document.Text);
+                }
             });
         }
     }

@@ -82,6 +82,7 @@ namespace I4Edit.Tests
                 OnDialog(box => { message = MessageText(box); Press(box, "OK"); });
                 links[1].Item.PerformClick();
                 Assert.Equal(string.Format(StringLib.Error_File_Not_Found, b), message);
+                Assert.Contains(b, message);
                 Assert.Single(main.MdiChildren);
             });
         }
@@ -103,6 +104,9 @@ namespace I4Edit.Tests
                 OnDialog(box => { asked = MessageText(box); Press(box, "Cancel"); });
                 Click(main, "barButtonItemCloseFile");
                 Assert.Equal(string.Format(StringLib.Ask_Save, StringLib.New_File_Title + " " + I4EditComponent.NewFileSequence), asked);
+                Assert.Equal(3, main.MdiChildren.Length);
+                OnDialog(box => { OnDialog(save => Press(save, "Cancel")); Press(box, "Yes"); });
+                Click(main, "barButtonItemCloseFile");
                 Assert.Equal(3, main.MdiChildren.Length);
 
                 OnDialog(first =>
@@ -152,9 +156,12 @@ namespace I4Edit.Tests
                 Click(main, "barButtonItemNewFile");
                 var created = Editor(main);
                 created.I4Edit.SelectedView.TypeText("print(1)\n");
+                OnDialog(d => Press(d, "Cancel"));
+                Click(main, "barButtonItemSaveFile");
                 OnDialog(d => Answer(d, py));
                 Click(main, "barButtonItemSaveFile");
                 Assert.Equal("print(1)\r\n", File.ReadAllText(py));
+                Assert.Equal(new[] { py }, Field<BarSubItem>(main, "barSubItemRecentFiles").ItemLinks.Select(l => ((RecentFile)l.Item.Tag).DocumentFilename));
                 Assert.Equal("x.py", created.Text);
                 Assert.Equal(Language.Python, created.I4Edit.CurrentLanguage);
                 Assert.True(Field<BarButtonItem>(main, "barButtonItemLanguagePython").Down);

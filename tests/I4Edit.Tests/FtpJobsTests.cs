@@ -23,11 +23,11 @@ namespace I4Edit.Tests
         }
 
         /// <summary>Fills the server manager's boxes and presses the button.</summary>
-        private void Enter(Form manager, string caption, string button, string password = "secret")
+        private void Enter(Form manager, string caption, string button, string password = "secret", int? port = null)
         {
             Field<TextEdit>(manager, "textEditCaption").Text = caption;
             Field<TextEdit>(manager, "textEditHost").Text = "127.0.0.1";
-            Field<SpinEdit>(manager, "spinEditPort").EditValue = ftp.Port;
+            Field<SpinEdit>(manager, "spinEditPort").EditValue = port ?? ftp.Port;
             Field<TextEdit>(manager, "textEditUserName").Text = "tester";
             Field<TextBox>(manager, "textBoxPassword").Text = password;
             Press(manager, button);
@@ -293,6 +293,12 @@ namespace I4Edit.Tests
                 Key(dialog, Keys.Delete);
                 Assert.Equal(new[] { "..", "made" }, Rows(dialog));
                 Assert.Equal(new[] { "made" }, Directory.GetFileSystemEntries(root).Select(Path.GetFileName));
+
+                Click(dialog, "barButtonItemSelectAll");
+                OnDialog(ask => Press(ask, "OK"));
+                Key(dialog, Keys.Delete);
+                Assert.Equal(new[] { ".." }, Rows(dialog));
+                Assert.Empty(Directory.GetFileSystemEntries(root));
                 main.Close();
             });
         }
@@ -463,6 +469,13 @@ namespace I4Edit.Tests
                 Activate(dialog, "gone.txt");
                 Assert.StartsWith("550 ", messages.Single());
                 Assert.Equal(0, main.MdiChildren.Length);
+
+                messages.Clear();
+                OnDialog(manager => { Enter(manager, "local", "Update", port: 1); Press(manager, "Close"); });
+                Press(dialog, "Servers");
+                OnDialog(box => { OnDialog(answer); answer(box); });
+                Press(dialog, "Connect");
+                Assert.Equal(Enumerable.Repeat("Unable to connect to the remote server", 2), messages);
                 main.Close();
             });
         }

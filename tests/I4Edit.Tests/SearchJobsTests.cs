@@ -47,7 +47,8 @@ namespace I4Edit.Tests
                 what.Text = "one";
                 message = AnswerOk();
                 Press(find, "Count");
-                Assert.Equal(StringLib.Find_result, message());
+                Assert.Equal(string.Format(StringLib.Find_result, 3), message());
+                Assert.Contains("3", message());
                 Press(find, "Search");
                 Assert.True(find.IsDisposed);
                 Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
@@ -113,13 +114,13 @@ namespace I4Edit.Tests
                 Assert.Equal(12, edit.SelectedView.Selection.FirstOffset);
                 Key(edit, Keys.F3);
                 Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
-                Assert.Equal(StringLib.Find_result, Status(main));
+                Assert.Equal(string.Format(StringLib.Find_result, 1), Status(main));
                 Key(edit, Keys.F3);
                 Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
                 Assert.Equal(StringLib.Find_End_Of_Point, Status(main));
                 Key(edit, Keys.Control | Keys.F3);
                 Assert.Equal(0, edit.SelectedView.Selection.FirstOffset);
-                Assert.Equal(StringLib.Find_result, Status(main));
+                Assert.Equal(string.Format(StringLib.Find_result, 1), Status(main));
                 edit.Caret.Offset = 5;
                 Key(edit, Keys.F3);
                 Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
@@ -160,7 +161,7 @@ namespace I4Edit.Tests
         {
             RunAndClose(() =>
             {
-                Start(out var edit, "cat Cat CAT\ncat");
+                var main = Start(out var edit, "cat Cat CAT\ncat");
                 edit.Caret.Offset = 0;
                 var replace = Open<XtraFormEditorReplace>(edit, Keys.Control | Keys.R);
                 Field<MemoEdit>(replace, "memoEditFindText").Text = "cat";
@@ -187,6 +188,8 @@ namespace I4Edit.Tests
                 Press(replace, "Replace all");
                 Assert.True(replace.IsDisposed);
                 Assert.Equal("dog Bird DOG\nbird", edit.Document.Text);
+                Assert.Equal(string.Format(StringLib.Replace_Result, 2), Status(main));
+                Assert.Contains("2", Status(main));
 
                 edit.ReadOnly = true;
                 Key(edit, Keys.Control | Keys.R);

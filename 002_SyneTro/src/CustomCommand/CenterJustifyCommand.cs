@@ -60,11 +60,11 @@ namespace SyneTro.CustomCommand
                     // Width is counted in encoded bytes, so a double-byte letter counts as two
                     // columns. Example: width 10 and a 3-byte line give a gap of 7, which becomes
                     // 3 spaces on the left and 4 on the right.
-                    var charCountGap = columnLength - encoding.GetBytes(lines[i]).Length;
+                    var charCountGap = Math.Max(0, columnLength - encoding.GetBytes(lines[i]).Length);
                     var lineText = string.Format(
                         "{0}{1}{2}",
-                        " ".PadRight(charCountGap / 2), lines[i],
-                        " ".PadRight((charCountGap / 2) + (charCountGap % 2))
+                        "".PadRight(charCountGap / 2), lines[i],
+                        "".PadRight((charCountGap / 2) + (charCountGap % 2))
                         );
                     sb.Append(lineText);
                 }

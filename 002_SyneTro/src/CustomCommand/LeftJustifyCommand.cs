@@ -55,8 +55,8 @@ namespace SyneTro.CustomCommand
 
                     // The gap is counted in encoded bytes, so wide letters take two columns.
                     // Example: width 8 and "abc" give 5 trailing spaces.
-                    var charCountGap = columnLength - encoding.GetBytes(lines[i]).Length;
-                    var lineText = string.Format("{0}{1}", lines[i], " ".PadRight(charCountGap));
+                    var charCountGap = Math.Max(0, columnLength - encoding.GetBytes(lines[i]).Length);
+                    var lineText = string.Format("{0}{1}", lines[i], "".PadRight(charCountGap));
                     sb.Append(lineText);
                 }
 

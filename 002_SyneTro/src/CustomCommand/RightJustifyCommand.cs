@@ -52,8 +52,8 @@ namespace SyneTro.CustomCommand
 
                     // Example: width 8 and "abc" give a gap of 5, and PadLeft(5) puts 5 spaces
                     // before the text.
-                    var charCountGap = columnLength - encoding.GetBytes(lines[i]).Length;
-                    var lineText = string.Format("{0}{1}", " ".PadLeft(charCountGap), lines[i]);
+                    var charCountGap = Math.Max(0, columnLength - encoding.GetBytes(lines[i]).Length);
+                    var lineText = string.Format("{0}{1}", "".PadLeft(charCountGap), lines[i]);
                     sb.Append(lineText);
                 }
 

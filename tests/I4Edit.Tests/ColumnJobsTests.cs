@@ -9,13 +9,6 @@ namespace I4Edit.Tests
 {
     public class ColumnJobsTests : UiTest
     {
-        static void Key(Form main, Keys keys)
-        {
-            var msg = new Message();
-            main.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { msg, keys });
-            Pump();
-        }
-
         static void Box(I4EditComponent editor, int line, int character, int lastLine, int lastCharacter) =>
             editor.SelectedView.Selection.SelectRange(new EditPosition(line, character), new EditPosition(lastLine, lastCharacter), SelectionModes.Box);
 

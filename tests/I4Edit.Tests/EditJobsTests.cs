@@ -29,15 +29,6 @@ namespace I4Edit.Tests
             return main;
         }
 
-        /// <summary>Presses keys in the editor's text box, as a user does; shortcuts reach the main menu from there.</summary>
-        internal static void Key(I4EditComponent edit, Keys keys)
-        {
-            var msg = new Message();
-            typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(edit.TextArea, new object[] { msg, keys });
-            Pump();
-        }
-
         /// <summary>
         /// Types keys as a user's keyboard sends them to the editor's text box: each key down, pre-processed as
         /// the message loop does, and unless that took it, dispatched with its character.

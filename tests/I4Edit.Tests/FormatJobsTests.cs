@@ -175,9 +175,7 @@ namespace I4Edit.Tests
                 editor.SelectedView.TypeText("x");
                 Click(main, "barButtonItemEditorMacroCancel");
                 Assert.Equal("ab-c\nx", editor.Document.Text);
-                var msg = new Message();
-                main.GetType().GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(main, new object[] { msg, Keys.Control | Keys.M });
+                Key(main, Keys.Control | Keys.M);
                 Assert.Equal("ab-c\nxabc\n", editor.Document.Text);
             });
         }

@@ -93,13 +93,6 @@ namespace I4Edit.Tests
             Pump();
         }
 
-        private static void Key(Form form, Keys keys)
-        {
-            var args = new object[] { new Message(), keys };
-            form.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-            Pump();
-        }
-
         [Fact]
         public void ServerManagerOpensByItselfAddsEditsDeletesAndKeepsTheList()
         {

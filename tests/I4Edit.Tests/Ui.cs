@@ -76,6 +76,16 @@ namespace I4Edit.Tests
             typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(control, new object[] { Message.Create(control.Handle, msg, (IntPtr)wParam, (IntPtr)lParam) });
 
+        /// <summary>Presses keys in the control as a user does: its ProcessCmdKey, from which shortcuts pass up to the forms that hold it.</summary>
+        protected static void Key(Control control, Keys keys)
+        {
+            typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new Message(), keys });
+            Pump();
+        }
+
+        /// <summary>Presses keys in the editor's text box, as a user does; shortcuts reach the main menu from there.</summary>
+        protected static void Key(SyneTro.I4EditComponent edit, Keys keys) => Key(edit.TextArea, keys);
+
         /// <summary>A private field of a form, such as a menu item or a control.</summary>
         protected static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

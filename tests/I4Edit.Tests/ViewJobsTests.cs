@@ -187,13 +187,7 @@ namespace I4Edit.Tests
         }
 
         /// <summary>Presses keys in the editor, as a user does: shortcuts pass from its box up to the main form.</summary>
-        static void Key(XtraFormI4Editor editor, Keys keys)
-        {
-            var message = new Message();
-            typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(editor.I4Edit.TextArea, new object[] { message, keys });
-            Pump();
-        }
+        static void Key(XtraFormI4Editor editor, Keys keys) => Key(editor.I4Edit.TextArea, keys);
 
         [Fact]
         public void ColumnLineDialogSetsTheGuidesAndCtrlShiftGTogglesOneAtTheCaret()

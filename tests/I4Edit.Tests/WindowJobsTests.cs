@@ -130,12 +130,7 @@ namespace I4Edit.Tests
                 Assert.True(tabs.TabStrip.Top >= Field<Control>(main, "barDockControlTop").Bottom);
 
                 // Ctrl+Tab goes where a key goes: from the active editor's text box up to the windows that hold it.
-                Action ctrlTab = () =>
-                {
-                    var args = new object[] { new Message(), Keys.Control | Keys.Tab };
-                    typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(All(main.ActiveMdiChild).OfType<RichTextBox>().First(), args);
-                    Pump();
-                };
+                Action ctrlTab = () => Key(All(main.ActiveMdiChild).OfType<RichTextBox>().First(), Keys.Control | Keys.Tab);
                 ctrlTab();
                 Assert.EndsWith("f1.txt", ((XtraFormI4Editor)main.ActiveMdiChild).FileName);
                 var previous = main.ActiveMdiChild;

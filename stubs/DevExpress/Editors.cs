@@ -147,11 +147,15 @@ namespace DevExpress.XtraEditors
 		public string ToolTip { get { return toolTip; } set { toolTip = value; SetTip(value); } }
 		void SetTip(string text) { tips.SetToolTip(this, text); foreach (Control c in Controls) tips.SetToolTip(c, text); }
 
-		/// <summary>Adds the inner control and passes its keys on as this editor's own.</summary>
+		/// <summary>
+		/// Adds the inner control and passes its keys on as this editor's own; a key handled on KeyDown is not typed.
+		/// Its text is selected when the focus comes to it other than by a click (the dialog's opening, Tab).
+		/// </summary>
 		internal void Hook(Control inner)
 		{
 			inner.Dock = DockStyle.Fill;
-			inner.KeyDown += (s, e) => OnKeyDown(e);
+			inner.KeyDown += (s, e) => { OnKeyDown(e); e.SuppressKeyPress = e.Handled; };
+			inner.Enter += (s, e) => { if (MouseButtons == MouseButtons.None) { (inner as TextBoxBase)?.SelectAll(); (inner as UpDownBase)?.Select(0, inner.Text.Length); } };
 			inner.KeyUp += (s, e) => OnKeyUp(e);
 			inner.KeyPress += (s, e) => OnKeyPress(e);
 			Controls.Add(inner);
@@ -283,8 +287,8 @@ namespace DevExpress.XtraEditors
 		public RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)props; } }
 		public override object EditValue
 		{
-			// Reading Value takes a typed value that focus has not yet carried out of the box (Enter on the dialog's OK).
-			get { var typed = Spin.Value; return base.EditValue; }
+			// What the box shows, within the limits, even before the focus leaves it (Mono may not take a one-key edit in).
+			get { decimal typed; if (decimal.TryParse(Spin.Text, out typed)) Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, typed)); return base.EditValue; }
 			set { try { value = value == null ? null : (object)Convert.ToDecimal(value); } catch (Exception) { } base.EditValue = value; }
 		}
 		public decimal Value { get { return EditValue is decimal d ? d : 0m; } set { EditValue = value; } }

@@ -30,20 +30,21 @@ namespace I4Edit.Tests
         }
 
         /// <summary>
-        /// Types keys as a user's keyboard sends them to the editor's text box: each key down, pre-processed as
+        /// Types keys (held with the modifiers) as a user's keyboard sends them to the text box: each key down, pre-processed as
         /// the message loop does, and unless that took it, dispatched with its character.
         /// </summary>
-        internal static void Type(I4EditComponent edit, string keys)
+        internal static void Type(Control box, string keys, Keys modifiers = Keys.None)
         {
             foreach (char c in keys)
             {
-                var down = Message.Create(edit.TextArea.Handle, 0x100, (System.IntPtr)char.ToUpperInvariant(c), System.IntPtr.Zero);
-                if (edit.TextArea.PreProcessMessage(ref down)) continue;
-                Send(edit.TextArea, 0x100, char.ToUpperInvariant(c), 0);
-                Send(edit.TextArea, 0x102, c, 0);
+                var down = Message.Create(box.Handle, 0x100, (System.IntPtr)(char.ToUpperInvariant(c) | (int)modifiers), System.IntPtr.Zero);
+                if (box.PreProcessMessage(ref down)) continue;
+                Send(box, 0x100, char.ToUpperInvariant(c) | (int)modifiers, 0);
+                Send(box, 0x102, c, 0);
             }
             Pump();
         }
+        internal static void Type(I4EditComponent edit, string keys) => Type(edit.TextArea, keys);
 
         static bool Enabled(Form main, string item) => Field<DevExpress.XtraBars.BarItem>(main, item).Enabled;
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SyneTro;
 using Xunit;
+using static I4Edit.Tests.EditJobsTests;
 
 namespace I4Edit.Tests
 {
@@ -105,16 +106,22 @@ namespace I4Edit.Tests
                     Enter(manager, "two", "Add");
                     Enter(manager, "deux", "Update");
                     var list = Field<ListBoxControl>(manager, "listBoxControlServers");
+                    // A port typed in the box (from Tab) is what a click right after it saves.
+                    var host = All(Field<TextEdit>(manager, "textEditHost")).OfType<TextBox>().Single();
+                    host.Focus();
+                    Type(host, "\t");
+                    Type(All(Field<SpinEdit>(manager, "spinEditPort")).OfType<TextBox>().Single(), "7");
+                    Press(manager, "Update");
                     list.SelectedIndex = 0;
                     Press(manager, "Delete");
                     Press(manager, "Close");
                 });
                 Click(main, "barButtonItemFtpOpenFile");
-                Assert.Equal(new[] { $"deux [127.0.0.1:{ftp.Port}]" }, Servers(FtpDialog()));
+                Assert.Equal(new[] { "deux [127.0.0.1:7]" }, Servers(FtpDialog()));
                 main.Close();
                 // What a new main window reads at its start.
                 var kept = (GarneZo.FtpServerCollection)SyneTro.Setup.ClassFile.OpenClass("FtpServers");
-                Assert.Equal(new[] { $"deux [127.0.0.1:{ftp.Port}]" }, kept.Cast<object>().Select(o => o.ToString()));
+                Assert.Equal(new[] { "deux [127.0.0.1:7]" }, kept.Cast<object>().Select(o => o.ToString()));
             });
         }
 

@@ -62,6 +62,16 @@ namespace I4Edit.Tests
                 Assert.Equal(2, history.ItemLinks.Count);
                 history.ItemLinks.Single(l => l.Item.Caption.EndsWith("]zzz")).Item.PerformClick();
                 Assert.Equal("zzz", Field<MemoEdit>(find, "memoEditFindText").Text);
+
+                // Ctrl+Enter in the box puts in one line break: a search for two lines.
+                Field<MemoEdit>(find, "memoEditFindText").Text = "";
+                var box = All(Field<MemoEdit>(find, "memoEditFindText")).OfType<TextBox>().Single();
+                Type(box, "One");
+                Type(box, "\r", Keys.Control);
+                Type(box, "two");
+                Assert.Equal(new[] { "One", "two" }, box.Lines);
+                Press(find, "Search");
+                Assert.Equal(8, edit.SelectedView.Selection.FirstOffset);
             });
         }
 
@@ -232,14 +242,9 @@ namespace I4Edit.Tests
             RunAndClose(() =>
             {
                 Start(out var edit, "a\nb\nc\nd");
-                OnDialog(dialog =>
-                {
-                    var box = All(dialog).OfType<NumericUpDown>().Single();
-                    box.Focus();
-                    box.Text = "3";
-                    typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(dialog, new object[] { Keys.Enter });
-                });
+                edit.Caret.Offset = 2;
+                // The box opens with the caret's line selected: the typed number replaces it.
+                OnDialog(dialog => Type(All(dialog).OfType<TextBox>().Single(), "3\r"));
                 Key(edit, Keys.Control | Keys.G);
                 Assert.Equal(2, edit.Caret.DocumentPosition.Line);
             });

@@ -77,7 +77,7 @@ namespace I4Edit
                 {
                     if (System.IO.File.Exists(args[i]))
                     {
-                        OpenEditor(args[i]);
+                        OpenEditor(System.IO.Path.GetFullPath(args[i]));
                     }
                 }
             }

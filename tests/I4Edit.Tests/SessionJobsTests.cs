@@ -60,7 +60,8 @@ namespace I4Edit.Tests
         {
             var a = File("a.txt", "hello");
             var exe = typeof(XtraFormMdiMain).Assembly.Location;
-            var app = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" \"{a}\" \"{Path.Combine(Home, "missing.txt")}\"") { UseShellExecute = false });
+            // Names relative to the folder the program starts in.
+            var app = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" a.txt missing.txt") { UseShellExecute = false, WorkingDirectory = Home });
             try
             {
                 var display = XOpenDisplay(null);

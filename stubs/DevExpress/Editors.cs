@@ -37,6 +37,27 @@ namespace DevExpress.XtraEditors
 			if (XtraBars.BarManager.ProcessShortcut(this, keyData)) return true;
 			return base.ProcessCmdKey(ref msg, keyData);
 		}
+
+		/// <summary>
+		/// Mono's own next-window keys (Ctrl+Tab, Ctrl+F6) bring another MDI child to the front without MdiChildActivate:
+		/// once that has been seen not to follow the MDI client's layout (two turns later, after a tabbed MDI manager's own
+		/// check that raises SetNextMdiChild), it is raised for the child now active.
+		/// Not after a close (the child announced last is gone): Mono raises none then either, and the main window follows a close itself.
+		/// </summary>
+		Form announced;
+		protected override void OnMdiChildActivate(EventArgs e) { announced = ActiveMdiChild; base.OnMdiChildActivate(e); }
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			if (e.Control is MdiClient) e.Control.Layout += (s, a) => Later(() => Later(NextChild));
+		}
+		void Later(MethodInvoker check) { if (ActiveMdiChild != announced && IsHandleCreated) BeginInvoke(check); }
+		void NextChild()
+		{
+			if (ActiveMdiChild == null || ActiveMdiChild == announced) return;
+			if (Array.IndexOf(MdiChildren, announced) < 0) announced = ActiveMdiChild;
+			else OnMdiChildActivate(EventArgs.Empty);
+		}
 	}
 
 	public class XtraUserControl : UserControl { }

@@ -125,19 +125,24 @@ namespace I4Edit.Tests
                 Click(main, "barButtonItemTileHorizontalWindow");
                 Assert.Equal(3, main.MdiChildren.Select(c => c.Top).Distinct().Count());
                 Click(main, "barButtonItemArrangeIconsWindow");
+                // Ctrl+Tab goes where a key goes: from the active editor's text box up to the windows that hold it.
+                Action ctrlTab = () => Key(All(main.ActiveMdiChild).OfType<RichTextBox>().First(), Keys.Control | Keys.Tab);
+                Action titled = () => Assert.StartsWith("[" + ((XtraFormI4Editor)main.ActiveMdiChild).FileName + "]", main.Text);
+                // With tabs off too, the title follows a second Ctrl+Tab (Mono's cycling raises no MdiChildActivate).
+                ctrlTab();
+                ctrlTab();
+                titled();
                 Click(main, "barButtonItemTabMdi");
                 Assert.Equal(3, tabs.Pages.Count);
                 Assert.True(tabs.TabStrip.Top >= Field<Control>(main, "barDockControlTop").Bottom);
 
-                // Ctrl+Tab goes where a key goes: from the active editor's text box up to the windows that hold it.
-                Action ctrlTab = () => Key(All(main.ActiveMdiChild).OfType<RichTextBox>().First(), Keys.Control | Keys.Tab);
                 ctrlTab();
                 Assert.EndsWith("f1.txt", ((XtraFormI4Editor)main.ActiveMdiChild).FileName);
                 var previous = main.ActiveMdiChild;
                 ctrlTab();
                 Assert.NotEqual(previous, main.ActiveMdiChild);
                 Assert.Equal(main.ActiveMdiChild, tabs.SelectedPage.MdiChild);
-                Assert.StartsWith("[" + ((XtraFormI4Editor)main.ActiveMdiChild).FileName + "]", main.Text);
+                titled();
                 main.Close();
             });
         }

@@ -93,7 +93,9 @@ namespace DevExpress.XtraTabbedMdi
 			client.ControlAdded += OnChildAdded;
 			client.ControlRemoved += OnChildRemoved;
 			client.Layout += OnClientLayout;
+			Form active = mdiParent.ActiveMdiChild;
 			foreach (Form child in mdiParent.MdiChildren) AddPage(child);
+			active?.Activate(); // maximizing each child brought the last one forward
 			OnChildActivate(null, EventArgs.Empty);
 		}
 		void Detach()

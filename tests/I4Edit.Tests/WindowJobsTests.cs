@@ -132,12 +132,18 @@ namespace I4Edit.Tests
                 ctrlTab();
                 ctrlTab();
                 titled();
+                // Tabs on keeps the document in front, here the first one (a click on its window).
+                var last = main.ActiveMdiChild;
+                var shown = main.MdiChildren[0];
+                shown.Activate();
                 Click(main, "barButtonItemTabMdi");
                 Assert.Equal(3, tabs.Pages.Count);
+                Assert.Equal(shown, tabs.SelectedPage.MdiChild);
+                titled();
                 Assert.True(tabs.TabStrip.Top >= Field<Control>(main, "barDockControlTop").Bottom);
 
                 ctrlTab();
-                Assert.EndsWith("f1.txt", ((XtraFormI4Editor)main.ActiveMdiChild).FileName);
+                Assert.Equal(last, main.ActiveMdiChild);
                 var previous = main.ActiveMdiChild;
                 ctrlTab();
                 Assert.NotEqual(previous, main.ActiveMdiChild);

@@ -133,6 +133,7 @@ namespace DevExpress.XtraEditors
 			props = CreateProperties();
 			props.Changed += OnPropsChanged;
 			Size = new Size(100, 20);
+			SetStyle(ControlStyles.Selectable, false); // Tab and Shift+Tab go to the inner control, not back here
 			OnPropsChanged(props, EventArgs.Empty);
 		}
 		internal virtual RepositoryItem CreateProperties() { return new RepositoryItemTextEdit(); }

@@ -243,10 +243,20 @@ namespace I4Edit.Tests
             {
                 Start(out var edit, "a\nb\nc\nd");
                 edit.Caret.Offset = 2;
-                // The box opens with the caret's line selected: the typed number replaces it.
-                OnDialog(dialog => Type(All(dialog).OfType<TextBox>().Single(), "3\r"));
+                // The box opens with the caret's line selected: the typed number replaces it. Shift+Tab leaves the box, Tab comes back.
+                var left = false;
+                OnDialog(dialog =>
+                {
+                    var box = All(dialog).OfType<TextBox>().Single();
+                    // Shift+Tab as Mono's dialog key does it (it reads the real Shift key, which a test cannot press).
+                    dialog.SelectNextControl(dialog.ActiveControl, false, true, true, true);
+                    left = !box.ContainsFocus;
+                    dialog.SelectNextControl(dialog.ActiveControl, true, true, true, true);
+                    Type(box, "3\r");
+                });
                 Key(edit, Keys.Control | Keys.G);
                 Assert.Equal(2, edit.Caret.DocumentPosition.Line);
+                Assert.True(left);
             });
         }
 

@@ -32,6 +32,14 @@ namespace DevExpress.XtraEditors
 			base.CreateHandle();
 			if (!IsMdiChild && ClientSize != client) ClientSize = client;
 		}
+		/// <summary>Mono leaves an MDI child's caption as it was when its Text changes: it is drawn again.</summary>
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			if (!IsMdiChild || !IsHandleCreated) return;
+			Message paint = Message.Create(Handle, 0x85, IntPtr.Zero, IntPtr.Zero); // WM_NCPAINT
+			WndProc(ref paint);
+		}
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
 			if (XtraBars.BarManager.ProcessShortcut(this, keyData)) return true;

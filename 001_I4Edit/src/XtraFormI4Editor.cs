@@ -176,8 +176,8 @@ namespace I4Edit {
         public void Open(string fileName) {
             I4Edit.Open(null, fileName, string.Empty, false);
         }
-        public void Open(FtpServer server, string fileName, string remoteFileName, bool isReopen) {
-            I4Edit.Open(server, fileName, remoteFileName, isReopen);
+        public bool Open(FtpServer server, string fileName, string remoteFileName, bool isReopen) {
+            return I4Edit.Open(server, fileName, remoteFileName, isReopen);
         }
         public bool Save(bool SaveAs) {
             return I4Edit.Save(SaveAs);

@@ -121,6 +121,7 @@ namespace I4Edit
             // The encodings are sorted by DisplayName so the menu is alphabetical. The comparison
             // is culture-sensitive string ordering, not code-page order.
             QSortEncodingInfos(encodings, 0, encodings.Length - 1);
+            int pinned = 0;
 
             for (int i = 0; i < encodings.Length; i++)
             {
@@ -148,6 +149,7 @@ namespace I4Edit
                     barSubItemCharEncoding.ItemLinks.Insert(0, item);
 
                     barSubItemEncoding.ItemLinks.Insert(0, item);
+                    pinned++;
                 }
                 else
                 {
@@ -157,19 +159,18 @@ namespace I4Edit
                 }
             }
 
-            if (barSubItemCharEncoding.ItemLinks.Count > 2)
+            if (barSubItemCharEncoding.ItemLinks.Count > pinned)
             {
-                // The separator goes before the third link, which assumes exactly two items were
-                // inserted at the top. If the default code page is UTF-8, only one item goes to
-                // the top, and the separator lands after the first ordinary encoding.
-                barSubItemCharEncoding.ItemLinks[2].BeginGroup = true;
-                barSubItemCharEncoding.ItemLinks[2].Refresh();
+                // The separator goes after the items inserted at the top: two of them, or one
+                // when the default code page is UTF-8.
+                barSubItemCharEncoding.ItemLinks[pinned].BeginGroup = true;
+                barSubItemCharEncoding.ItemLinks[pinned].Refresh();
             }
 
-            if (barSubItemEncoding.ItemLinks.Count > 2)
+            if (barSubItemEncoding.ItemLinks.Count > pinned)
             {
-                barSubItemEncoding.ItemLinks[2].BeginGroup = true;
-                barSubItemEncoding.ItemLinks[2].Refresh();
+                barSubItemEncoding.ItemLinks[pinned].BeginGroup = true;
+                barSubItemEncoding.ItemLinks[pinned].Refresh();
             }
 
             barSubItemCharEncoding.Refresh();

@@ -163,10 +163,10 @@ namespace I4Edit
 
             try
             {
-                // The parent key is created before the command subkey; only the command key is
-                // kept and used.
-                var key = Registry.ClassesRoot.CreateSubKey(@"*\shell\I4Edit");
-                key = Registry.ClassesRoot.CreateSubKey(@"*\shell\I4Edit\command");
+                // The parent key is created before the command subkey and closed at once; only the
+                // command key is used, and closed once written.
+                Registry.ClassesRoot.CreateSubKey(@"*\shell\I4Edit")?.Close();
+                var key = Registry.ClassesRoot.CreateSubKey(@"*\shell\I4Edit\command");
                 if (key != null)
                 {
                     // The registry default value becomes the quoted exe path followed by the
@@ -175,6 +175,7 @@ namespace I4Edit
                     var value = string.Format("\"{0}\" \"%1\"", Application.ExecutablePath);
 
                     key.SetValue("", value);
+                    key.Close();
                     XtraMessageBox.Show(this, "Job success..", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }

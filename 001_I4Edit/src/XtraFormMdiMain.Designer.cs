@@ -1354,6 +1354,7 @@ namespace I4Edit
             // barButtonItemLanguageRuby
             // 
             resources.ApplyResources(this.barButtonItemLanguageRuby, "barButtonItemLanguageRuby");
+            this.barButtonItemLanguageRuby.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             this.barButtonItemLanguageRuby.Id = 95;
             this.barButtonItemLanguageRuby.Name = "barButtonItemLanguageRuby";
             this.barButtonItemLanguageRuby.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemLanguageRuby_ItemClick);

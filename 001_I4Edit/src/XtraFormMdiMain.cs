@@ -342,9 +342,9 @@ namespace I4Edit
 			}
 			#endregion
 
-			// 1000 * 60 * 10 = 600000 ms. System.Timers.Timer raises Elapsed on a thread-pool
-			// thread, not the UI thread, so the handler runs off the UI thread while it walks
-			// MdiChildren.
+			// 1000 * 60 * 10 = 600000 ms. Elapsed is marshalled onto the window's thread, so the
+			// handler walks MdiChildren on the UI thread.
+			saveTimer.SynchronizingObject = this;
 			saveTimer.Interval = 1000 * 60 * 10; // 10分
 			saveTimer.Elapsed += new ElapsedEventHandler(saveTimer_Elapsed);
 			saveTimer.Start();
@@ -476,11 +476,13 @@ namespace I4Edit
 							catch (ExternalException exte)
 							{
 								Debug.WriteLine("InteropServices.ExternalException: {0}", exte.Message);
+								Util.SendMessage(this._ClipboardViewerNext, m.Msg, m.WParam, m.LParam);
 								return;
 							}
 							catch (Exception ex)
 							{
 								MessageBox.Show(ex.ToString());
+								Util.SendMessage(this._ClipboardViewerNext, m.Msg, m.WParam, m.LParam);
 								return;
 							}
 							finally
@@ -490,8 +492,7 @@ namespace I4Edit
 						}
 						// The message is forwarded to the next viewer even when capture was
 						// skipped, so other clipboard viewers in the chain keep receiving
-						// notifications. The early returns in the catch blocks skip this
-						// forwarding.
+						// notifications. The catch blocks forward it before their early returns.
 						Util.SendMessage(this._ClipboardViewerNext, m.Msg, m.WParam, m.LParam);
 						break;
 
@@ -680,6 +681,7 @@ namespace I4Edit
 		/// <returns>エディタ</returns>
 		public XtraFormI4Editor OpenEditor(FtpServer server, string fileName, string remoteFileName)
 		{
+			XtraFormI4Editor xfrmi4ed = null;
 			try
 			{
 				// An empty file name creates a new blank document. A non-empty name that is
@@ -706,7 +708,7 @@ namespace I4Edit
 					}
 				}
 				// フォーム生成
-				XtraFormI4Editor xfrmi4ed = new XtraFormI4Editor();
+				xfrmi4ed = new XtraFormI4Editor();
 
 				#region ＩＦ定義
 				// マクロ記録
@@ -750,8 +752,13 @@ namespace I4Edit
 					xfrmi4ed.New();
 				else
 				{
-					xfrmi4ed.Open(server, fileName, remoteFileName, false);
-					// The file only goes into recent files after Open returns without throwing.
+					// A file that cannot be read has been reported by Open; its editor is dropped
+					// and the file only goes into recent files after Open succeeds.
+					if (!xfrmi4ed.Open(server, fileName, remoteFileName, false))
+					{
+						xfrmi4ed.Dispose();
+						return null;
+					}
 					this.MakeRecentFilesMenu(server, fileName, remoteFileName);
 				}
 				// 表示
@@ -761,10 +768,12 @@ namespace I4Edit
 
 				return xfrmi4ed;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
-				// Any failure while creating or opening the editor returns null, so callers must
-				// handle a null result.
+				// Any failure while creating or opening the editor is shown, the partly built
+				// editor is dropped and null is returned, so callers must handle a null result.
+				if (null != xfrmi4ed) xfrmi4ed.Dispose();
+				DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return null;
 			}
 		}

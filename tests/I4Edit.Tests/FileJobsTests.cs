@@ -85,6 +85,17 @@ namespace I4Edit.Tests
                 Assert.Equal(string.Format(StringLib.Error_File_Not_Found, b), message);
                 Assert.Contains(b, message);
                 Assert.Single(main.MdiChildren);
+
+                // A file that cannot be read is told, and leaves no editor and no recent entry.
+                var c = Write("c.txt", "c");
+                using (new FileStream(c, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    OnDialog(box => { message = MessageText(box); Press(box, "OK"); });
+                    Assert.Null(main.OpenEditor(c));
+                }
+                Assert.Contains(c, message);
+                Assert.Single(main.MdiChildren);
+                Assert.DoesNotContain(c, links.Select(l => ((RecentFile)l.Item.Tag).DocumentFilename));
             });
         }
 

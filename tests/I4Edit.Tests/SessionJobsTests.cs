@@ -122,6 +122,9 @@ namespace I4Edit.Tests
                 ((XtraFormI4Editor)main.ActiveMdiChild).I4Edit.SelectedView.TypeText("draft");
                 var timer = Field<System.Timers.Timer>(main, "saveTimer");
                 timer.Interval = 100;
+                // The autosave reads the editors on the window's thread, so nothing is saved while that thread is busy.
+                Thread.Sleep(500);
+                Assert.Empty(Directory.GetFiles(Home, "LastOpenFiles", SearchOption.AllDirectories));
                 for (int i = 0; i < 100 && !Directory.GetFiles(Home, "LastOpenFiles", SearchOption.AllDirectories).Any(); i++) Pump();
                 timer.Stop();
                 Pump();

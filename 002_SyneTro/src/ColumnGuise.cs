@@ -534,7 +534,8 @@ namespace SyneTro
             if (byteArrayIn == null) return null;
 
             // 메모리에 Image Stream Load
-            using (System.IO.MemoryStream ms = new System.IO.MemoryStream(byteArrayIn))
+            // The stream stays open: GDI+ reads it again for as long as the image lives.
+            System.IO.MemoryStream ms = new System.IO.MemoryStream(byteArrayIn);
             {
                 Image img = Image.FromStream(ms);
                 return img;
@@ -865,7 +866,7 @@ namespace SyneTro
         {
             // Null, empty or a non-positive len returns null, not an empty list.
             if (instr == null || instr == string.Empty || len <= 0) return null;
-            byte[] cstr = System.Text.Encoding.ASCII.GetBytes(instr); //동일한 바이트로.
+            byte[] cstr = Util.KSC5601.GetBytes(instr); //동일한 바이트로.
             System.Collections.ArrayList str_list = new System.Collections.ArrayList();
 
             int f_idx = 0;
@@ -896,7 +897,7 @@ namespace SyneTro
                     }
                 }
 
-                str_list.Add(System.Text.Encoding.ASCII.GetString(cstr, tmp_start, tmp_len));
+                str_list.Add(Util.KSC5601.GetString(cstr, tmp_start, tmp_len));
                 i++;
             } while (tmp_start + tmp_len < cstr.Length);
 

@@ -37,9 +37,9 @@ namespace SyneTro
         }
 
         /// <summary>
-        /// Clears the clipboard first, then writes only the non-empty formats. If all are empty, an
-        /// empty data object is placed. On failure it returns false and keeps the exception text in
-        /// Message.
+        /// Clears the clipboard first, then writes only the non-empty formats whose flags are set.
+        /// If none is left, an empty data object is placed. On failure it returns false and keeps
+        /// the exception text in Message.
         /// </summary>
         public bool CopyToClipboard(bool copyHtml, bool copyRtf, bool copyText, bool copyUnicodeText)
         {
@@ -47,10 +47,10 @@ namespace SyneTro
             {
                 Clipboard.Clear();
                 DataObject insertData = new DataObject();
-                if (!string.IsNullOrEmpty(this.Html)) insertData.SetData(DataFormats.Html, this.Html);
-                if (!string.IsNullOrEmpty(this.Rtf)) insertData.SetData(DataFormats.Rtf, this.Rtf);
-                if (!string.IsNullOrEmpty(this.Text)) insertData.SetData(DataFormats.Text, this.Text);
-                if (!string.IsNullOrEmpty(this.UnicodeText)) insertData.SetData(DataFormats.UnicodeText, this.UnicodeText);
+                if (copyHtml && !string.IsNullOrEmpty(this.Html)) insertData.SetData(DataFormats.Html, this.Html);
+                if (copyRtf && !string.IsNullOrEmpty(this.Rtf)) insertData.SetData(DataFormats.Rtf, this.Rtf);
+                if (copyText && !string.IsNullOrEmpty(this.Text)) insertData.SetData(DataFormats.Text, this.Text);
+                if (copyUnicodeText && !string.IsNullOrEmpty(this.UnicodeText)) insertData.SetData(DataFormats.UnicodeText, this.UnicodeText);
                 Clipboard.SetDataObject(insertData);
                 this.Message = string.Empty;
                 return true;

@@ -104,6 +104,7 @@ namespace SyneTro
 
             autoSelectTimer.Interval = 1500.0;
             autoSelectTimer.Elapsed += new ElapsedEventHandler(this.autoSelectTimer_Elapsed);
+            autoSelectTimer.SynchronizingObject = this;
 
             mouseWheelTimer.Interval = 250.0;
             mouseWheelTimer.Elapsed += new ElapsedEventHandler(this.mouseWheelTimer_Elapsed);
@@ -655,9 +656,8 @@ namespace SyneTro
             highlightingStyleTimer.Stop();
         }
         /// <summary>
-        /// Runs on a thread-pool thread, because System.Timers.Timer is used without a
-        /// synchronizing object. The popup is shown through HighlightingStyleSetup, which marshals
-        /// to the UI thread with Invoke.
+        /// Runs on the UI thread, as the timer's synchronizing object is this control, so the
+        /// selection, search and layers are read and changed there.
         /// </summary>
         private void autoSelectTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
@@ -1439,6 +1439,7 @@ namespace SyneTro
             catch (OutOfMemoryException)
             {
                 XtraMessageBox.Show(ParentForm, StringLib.Error_Not_Enough_Memory, ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
             }
             catch (Exception ex)
             {
@@ -1630,7 +1631,8 @@ namespace SyneTro
         }
         public void CommentBlock()
         {
-            Document.Language.LineCommentDelimiter = "--";
+            // A language without a line comment (plain text) falls back to "--".
+            if (string.IsNullOrEmpty(Document.Language.LineCommentDelimiter)) Document.Language.LineCommentDelimiter = "--";
             // Comment block
             if (string.IsNullOrEmpty(this.Document.Language.LineCommentDelimiter))
                 this.SelectedView.CommentLines();
@@ -2153,6 +2155,7 @@ namespace SyneTro
             {
                 components.Dispose();
             }
+            if (disposing) { FileWatcher.Dispose(); autoSelectTimer.Dispose(); mouseWheelTimer.Dispose(); highlightingStyleTimer.Dispose(); }
             base.Dispose(disposing);
         }
 

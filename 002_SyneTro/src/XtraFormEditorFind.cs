@@ -108,9 +108,10 @@ namespace SyneTro
                 {
                     // When the caret sits just after a word, the token at the caret is often the
                     // line end, a comment end or whitespace. Stepping back one character picks up
-                    // the token the user was just typing in.
-                    if ((token.IsDocumentEnd || token.Key == "LineTerminatorToken" || token.Key == "CommentStringEndToken") 
-                        || token.Key == "WhitespaceToken")
+                    // the token the user was just typing in. At offset zero there is nothing to
+                    // step back to.
+                    if (Editor.Caret.Offset > 0 && ((token.IsDocumentEnd || token.Key == "LineTerminatorToken" || token.Key == "CommentStringEndToken") 
+                        || token.Key == "WhitespaceToken"))
                     {
                         token = this.Editor.Document.Tokens.GetTokenAtOffset(Editor.Caret.Offset - 1);
                     }
@@ -316,7 +317,8 @@ namespace SyneTro
                 return;
             
             // Items are rebuilt from the current history each time, so earlier entries are not
-            // duplicated.
+            // duplicated; the earlier items leave the bar manager.
+            foreach (BarItemLink link in popupMenuFindHistory.ItemLinks) this.barManager.Items.Remove(link.Item);
             popupMenuFindHistory.ItemLinks.Clear();
             
             for (int i = 0; i < FindHistories.Count; i++)

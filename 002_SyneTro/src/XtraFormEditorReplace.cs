@@ -124,8 +124,9 @@ namespace SyneTro
                 {
                     // When the caret sits on a document end, line end, comment end or whitespace,
                     // the token just before the caret is used. A caret at the end of an identifier
-                    // then picks up the identifier, not the gap after it.
-                    if (token1.IsDocumentEnd || (token1.Key == "LineTerminatorToken") || (token1.Key == "CommentStringEndToken") || (token1.Key == "WhitespaceToken"))
+                    // then picks up the identifier, not the gap after it. A caret at offset zero
+                    // has no token before it.
+                    if (Editor.Caret.Offset > 0 && (token1.IsDocumentEnd || (token1.Key == "LineTerminatorToken") || (token1.Key == "CommentStringEndToken") || (token1.Key == "WhitespaceToken")))
                     {
                         token1 = Editor.Document.Tokens.GetTokenAtOffset(Editor.Caret.Offset - 1);
                     }
@@ -387,7 +388,8 @@ namespace SyneTro
             if (FindHistories == null || FindHistories.Count == 0) return;
 
             // The popup is rebuilt on every click, so it always mirrors the current history in its
-            // stored order.
+            // stored order. The earlier items leave the bar manager.
+            foreach (BarItemLink link in popupMenuFindHistory.ItemLinks) barManager.Items.Remove(link.Item);
             popupMenuFindHistory.ItemLinks.Clear();
 
             for (int i = 0; i < FindHistories.Count; i++)
@@ -415,6 +417,7 @@ namespace SyneTro
 
             if (ReplaceHistories == null || ReplaceHistories.Count == 0) return;
 
+            foreach (BarItemLink link in popupMenuReplaceHistory.ItemLinks) barManager.Items.Remove(link.Item);
             popupMenuReplaceHistory.ItemLinks.Clear();
 
             for (int i = 0; i < ReplaceHistories.Count; i++)

@@ -176,6 +176,9 @@ namespace I4Edit.Tests
                 Assert.Equal("--a\n--  b\nc", edit.Document.Text);
                 Key(edit, Keys.Control | Keys.Alt | Keys.Shift | Keys.B);
                 Assert.Equal("a\n  b\nc", edit.Document.Text);
+                Click(main, "barButtonItemLanguagePython");
+                Key(edit, Keys.Control | Keys.Alt | Keys.B);
+                Assert.Equal("#a\n#  b\nc", edit.Document.Text);
             });
         }
     }

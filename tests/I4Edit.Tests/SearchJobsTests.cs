@@ -303,6 +303,8 @@ namespace I4Edit.Tests
             {
                 Start(out var edit, "foo bar foo\nfoo bar");
                 edit.SelectedView.Selection.SelectRange(0, 3, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                System.Threading.Thread.Sleep(2000);
+                Assert.Empty(Layers(edit)); // the highlight waits for the busy UI thread
                 var foo = Highlights(edit, 1)[0];
                 Assert.Equal(3, foo.Count);
                 var style = ((ActiproSoftware.SyntaxEditor.HighlightingStyleSpanIndicator)foo[0]).HighlightingStyle;

@@ -81,6 +81,8 @@ namespace SyneTro.Setup
                     this.RemoveAt(i);
                 }
             }
+            // A full list gives up its oldest entry, so the insert keeps it at MaxListCount.
+            if (this.List.Count >= this.MaxListCount) this.RemoveAt(this.List.Count - 1);
 
             this.Insert(0, newInfo);
 

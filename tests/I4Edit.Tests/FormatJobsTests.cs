@@ -58,6 +58,23 @@ namespace I4Edit.Tests
                 Assert.Equal("    a\n    b", editor.Document.Text);
                 Click(main, "barButtonItemUndo");
                 Assert.Equal("\ta\n\tb", editor.Document.Text);
+                // A box converts only within its columns; whole lines selected as a stream convert whole.
+                editor.Document.Text = "    a   b\n    c   d\n    e   f";
+                editor.SelectedView.Selection.SelectRange(new ActiproSoftware.SyntaxEditor.EditPosition(0, 0), new ActiproSoftware.SyntaxEditor.EditPosition(2, 4), ActiproSoftware.SyntaxEditor.SelectionModes.Box);
+                Click(main, "barButtonItemSpaceToTab");
+                Assert.Equal("\ta   b\n\tc   d\n\te   f", editor.Document.Text);
+                // Tab size 8, a box from past the end of an empty line over the second tabs (columns 9 to 16).
+                editor.Document.TabSize = 8;
+                editor.Document.Text = "\n\ta\tb\n\ta\tb";
+                editor.SelectedView.Selection.SelectRange(new ActiproSoftware.SyntaxEditor.EditPosition(0, 9), new ActiproSoftware.SyntaxEditor.EditPosition(2, 3), ActiproSoftware.SyntaxEditor.SelectionModes.Box);
+                Click(main, "barButtonItemTabToSpace");
+                Assert.Equal("\n\ta       b\n\ta       b", editor.Document.Text);
+                editor.Document.TabSize = 4;
+                Click(main, "barButtonItemColumnMode");
+                editor.Document.Text = "\ta\n\tb\nc";
+                Select(editor, 0, 6);
+                Click(main, "barButtonItemTabToSpace");
+                Assert.Equal("    a\n    b\nc", editor.Document.Text);
             });
         }
 

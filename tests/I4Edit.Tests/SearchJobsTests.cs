@@ -301,7 +301,7 @@ namespace I4Edit.Tests
         {
             RunAndClose(() =>
             {
-                Start(out var edit, "foo bar foo\nfoo bar");
+                Start(out var edit, "foo bar foo\nfoo bar baz");
                 edit.SelectedView.Selection.SelectRange(0, 3, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
                 var foo = Highlights(edit, 1)[0];
                 Assert.Equal(3, foo.Count);
@@ -313,7 +313,23 @@ namespace I4Edit.Tests
                 Field<CheckEdit>(setup, "checkEditStrikeOut").Checked = true;
                 Assert.Equal(ActiproSoftware.SyntaxEditor.HighlightingStyleLineStyle.None, style.BorderStyle);
                 Assert.Equal(ActiproSoftware.SyntaxEditor.HighlightingStyleLineStyle.Solid, style.StrikeOutStyle);
-                All(Field<ImageComboBoxEdit>(setup, "imageComboBoxEditHighlightText")).OfType<Button>().Single().PerformClick();
+                // Going back from one double strike-out to another shows its own colour; deleting the
+                // first of three highlights shows the next one, bar (2 results), not baz.
+                Field<CheckEdit>(setup, "checkEditDoubleStrikeOut").Checked = true;
+                edit.SelectedView.Selection.SelectRange(4, 7, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Highlights(edit, 2);
+                Field<CheckEdit>(setup, "checkEditDoubleStrikeOut").Checked = true;
+                edit.SelectedView.Selection.SelectRange(20, 23, ActiproSoftware.SyntaxEditor.SelectionModes.Normal);
+                Highlights(edit, 3);
+                var combo = Field<ImageComboBoxEdit>(setup, "imageComboBoxEditHighlightText");
+                combo.SelectedIndex = 1;
+                combo.SelectedIndex = 0;
+                Assert.Equal(style.StrikeOutColor, Field<ColorEdit>(setup, "colorEditColor").Color);
+                var delete = All(combo).OfType<Button>().Single();
+                delete.PerformClick();
+                Assert.Equal(2, Field<ListBoxControl>(setup, "imageListBoxControlResult").Items.Count);
+                delete.PerformClick();
+                delete.PerformClick();
                 Assert.Empty(Layers(edit));
 
                 foreach (var keys in new[] { Keys.Escape, Keys.Shift | Keys.Escape })

@@ -27,7 +27,7 @@ namespace SyneTro.CustomCommand
             try
             {
                 int firstVisibleLine = context.View.FirstVisibleDisplayLineIndex;
-                if (context.Selection.IsZeroLength || context.Selection.Mode == SelectionModes.Column) ConvertSpacesToTabsLine(context);
+                if (context.Selection.IsZeroLength || context.Selection.Mode != SelectionModes.Column) ConvertSpacesToTabsLine(context);
                 else ConvertSpacesToTabsBlock(context);
                 context.View.FirstVisibleDisplayLineIndex = firstVisibleLine;
             }

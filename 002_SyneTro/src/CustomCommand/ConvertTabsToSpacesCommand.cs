@@ -31,9 +31,10 @@ namespace SyneTro.CustomCommand
             int firstVisibleLine = context.View.FirstVisibleDisplayLineIndex;
 
             context.Document.UndoRedo.StartGroup(DocumentModificationType.ConvertTabsToSpaces);
-            // With no selection or a column selection, every line is scanned (line runs from 0 to
-            // the last line) and column limits are ignored.
-            if (context.Selection.IsZeroLength || context.Selection.Mode == SelectionModes.Column) ConvertTabsToSpacesLine(context);
+            // With no selection every line is scanned (line runs from 0 to the last line). A stream
+            // selection is converted from its start to its end, a column selection within its
+            // columns.
+            if (context.Selection.IsZeroLength || context.Selection.Mode != SelectionModes.Column) ConvertTabsToSpacesLine(context);
             else ConvertTabsToSpacesBlock(context);
             context.Document.UndoRedo.EndGroup();
 
@@ -220,8 +221,8 @@ namespace SyneTro.CustomCommand
         }
 
         /// <summary>
-        /// Public because the justify commands reuse it. It assumes a stream selection and does
-        /// nothing when the start and end display columns are equal.
+        /// Public because the justify commands reuse it. It converts between the display columns of
+        /// the two selection ends on each selected line, and does nothing when they are equal.
         /// </summary>
         public void ConvertTabsToSpacesBlock(EditCommandContext context)
         {

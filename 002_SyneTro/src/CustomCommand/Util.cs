@@ -10,9 +10,9 @@ namespace SyneTro.CustomCommand
     {
 
         /// <summary>
-        /// Turns a document position into a display column. A tab counts as 4, an OtherLetter
-        /// counts as 2 and anything else counts as 1. Any virtual space past the line end is added
-        /// back.
+        /// Turns a document position into a display column. A tab runs to the next tab stop, an
+        /// OtherLetter counts as 2 and anything else counts as 1. Any virtual space past the line
+        /// end is added back.
         /// </summary>
         public static int GetRealDisplayDocumentCharacter(EditCommandContext context, DocumentPosition documentPosition, EditPosition editPosition)
         {
@@ -28,7 +28,7 @@ namespace SyneTro.CustomCommand
                 return editPosition.Character;
             }
 
-            if (character < 1) return character;
+            if (character < 1) return character + vc;
 
             int tabSize = context.Document.TabSize;
             text = context.Document.Lines[line].Text;
@@ -44,7 +44,7 @@ namespace SyneTro.CustomCommand
                     char chr = text[(int)(ci + i)];
                     if (chr == '\t')
                     {
-                        charSize = 4;
+                        charSize = tabSize;
                         break;
                     }
                     if (Char.GetUnicodeCategory(chr) == System.Globalization.UnicodeCategory.OtherLetter)
@@ -96,7 +96,7 @@ namespace SyneTro.CustomCommand
                     char chr = text[(int)(i + s)];
                     if (chr == '\t')
                     {
-                        charSize = 4;
+                        charSize = tabSize;
                         break;
                     }
                     if (Char.GetUnicodeCategory(chr) == System.Globalization.UnicodeCategory.OtherLetter)
@@ -116,8 +116,8 @@ namespace SyneTro.CustomCommand
                 vi += charSize;
                 i += (s + 1);
 
-                // Example: with text "\tx" and column 4, the tab fills four columns, so the result
-                // is offset 1.
+                // Example: with text "\tx", tab size 4 and column 4, the tab fills four columns, so
+                // the result is offset 1.
                 if (vi >= character) return i;
             }
 

@@ -432,11 +432,12 @@ namespace SyneTro.Highlighting
 
         private void setStyleTypeOnScreen()
         {
-            // Both boxes are cleared first. The re-check below then raises CheckedChanged, which
-            // copies the stored colour and line style onto the controls.
+            // The three boxes are cleared first. The re-check below then raises CheckedChanged,
+            // which copies the stored colour and line style onto the controls.
             imageComboBoxEditHighlightText.SelectedIndex = currentIndex;
             checkEditBorder.Checked = false;
             checkEditStrikeOut.Checked = false;
+            checkEditDoubleStrikeOut.Checked = false;
             if (currentIndex < 0)
             {
                 checkEditBorder.Enabled = false;
@@ -553,13 +554,18 @@ namespace SyneTro.Highlighting
                 for (int i = 0; i < imageComboBoxEditHighlightText.Properties.Items.Count; i++)
                 {
                     imageComboBoxEditHighlightText.Properties.Items[i].ImageIndex = i;
+                    // The layers after the deleted one have moved down by one.
+                    if ((int)imageComboBoxEditHighlightText.Properties.Items[i].Value > LayerIndex)
+                        imageComboBoxEditHighlightText.Properties.Items[i].Value = (int)imageComboBoxEditHighlightText.Properties.Items[i].Value - 1;
                 }
 
                 // After a delete, the item now at the same position is selected, or the previous
                 // one if the last item was removed. For example, with 3 items and index 2 deleted,
                 // the count becomes 2, which equals currentIndex, so index 1 is selected. Changing
                 // SelectedIndex raises SelectedIndexChanged, which resets LayerIndex and rebuilds
-                // the form.
+                // the form. The value is cleared first, because the item now at the same position
+                // may hold the deleted layer's index, and selecting it would then change nothing.
+                imageComboBoxEditHighlightText.EditValue = null;
                 if (imageComboBoxEditHighlightText.Properties.Items.Count == 0)
                     imageComboBoxEditHighlightText.SelectedIndex = currentIndex = -1;
                 else if (imageComboBoxEditHighlightText.Properties.Items.Count == currentIndex)

@@ -1374,7 +1374,7 @@ namespace SyneTro
 				{
 					return;
 				}
-				server.RemoveFavorite(buttonEditPath.Text);
+				server.RemoveFavorite(currentDir);
 				buttonEditPath.Properties.Buttons[4].Visible = true;
 				buttonEditPath.Properties.Buttons[5].Visible = false;
 			}
@@ -1768,8 +1768,8 @@ namespace SyneTro
 			try
 			{
 				string dir = string.Empty;
-				if(string.IsNullOrEmpty(directory))
-					dir = string.Format("{0}",path);
+				if(string.IsNullOrEmpty(path))
+					dir = string.Format("{0}",directory);
 				else
 					dir = string.Format("{0}/{1}",path, directory);
 				string[] lines = ftp.ListDirectoryDetails(dir);
@@ -1843,14 +1843,14 @@ namespace SyneTro
 				FileAttributes attr = File.GetAttributes(fileName);
 				if((attr & System.IO.FileAttributes.Directory)==System.IO.FileAttributes.Directory)
 				{
-					// If the remote folder cannot be created, for example because it already
-					// exists, the whole upload stops.
-					if(!CreateDirectory(remoteDir,fileTitle))
+					// A folder that is already there (its overwrite confirmed above) is uploaded
+					// into. If the remote folder cannot be created, the whole upload stops.
+					if(!isExistsFile(fileTitle,fileInfos) && !CreateDirectory(remoteDir,fileTitle))
 					{
 						return false;
 					}
 
-					string delimitedFile = string.Format("{0}/{1}",remoteDir, fileTitle);
+					string delimitedFile = string.IsNullOrEmpty(remoteDir) ? fileTitle : string.Format("{0}/{1}",remoteDir, fileTitle);
 					string[] dirs = Directory.GetDirectories(fileName);
 					for(int i=0;i<dirs.Length;++i)
 					{
@@ -1876,7 +1876,7 @@ namespace SyneTro
 				}
 				else
 				{
-					string fullpath = string.Format("{0}/{1}",remoteDir, fileTitle);
+					string fullpath = string.IsNullOrEmpty(remoteDir) ? fileTitle : string.Format("{0}/{1}",remoteDir, fileTitle);
 					ftp.UploadFile(fullpath, fileName);
 					if(ftp.Server.HasError)
 					{
@@ -1954,9 +1954,8 @@ namespace SyneTro
 
 		private bool CreateDirectory(string path,string newDirectory)
 		{
-			// path is always joined with '/'. For example, the login directory "" gives "/name",
-			// which is rooted rather than relative.
-			string newDirFullPath = string.Format("{0}/{1}",path,newDirectory);
+			// The login directory "" gives "name", relative to it; any other path gives "path/name".
+			string newDirFullPath = string.IsNullOrEmpty(path) ? newDirectory : string.Format("{0}/{1}",path,newDirectory);
 			ftp.MakeDirectory(newDirFullPath);
 			if(ftp.Server.HasError)
 			{

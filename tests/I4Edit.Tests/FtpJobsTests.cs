@@ -24,12 +24,12 @@ namespace I4Edit.Tests
         }
 
         /// <summary>Fills the server manager's boxes and presses the button.</summary>
-        private void Enter(Form manager, string caption, string button, string password = "secret", int? port = null)
+        private void Enter(Form manager, string caption, string button, string password = "secret", int? port = null, string user = "tester")
         {
             Field<TextEdit>(manager, "textEditCaption").Text = caption;
             Field<TextEdit>(manager, "textEditHost").Text = "127.0.0.1";
             Field<SpinEdit>(manager, "spinEditPort").EditValue = port ?? ftp.Port;
-            Field<TextEdit>(manager, "textEditUserName").Text = "tester";
+            Field<TextEdit>(manager, "textEditUserName").Text = user;
             Field<TextBox>(manager, "textBoxPassword").Text = password;
             Press(manager, button);
         }
@@ -55,6 +55,23 @@ namespace I4Edit.Tests
             Field<SimpleButton>(dialog, "simpleButtonConnect").PerformClick();
             Pump();
             return dialog;
+        }
+
+        /// <summary>Connects again as the user whose login folder is /login, below the root.</summary>
+        private XtraFormFtpOpen Lodger(XtraFormFtpOpen dialog)
+        {
+            OnDialog(manager => { Enter(manager, "local", "Update", user: "lodger"); Press(manager, "Close"); });
+            Press(dialog, "Servers");
+            return Connect(dialog);
+        }
+
+        /// <summary>Drops local files and folders on the listing, as from a file manager.</summary>
+        private static void Drop(XtraFormFtpOpen dialog, params string[] paths)
+        {
+            var data = new DataObject(DataFormats.FileDrop, paths);
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles"), new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+            Pump();
         }
 
         private static string[] Rows(XtraFormFtpOpen dialog) =>
@@ -314,6 +331,19 @@ namespace I4Edit.Tests
                 Key(dialog, Keys.Delete);
                 Assert.Equal(new[] { ".." }, Rows(dialog));
                 Assert.Empty(Directory.GetFileSystemEntries(root));
+
+                // In a login folder below the root, a folder is made and deleted there, not under the root.
+                File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(ftp.Root, "login", "gone")).FullName, "g.txt"), "g");
+                Directory.CreateDirectory(Path.Combine(ftp.Root, "gone"));
+                dialog = Lodger(dialog);
+                OnDialog(create => { Field<TextEdit>(create, "textEditName").Text = "made"; Press(create, "OK"); });
+                Key(dialog, Keys.F7);
+                Assert.True(Directory.Exists(Path.Combine(ftp.Root, "login", "made")));
+                tree.FocusedNode = Row(dialog, "gone");
+                OnDialog(ask => Press(ask, "OK"));
+                Key(dialog, Keys.Delete);
+                Assert.False(Directory.Exists(Path.Combine(ftp.Root, "login", "gone")));
+                Assert.True(Directory.Exists(Path.Combine(ftp.Root, "gone")));
                 main.Close();
             });
         }
@@ -380,7 +410,6 @@ namespace I4Edit.Tests
                 var dialog = Connect(main);
                 Assert.Equal(Path.Combine(Home, "temp"), Field<EditOptions>(main, "editOptions").FtpTempFolder);
                 Activate(dialog, "uploads");
-                var tree = Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListFiles");
                 OnDialog(open =>
                 {
                     var picker = open.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open);
@@ -391,12 +420,22 @@ namespace I4Edit.Tests
                 Assert.Equal("up", File.ReadAllText(Path.Combine(root, "up.txt")));
 
                 OnDialog(ask => Press(ask, "OK"));
-                var data = new DataObject(DataFormats.FileDrop, new[] { drop });
-                typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(tree, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
-                Pump();
+                Drop(dialog, drop);
                 Assert.Equal("dropped", File.ReadAllText(Path.Combine(root, "drop", "d.txt")));
                 Assert.Contains("drop", Rows(dialog));
+
+                // The folder again: once overwriting is confirmed, its files go into the folder that is there.
+                File.WriteAllText(Path.Combine(drop, "d.txt"), "dropped again");
+                OnDialog(ask => { OnDialog(overwrite => Press(overwrite, "OK")); Press(ask, "OK"); });
+                Drop(dialog, drop);
+                Assert.Equal("dropped again", File.ReadAllText(Path.Combine(root, "drop", "d.txt")));
+
+                // In a login folder below the root, a file and a folder land there, not under the root.
+                dialog = Lodger(dialog);
+                OnDialog(ask => Press(ask, "OK"));
+                Drop(dialog, up, drop);
+                Assert.Equal("up", File.ReadAllText(Path.Combine(ftp.Root, "login", "up.txt")));
+                Assert.Equal("dropped again", File.ReadAllText(Path.Combine(ftp.Root, "login", "drop", "d.txt")));
                 main.Close();
             });
         }

@@ -10,7 +10,7 @@ namespace I4Edit.Tests
 {
     /// <summary>
     /// A real FTP server (Debian's python3-pyftpdlib) on 127.0.0.1, a free port and a temporary
-    /// folder, with one user who may write.
+    /// folder, with two users who may write: tester logs in at the root, lodger in /login below it.
     /// </summary>
     public sealed class FtpServerFixture : IDisposable
     {
@@ -20,13 +20,16 @@ namespace I4Edit.Tests
 
         public FtpServerFixture()
         {
-            Directory.CreateDirectory(Root);
+            Directory.CreateDirectory(Path.Combine(Root, "login"));
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             process = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                $"-m pyftpdlib -i 127.0.0.1 -p {Port} -w -d \"{Root}\" -u tester -P secret")
+                "-c \"import sys; from pyftpdlib import servers, handlers, authorizers; a = authorizers.DummyAuthorizer(); " +
+                "[a.add_user(u, 'secret', sys.argv[2], perm='elradfmwMT') for u in ('tester', 'lodger')]; h = handlers.FTPHandler; h.authorizer = a; " +
+                "h.on_login = lambda s, u: setattr(s.fs, 'cwd', '/login') if u == 'lodger' else None; " +
+                $"servers.FTPServer(('127.0.0.1', int(sys.argv[1])), h).serve_forever()\" {Port} \"{Root}\"")
             { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
             process.BeginErrorReadLine();
             process.BeginOutputReadLine();

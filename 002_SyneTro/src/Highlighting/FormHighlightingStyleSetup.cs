@@ -188,9 +188,9 @@ namespace SyneTro.Highlighting
 
         private void colorEditColor_EditValueChanged(object sender, EventArgs e)
         {
-            // The boxes are set from StrikeOutStyle even when a border is shown. setStyle then
+            // The boxes are set from the style the layer shows, border or strike-out. setStyle then
             // writes the chosen colour to both the border colour and the strike-out colour.
-            setStyleOnScreen(CurrentHighlightingStyle.StrikeOutStyle);
+            setStyleOnScreen(checkEditBorder.Checked ? CurrentHighlightingStyle.BorderStyle : CurrentHighlightingStyle.StrikeOutStyle);
             setStyle();
             ChangeStyleImage(currentIndex, colorEditColor.Color, checkEditBorder.Checked, checkEditDoubleStrikeOut.Checked);
         }
@@ -378,6 +378,7 @@ namespace SyneTro.Highlighting
             {
                 Pen blackPen = new Pen(color, 2f);
                 drawing.DrawRectangle(blackPen, 1, 1, imageWidth - 2, imageHeight - 2);
+                blackPen.Dispose();
             }
             else
             {
@@ -386,13 +387,16 @@ namespace SyneTro.Highlighting
                     Pen blackPen = new Pen(color, 2f);
                     drawing.DrawLine(blackPen, 1, imageHeight / 2 - 3, imageWidth - 1, imageHeight / 2 - 3);
                     drawing.DrawLine(blackPen, 1, imageHeight / 2 + 1, imageWidth - 1, imageHeight / 2 + 1);
+                    blackPen.Dispose();
                 }
                 else
                 {
                     Pen blackPen = new Pen(color, 3f);
                     drawing.DrawLine(blackPen, 1, imageHeight / 2 - 1, imageWidth - 1, imageHeight / 2 - 1);
+                    blackPen.Dispose();
                 }
             }
+            drawing.Dispose();
             return img;
         }
 

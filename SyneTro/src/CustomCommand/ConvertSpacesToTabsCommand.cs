@@ -101,7 +101,7 @@ namespace SyneTro.CustomCommand
                             break;
                         }
                         i++;
-                        byte iB = bytes[(int)(startIdx + c)];
+                        byte iB = bytes[startIdx + c];
 
                         if (andSelectedText)
                         {
@@ -109,9 +109,9 @@ namespace SyneTro.CustomCommand
                             {
                                 try
                                 {
-                                    if (bytes.Length > (int)(startIdx + c))
+                                    if (bytes.Length > startIdx + c)
                                     {
-                                        char[] cr = encoding.GetChars(bytes, (int)(startIdx + c), 2);
+                                        char[] cr = encoding.GetChars(bytes, startIdx + c, 2);
                                         if (Char.GetUnicodeCategory(cr[0]) == System.Globalization.UnicodeCategory.OtherLetter)
                                         {
                                             specialCharacterExists = true;
@@ -266,7 +266,7 @@ namespace SyneTro.CustomCommand
                             break;
                         }
                         i++;
-                        byte iB = bytes[(int)(startIdx + c)];
+                        byte iB = bytes[startIdx + c];
 
                         //1. 선택된 라인, 컬럼에 대해서만 변환
                         if (l >= line && l <= lastLine)

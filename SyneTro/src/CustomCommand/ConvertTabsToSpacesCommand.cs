@@ -106,7 +106,7 @@ namespace SyneTro.CustomCommand
                         {
                             break;
                         }
-                        byte cB = bytes[(int)(startIdx + c)];
+                        byte cB = bytes[startIdx + c];
 
                         if (andSelectedText)
                         {
@@ -114,12 +114,12 @@ namespace SyneTro.CustomCommand
                             {
                                 try
                                 {
-                                    if (bytes.Length > (int)(startIdx + c))
+                                    if (bytes.Length > startIdx + c)
                                     {
                                         // Two bytes are decoded so that a double-byte letter can
                                         // be recognised. A failure near the end of the line is
                                         // swallowed and the byte is treated as a single-width one.
-                                        char[] cr = encoding.GetChars(bytes, (int)(startIdx + c), 2);
+                                        char[] cr = encoding.GetChars(bytes, startIdx + c, 2);
                                         if (Char.GetUnicodeCategory(cr[0]) == System.Globalization.UnicodeCategory.OtherLetter)
                                         {
                                             // After a wide letter is found, the next byte (its
@@ -186,8 +186,8 @@ namespace SyneTro.CustomCommand
                     {
                         for (int c = 0; c < byteCount; c++)
                         {
-                            if (c < (int)(endIdx - startIdx)) convertedIndentByte[c] = bytes[startIdx + c];
-                            else convertedIndentByte[c] = (byte)32; // white spce code
+                            if (c < endIdx - startIdx) convertedIndentByte[c] = bytes[startIdx + c];
+                            else convertedIndentByte[c] = 32; // white spce code
                         }
                         converted = true;
                     }
@@ -272,7 +272,7 @@ namespace SyneTro.CustomCommand
                         {
                             break;
                         }
-                        byte iB = bytes[(int)(startIdx + c)];
+                        byte iB = bytes[startIdx + c];
 
                         //1. 선택된 라인, 컬럼에 대해서만 변환
                         if (l >= line && l <= lastLine)
@@ -319,8 +319,8 @@ namespace SyneTro.CustomCommand
                     {
                         for (int c = 0; c < byteCount; c++)
                         {
-                            if (c < (int)(endIdx - startIdx)) convertedIndentByte[c] = bytes[startIdx + c];
-                            else convertedIndentByte[c] = (byte)32; // white spce code
+                            if (c < endIdx - startIdx) convertedIndentByte[c] = bytes[startIdx + c];
+                            else convertedIndentByte[c] = 32; // white spce code
                         }
                         converted = true;
                     }

@@ -41,7 +41,7 @@ namespace SyneTro.CustomCommand
                 int i = 0;
                 for (i = 0; i < tabSize; i++)
                 {
-                    char chr = text[(int)(ci + i)];
+                    char chr = text[ci + i];
                     if (chr == '\t')
                     {
                         charSize = tabSize;
@@ -58,7 +58,7 @@ namespace SyneTro.CustomCommand
 
                     // Counting stops at the target character or at the tab-stop boundary,
                     // whichever comes first.
-                    if ((int)(ci + i + 1) >= character || (int)(i + 1) >= tabSize)
+                    if (ci + i + 1 >= character || i + 1 >= tabSize)
                     {
                         break;
                     }
@@ -93,7 +93,7 @@ namespace SyneTro.CustomCommand
                 int s = 0;
                 for (s = 0; s < tabSize; s++)
                 {
-                    char chr = text[(int)(i + s)];
+                    char chr = text[i + s];
                     if (chr == '\t')
                     {
                         charSize = tabSize;
@@ -108,7 +108,7 @@ namespace SyneTro.CustomCommand
                         charSize += 1;
                     }
 
-                    if (vi + charSize >= character || (int)(s + 1) >= tabSize || (int)(i + s + 1) >= text.Length)
+                    if (vi + charSize >= character || s + 1 >= tabSize || i + s + 1 >= text.Length)
                     {
                         break;
                     }

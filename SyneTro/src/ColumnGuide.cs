@@ -651,7 +651,7 @@ namespace SyneTro
                     // Padding to 16 characters lets the four fixed 4-digit slices below address
                     // the 조, 억, 만 and unit groups. A longer number is not cut here, but only its
                     // last 16 digits are ever read.
-                    string tmp_hastr = Number.ToString().PadLeft((9 * 2) - 2, ' ');
+                    string tmp_hastr = Number.ToString().PadLeft(16, ' ');
                     System.Text.StringBuilder tmpstr = new System.Text.StringBuilder();
                     for (int i = 0; i < tmp_hastr.Length; i++)
                     {

@@ -1985,7 +1985,6 @@ namespace SyneTro
                             {
                                 path = string.Format(@"{0}\Languages\Dynamic\I4Edit.{1}", Application.StartupPath, language.ToString());
                             }
-                            DateTime dt = DateTime.Now;
                             this.Document.LoadLanguageFromXml(path + ".xml", 0);
                         }
                         break;

@@ -15,9 +15,9 @@ namespace SyneTro
             get { return List[index] as FindHistory; }
         }
 
-        public int IndexOf(FindHistory code_id)
+        public int IndexOf(FindHistory history)
         {
-            return this.List.IndexOf(code_id);
+            return this.List.IndexOf(history);
         }
 
         /// <summary>
@@ -48,14 +48,14 @@ namespace SyneTro
             return findHist;
         }
 
-        public virtual void Insert(int position, FindHistory file)
+        public virtual void Insert(int position, FindHistory history)
         {
-            List.Insert(position, file);
+            List.Insert(position, history);
         }
 
-        public virtual void Remove(FindHistory file)
+        public virtual void Remove(FindHistory history)
         {
-            List.Remove(file);
+            List.Remove(history);
         }
         #endregion Data Access Methods
     }

@@ -376,24 +376,24 @@ namespace SyneTro.Highlighting
 
             if (isBorder)
             {
-                Pen blackPen = new Pen(color, 2f);
-                drawing.DrawRectangle(blackPen, 1, 1, imageWidth - 2, imageHeight - 2);
-                blackPen.Dispose();
+                Pen pen = new Pen(color, 2f);
+                drawing.DrawRectangle(pen, 1, 1, imageWidth - 2, imageHeight - 2);
+                pen.Dispose();
             }
             else
             {
                 if (highlightingStyleLineWeight == HighlightingStyleLineWeight.Double)
                 {
-                    Pen blackPen = new Pen(color, 2f);
-                    drawing.DrawLine(blackPen, 1, imageHeight / 2 - 3, imageWidth - 1, imageHeight / 2 - 3);
-                    drawing.DrawLine(blackPen, 1, imageHeight / 2 + 1, imageWidth - 1, imageHeight / 2 + 1);
-                    blackPen.Dispose();
+                    Pen pen = new Pen(color, 2f);
+                    drawing.DrawLine(pen, 1, imageHeight / 2 - 3, imageWidth - 1, imageHeight / 2 - 3);
+                    drawing.DrawLine(pen, 1, imageHeight / 2 + 1, imageWidth - 1, imageHeight / 2 + 1);
+                    pen.Dispose();
                 }
                 else
                 {
-                    Pen blackPen = new Pen(color, 3f);
-                    drawing.DrawLine(blackPen, 1, imageHeight / 2 - 1, imageWidth - 1, imageHeight / 2 - 1);
-                    blackPen.Dispose();
+                    Pen pen = new Pen(color, 3f);
+                    drawing.DrawLine(pen, 1, imageHeight / 2 - 1, imageWidth - 1, imageHeight / 2 - 1);
+                    pen.Dispose();
                 }
             }
             drawing.Dispose();

@@ -691,7 +691,7 @@ namespace I4Edit
         private void XtraFormMdiMain_Load(object sender, EventArgs e)
         {
             // Editor-dependent menus start disabled when no document is open.
-            EnableCherryMenu(CurrentEditor != null);
+            EnableEditorMenus(CurrentEditor != null);
             MakeEncodingMenu();
         }
 

@@ -650,7 +650,7 @@ namespace I4Edit
             // The drop panel is shown only when no document is open.
             this.panelControlDrop.Visible = (CurrentEditor == null);
 
-            this.EnableCherryMenu(CurrentEditor != null);
+            this.EnableEditorMenus(CurrentEditor != null);
 
             // Each status refresh reads CurrentEditor, so these calls must follow the activation
             // that changes it.
@@ -707,7 +707,7 @@ namespace I4Edit
         /// set enable of main menu.
         /// </summary>
         /// <param name="enable">enable</param>
-        private void EnableCherryMenu(bool enable)
+        private void EnableEditorMenus(bool enable)
         {
             this.barButtonItemCloseFile.Enabled = enable;
             this.barButtonItemCloseAllFiles.Enabled = enable;

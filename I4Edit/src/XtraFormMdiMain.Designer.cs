@@ -756,7 +756,7 @@ namespace I4Edit
             this.barButtonItemFineNext.Id = 32;
             this.barButtonItemFineNext.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.F3);
             this.barButtonItemFineNext.Name = "barButtonItemFineNext";
-            this.barButtonItemFineNext.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemFineNext_ItemClick);
+            this.barButtonItemFineNext.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemFindNext_ItemClick);
             // 
             // barButtonItemReplace
             // 
@@ -928,7 +928,7 @@ namespace I4Edit
             this.barButtonItemCapitalize.Id = 69;
             this.barButtonItemCapitalize.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.F5);
             this.barButtonItemCapitalize.Name = "barButtonItemCapitalize";
-            this.barButtonItemCapitalize.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCapitaliz_ItemClick);
+            this.barButtonItemCapitalize.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemCapitalize_ItemClick);
             // 
             // barButtonItemInvertCase
             // 

@@ -187,7 +187,7 @@ namespace I4Edit
             if (CurrentEditor != null) CurrentEditor.I4Edit.FindPrev();
         }
 
-        private void barButtonItemFineNext_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItemFindNext_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (CurrentEditor != null) CurrentEditor.I4Edit.FindNext();
         }
@@ -495,7 +495,7 @@ namespace I4Edit
             if (CurrentEditor != null) CurrentEditor.I4Edit.ChangeCharacterCasing(CharacterCasing.Lower);
         }
 
-        private void barButtonItemCapitaliz_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItemCapitalize_ItemClick(object sender, ItemClickEventArgs e)
         {
             // CharacterCasing.Normal is used here as the request for capitalisation.
             if (CurrentEditor != null) CurrentEditor.I4Edit.ChangeCharacterCasing(CharacterCasing.Normal);

@@ -391,8 +391,7 @@ namespace I4Edit
         {
             using (var frm = new XtraFormSetFont(editOptions))
             {
-                var r = frm.ShowDialog(this);
-                if (r == DialogResult.OK)
+                if (frm.ShowDialog(this) == DialogResult.OK)
                 {
                     // Settings are persisted only when the font dialog returns OK; the dialog
                     // edits editOptions directly, so the current editor is then given both the

@@ -222,7 +222,7 @@ namespace I4Edit
             // Arguments take the form /S=C "left" "right"; both paths are quoted so names with
             // spaces survive.
             var args = string.Format("/S=C \"{0}\" \"{1}\"", info.LeftFilePath, info.RightPath);
-            var p = Process.Start(info.TotalCommanderPath, args);
+            Process.Start(info.TotalCommanderPath, args);
         }
 
         private void barButtonItemViewInTotalCommanderLeft_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -253,7 +253,7 @@ namespace I4Edit
             // /O reuses an existing Total Commander window, and /L= or /R= opens the current file
             // in the left or right panel.
             var args = string.Format("/O /{0}=\"{1}\"", isRight == true ? 'R' : 'L', this.CurrentEditor.I4Edit.FileName);
-            var p = Process.Start(this.editOptions.TotalCommanderExecPath, args);
+            Process.Start(this.editOptions.TotalCommanderExecPath, args);
 
         }
 
@@ -263,7 +263,7 @@ namespace I4Edit
 
             // "/select," makes Explorer open the containing folder with the file highlighted.
             var args = string.Format("/select,\"{0}\"", this.CurrentEditor.I4Edit.FileName);
-            var p = Process.Start("explorer.exe", args);
+            Process.Start("explorer.exe", args);
 
         }
 
@@ -386,9 +386,7 @@ namespace I4Edit
         /// </summary>
         private void barButtonItemFtpOpenFile_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            var opens = Application.OpenForms;
-
-            foreach (Form form in opens)
+            foreach (Form form in Application.OpenForms)
             {
                 if (form.AccessibleName == "FtpOpen")
                 {
@@ -465,9 +463,7 @@ namespace I4Edit
         /// </summary>
         private void barButtonItemClipboardHistory_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            var opens = Application.OpenForms;
-
-            foreach (Form form in opens)
+            foreach (Form form in Application.OpenForms)
             {
                 if (form.AccessibleName == "CopyHistory")
                 {

@@ -226,12 +226,12 @@ namespace I4Edit {
         /// </summary>
         private void XtraFormI4Editor_FormClosing(object sender, FormClosingEventArgs e) {
             if (i4Edit.Modified && !e.Cancel) {
-                String proc = Text;
+                String caption = Text;
                 String msg = String.Format(StringLib.Ask_Save, i4Edit.FileName);
                 // For a remote file the caption names the FTP server as "FTP : caption
                 // [host:port]" and the prompt names the remote path instead of the local file.
                 if (!String.IsNullOrEmpty(i4Edit.RemoteFileName)) {
-                    proc = string.Format("FTP : {0} [{1}:{2}]", i4Edit.Server.Caption, i4Edit.Server.Host, i4Edit.Server.Port);
+                    caption = string.Format("FTP : {0} [{1}:{2}]", i4Edit.Server.Caption, i4Edit.Server.Host, i4Edit.Server.Port);
                     msg = String.Format(StringLib.Ask_Save, i4Edit.RemoteFileName);
                 }
  
@@ -239,7 +239,7 @@ namespace I4Edit {
                 // example the main window shutting down) share the Ask flags so the user can skip
                 // the question for all remaining windows.
                 if (e.CloseReason == CloseReason.UserClosing) {
-                    switch (XtraMessageBox.Show(this, msg, proc, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)) {
+                    switch (XtraMessageBox.Show(this, msg, caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)) {
                         case DialogResult.Yes:
                             // The second argument stays false here, unlike the one-argument Save
                             // used in the other close branch.

@@ -47,8 +47,7 @@ namespace I4Edit
                         return;
                     }
                 }
-                SyneTro.ColumnGuide cg = new SyneTro.ColumnGuide(ColumnGuideValueType.Column, column, Color.RosyBrown, DashStyle.Dot);
-                this.editOptions.ColumnGuides.Add(cg);
+                this.editOptions.ColumnGuides.Add(new SyneTro.ColumnGuide(ColumnGuideValueType.Column, column, Color.RosyBrown, DashStyle.Dot));
 
                 editOptions.ShowColumnGuide = barButtonItemShowColumnGuideLine.Down = true;
                 CurrentEditor.I4Edit.ShowColumnGuides(editOptions);

@@ -441,7 +441,6 @@ namespace I4Edit
 								IDataObject ob = Clipboard.GetDataObject();
 
 								CopyData data = new CopyData();
-								DataObject insert = new DataObject();
 								if (ob.GetDataPresent(DataFormats.Html))
 								{
 									string str = ob.GetData(DataFormats.Html) as string;
@@ -587,8 +586,7 @@ namespace I4Edit
 				{
 					// Only files directly inside the FTP work folder are deleted; subfolders are
 					// not touched. The first failure stops the remaining deletions and is ignored.
-					string[] files = System.IO.Directory.GetFiles(editOptions.FtpTempFolder);
-					foreach (string file in files)
+					foreach (string file in System.IO.Directory.GetFiles(editOptions.FtpTempFolder))
 					{
 						System.IO.File.Delete(file);
 					}

@@ -187,7 +187,7 @@ namespace I4Edit
             if (CurrentEditor != null) CurrentEditor.I4Edit.FindPrev();
         }
 
-        private void barButtonItemFineNext_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItemFindNext_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (CurrentEditor != null) CurrentEditor.I4Edit.FindNext();
         }
@@ -391,8 +391,7 @@ namespace I4Edit
         {
             using (var frm = new XtraFormSetFont(editOptions))
             {
-                var r = frm.ShowDialog(this);
-                if (r == DialogResult.OK)
+                if (frm.ShowDialog(this) == DialogResult.OK)
                 {
                     // Settings are persisted only when the font dialog returns OK; the dialog
                     // edits editOptions directly, so the current editor is then given both the
@@ -495,7 +494,7 @@ namespace I4Edit
             if (CurrentEditor != null) CurrentEditor.I4Edit.ChangeCharacterCasing(CharacterCasing.Lower);
         }
 
-        private void barButtonItemCapitaliz_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItemCapitalize_ItemClick(object sender, ItemClickEventArgs e)
         {
             // CharacterCasing.Normal is used here as the request for capitalisation.
             if (CurrentEditor != null) CurrentEditor.I4Edit.ChangeCharacterCasing(CharacterCasing.Normal);
@@ -691,7 +690,7 @@ namespace I4Edit
         private void XtraFormMdiMain_Load(object sender, EventArgs e)
         {
             // Editor-dependent menus start disabled when no document is open.
-            EnableCherryMenu(CurrentEditor != null);
+            EnableEditorMenus(CurrentEditor != null);
             MakeEncodingMenu();
         }
 

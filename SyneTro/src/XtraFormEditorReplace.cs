@@ -150,7 +150,7 @@ namespace SyneTro
                 if (Editor.SelectedView.SelectedText.IndexOfAny(chArray) >= 0)
                 {
                     radioGroupSearchType.EditValue = "R";
-                    FindOptions.SearchType = FindReplaceSearchType.RegularExpressions;
+                    FindOptions.SearchType = FindReplaceSearchType.RegularExpression;
                     first_find_focus = true;
                 }
 
@@ -173,11 +173,11 @@ namespace SyneTro
                     radioGroupSearchType.EditValue = "N";
                     break;
 
-                case FindReplaceSearchType.RegularExpressions:
+                case FindReplaceSearchType.RegularExpression:
                     radioGroupSearchType.EditValue = "R";
                     break;
 
-                case FindReplaceSearchType.Wildcards:
+                case FindReplaceSearchType.Wildcard:
                     radioGroupSearchType.EditValue = "W";
                     break;
 
@@ -288,7 +288,7 @@ namespace SyneTro
                     break;
 
                 case "R":
-                    FindOptions.SearchType = FindReplaceSearchType.RegularExpressions;
+                    FindOptions.SearchType = FindReplaceSearchType.RegularExpression;
                     memoEditHelp.Text = @" \a Matches a bell (alarm) \u0007." + '\r' + '\n' +
                         @" \t Matches a tab \u0009." + '\r' + '\n' +
                         @" \r Matches a carriage return \u000D." + '\r' + '\n' +
@@ -303,7 +303,7 @@ namespace SyneTro
                     break;
 
                 case "W":
-                    FindOptions.SearchType = FindReplaceSearchType.Wildcards;
+                    FindOptions.SearchType = FindReplaceSearchType.Wildcard;
                     memoEditHelp.Text = @" * Specifies zero or more of any character, except the line feed character." + '\r' + '\n' +
                         @" ? Specifies any single character, except the line feed character." + '\r' + '\n' +
                         @" # Specifies any single digit." + '\r' + '\n' +

@@ -8,7 +8,7 @@ namespace ActiproSoftware.SyntaxEditor
 	// Spellings used by different files are aliases of one value.
 	public enum LineTerminator { CrLf = 0, CarriageReturnNewline = 0, PC = 0, Lf = 1, Unix = 1, Macintosh = 2 }
 	public enum SelectionModes { Normal = 0, Stream = 0, ContinuousStream = 0, Box = 1, Column = 1 }
-	public enum FindReplaceSearchType { Normal, RegularExpression, RegularExpressions = RegularExpression, Wildcard, Wildcards = Wildcard }
+	public enum FindReplaceSearchType { Normal, RegularExpression, Wildcard }
 	public enum DocumentModificationType { User, Replace, Remove, ReplaceAll, DeleteBlankLines, ConvertTabsToSpaces, ConvertSpacesToTabs }
 	[Flags] public enum DocumentModificationOptions { None = 0, CheckReadOnly = 1, TrimToBoxSelection = 2 }
 	public enum HighlightingStyleLineStyle { None, Solid, Normal = Solid, Dash, Dot, DashDot, Wave }

@@ -178,7 +178,7 @@ namespace SyneTro
             this.memoEditFindText.Size = new System.Drawing.Size(373, 62);
             this.memoEditFindText.TabIndex = 0;
             this.memoEditFindText.EditValueChanged += new System.EventHandler(this.memoEditFindText_EditValueChanged);
-            this.memoEditFindText.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.mruEditFindText_EditValueChanging);
+            this.memoEditFindText.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.memoEditFindText_EditValueChanging);
             this.memoEditFindText.KeyDown += new System.Windows.Forms.KeyEventHandler(this.memoEditFindText_KeyDown);
             // 
             // memoEditReplaceText

@@ -115,8 +115,8 @@ namespace SyneTro
             // the current word is used instead.
             if (Editor.SelectedView.SelectedText.Length == 0)
             {
-                IToken token1 = Editor.Document.Tokens.GetTokenAtOffset(Editor.Caret.Offset);
-                if ((token1.StartOffset == 0) && (token1.EndOffset == Editor.Document.Length))
+                IToken token = Editor.Document.Tokens.GetTokenAtOffset(Editor.Caret.Offset);
+                if ((token.StartOffset == 0) && (token.EndOffset == Editor.Document.Length))
                 {
                     memoEditFindText.Text = Editor.SelectedView.GetCurrentWordText();
                 }
@@ -126,14 +126,14 @@ namespace SyneTro
                     // the token just before the caret is used. A caret at the end of an identifier
                     // then picks up the identifier, not the gap after it. A caret at offset zero
                     // has no token before it.
-                    if (Editor.Caret.Offset > 0 && (token1.IsDocumentEnd || (token1.Key == "LineTerminatorToken") || (token1.Key == "CommentStringEndToken") || (token1.Key == "WhitespaceToken")))
+                    if (Editor.Caret.Offset > 0 && (token.IsDocumentEnd || (token.Key == "LineTerminatorToken") || (token.Key == "CommentStringEndToken") || (token.Key == "WhitespaceToken")))
                     {
-                        token1 = Editor.Document.Tokens.GetTokenAtOffset(Editor.Caret.Offset - 1);
+                        token = Editor.Document.Tokens.GetTokenAtOffset(Editor.Caret.Offset - 1);
                     }
                     // If even the preceding token is a line terminator, the find text is left
                     // unchanged rather than filled with a newline.
-                    if (token1.Key != "LineTerminatorToken")
-                        memoEditFindText.Text = Editor.Document.GetTokenText(token1);
+                    if (token.Key != "LineTerminatorToken")
+                        memoEditFindText.Text = Editor.Document.GetTokenText(token);
                 }
 
                 // Search-in-selection is disabled and unchecked when nothing is selected, so
@@ -146,8 +146,8 @@ namespace SyneTro
                 // regular-expression mode, and first_find_focus then moves focus to the replace
                 // box on Load. Multi-line selections are therefore interpreted as a pattern, not
                 // as literal text.
-                char[] chArray = { '\a', '\r', '\n', '\v', '\f', '\t', ' ' };
-                if (Editor.SelectedView.SelectedText.IndexOfAny(chArray) >= 0)
+                char[] breaks = { '\a', '\r', '\n', '\v', '\f', '\t', ' ' };
+                if (Editor.SelectedView.SelectedText.IndexOfAny(breaks) >= 0)
                 {
                     radioGroupSearchType.EditValue = "R";
                     FindOptions.SearchType = FindReplaceSearchType.RegularExpression;
@@ -258,7 +258,7 @@ namespace SyneTro
             return this.ReplaceText(ALL);
         }
 
-        private void mruEditFindText_EditValueChanging(object sender, ChangingEventArgs e)
+        private void memoEditFindText_EditValueChanging(object sender, ChangingEventArgs e)
         {
             dxErrorProvider.ClearErrors();
         }
@@ -269,9 +269,9 @@ namespace SyneTro
         /// </summary>
         private void simpleButtonChangeFindReplaceText_Click(object sender, EventArgs e)
         {
-            String text1 = memoEditFindText.Text;
+            String findText = memoEditFindText.Text;
             memoEditFindText.Text = memoEditReplaceText.Text;
-            memoEditReplaceText.Text = text1;
+            memoEditReplaceText.Text = findText;
 
         }
 
@@ -408,8 +408,8 @@ namespace SyneTro
 
         private void barButtonItemFindHistory_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var k = e.Item.Tag as FindHistory;
-            memoEditFindText.Text = k.FindString;
+            var history = e.Item.Tag as FindHistory;
+            memoEditFindText.Text = history.FindString;
         }
 
         private void simpleButtonReplaceHistory_Click(object sender, EventArgs e)
@@ -435,8 +435,8 @@ namespace SyneTro
 
         private void barButtonItemReplaceHistory_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var k = e.Item.Tag as FindHistory;
-            memoEditReplaceText.Text = k.FindString;
+            var history = e.Item.Tag as FindHistory;
+            memoEditReplaceText.Text = history.FindString;
         }
 
         /// <summary>

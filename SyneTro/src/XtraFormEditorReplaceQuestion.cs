@@ -26,13 +26,13 @@ namespace SyneTro
 
         private void simpleButtonFindNext_Click(object sender, EventArgs e)
         {
-            ActiproSoftware.SyntaxEditor.FindReplaceResultSet frrs = FindText.Invoke();
+            FindText.Invoke();
 
         }
 
         private void simpleButtonReplace_Click(object sender, EventArgs e)
         {
-            ActiproSoftware.SyntaxEditor.FindReplaceResultSet frrs = ReplaceTextOne();
+            ReplaceTextOne();
         }
 
         private void simpleButtonReplaceAll_Click(object sender, EventArgs e)

@@ -1436,15 +1436,15 @@ namespace SyneTro
 				}
                 else if (fileSize / 1024 >= 1 && fileSize / 1024 < 1024)
 				{
-					e.CellText = string.Format("{0:N}KB",(float)(fileSize/1024.0f));
+					e.CellText = string.Format("{0:N}KB",fileSize/1024.0f);
 				}
 				else if (fileSize / 1024 / 1024 >= 1 && fileSize / 1024 / 1024 < 1024)
 				{
-					e.CellText = string.Format("{0:N}MB",(float)(fileSize/1024.0f/1024.0f));
+					e.CellText = string.Format("{0:N}MB",fileSize/1024.0f/1024.0f);
 				}
 				else
 				{
-					e.CellText = string.Format("{0:N}GB",(float)(fileSize/1024.0f/1024.0f/1024.0f));
+					e.CellText = string.Format("{0:N}GB",fileSize/1024.0f/1024.0f/1024.0f);
 				}
 			}
 			if(e.Column.FieldName=="Permission")
@@ -2213,8 +2213,7 @@ namespace SyneTro
 					DownloadFile(fileName, currentDir, localDir,false);
 				}
 			}
-			string tt = string.Format("\"{0}\"",localDir);
-			System.Diagnostics.Process.Start("explorer.exe",tt);
+			System.Diagnostics.Process.Start("explorer.exe",string.Format("\"{0}\"",localDir));
 		}
 
 		private void barButtonItemUpload_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -1896,7 +1896,7 @@ namespace SyneTro
 					return false;
 			}
 
-			string remoteFile = GetRemoteFileFileName(fileName);
+			string remoteFile = GetRemoteFileName(fileName);
 			ftp.Rename(remoteFile, newFileName);
 			if(ftp.Server.HasError)
 			{
@@ -1969,7 +1969,7 @@ namespace SyneTro
 		/// Uses the same join rule as navigation: "" gives "name", and otherwise the result is
 		/// "dir/name".
 		/// </summary>
-		private string GetRemoteFileFileName(string fileName)
+		private string GetRemoteFileName(string fileName)
 		{
 			string remoteFile = null;
 			if(string.IsNullOrEmpty(currentDir))
@@ -2086,7 +2086,7 @@ namespace SyneTro
 
 					string fileName = treeListFiles.Nodes[i].GetValue("FileName") as string;
 					if(fileName=="..") continue;
-					string remoteFile = GetRemoteFileFileName(fileName);
+					string remoteFile = GetRemoteFileName(fileName);
 					// A failure in a checked row offers to stop. Rows after it are skipped only
 					// when the user declines.
 					if(FtpFilesInfo[fileName].isDirectory)
@@ -2105,7 +2105,7 @@ namespace SyneTro
 			else
 			{
 				string fileName = treeListFiles.FocusedNode.GetValue("FileName") as string;
-				string remoteFile = GetRemoteFileFileName(fileName);
+				string remoteFile = GetRemoteFileName(fileName);
 
 				if(FtpFilesInfo[fileName].isDirectory)
 					DeleteDirectory(currentDir,fileName);

@@ -20,16 +20,16 @@ namespace GarneZo {
         /// Unknown name gives -1: the lookup yields null, which is never stored.
         /// </summary>
         public int IndexOf(string id) { return IndexOf(this[id]); }
-        public int IndexOf(FtpFileInfo id) { return List.IndexOf(id); }
+        public int IndexOf(FtpFileInfo file) { return List.IndexOf(file); }
         /// <summary>
         /// Stops at the first rejected entry; earlier ones stay added.
         /// </summary>
-        public virtual void AddRange(FtpFileInfo[] servers) {
-            foreach(FtpFileInfo server in servers) Add(server);
+        public virtual void AddRange(FtpFileInfo[] files) {
+            foreach(FtpFileInfo file in files) Add(file);
         }
-        public virtual int Add(FtpFileInfo server) { return List.Add(server); }
-        public virtual void Insert(int position, FtpFileInfo server) { List.Insert(position, server); }
-        public virtual void Remove(FtpFileInfo server) { List.Remove(server); }
+        public virtual int Add(FtpFileInfo file) { return List.Add(file); }
+        public virtual void Insert(int position, FtpFileInfo file) { List.Insert(position, file); }
+        public virtual void Remove(FtpFileInfo file) { List.Remove(file); }
         /// <summary>
         /// Runs before the item enters the list; throwing here leaves list and table unchanged.
         /// </summary>

@@ -21,7 +21,7 @@ namespace GarneZo {
         /// Unknown ID gives -1, since the lookup yields null.
         /// </summary>
         public int IndexOf(string id) { return IndexOf(this[id]); }
-        public int IndexOf(FtpServer id) { return List.IndexOf(id); }
+        public int IndexOf(FtpServer server) { return List.IndexOf(server); }
         /// <summary>
         /// A duplicate midway stops the loop; servers before it remain.
         /// </summary>

@@ -671,8 +671,8 @@ namespace SyneTro
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Reload", -1, true, true, true, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("buttonEditPath.Properties.Buttons1"))), new DevExpress.Utils.KeyShortcut((System.Windows.Forms.Keys.R | System.Windows.Forms.Keys.Control)), resSerializableAppearanceObject2, "", null, null, true),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Home", -1, true, true, true, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("buttonEditPath.Properties.Buttons2"))), new DevExpress.Utils.KeyShortcut((System.Windows.Forms.Keys.H | System.Windows.Forms.Keys.Control)), resSerializableAppearanceObject3, "", null, null, true),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Root", -1, true, true, true, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("buttonEditPath.Properties.Buttons3"))), new DevExpress.Utils.KeyShortcut((System.Windows.Forms.Keys.OemPipe | System.Windows.Forms.Keys.Control)), resSerializableAppearanceObject4, "", null, null, true),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Favorite_Plus", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("buttonEditPath.Properties.Buttons4"))), new DevExpress.Utils.KeyShortcut((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.ShiftKey | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.F17 | System.Windows.Forms.Keys.Control)), resSerializableAppearanceObject5, "", null, null, true),
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Favorite_Minus", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("buttonEditPath.Properties.Buttons5"))), new DevExpress.Utils.KeyShortcut((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton | System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.ShiftKey | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.F17 | System.Windows.Forms.Keys.Control)), resSerializableAppearanceObject6, "", null, null, true),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Favorite_Plus", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("buttonEditPath.Properties.Buttons4"))), new DevExpress.Utils.KeyShortcut((System.Windows.Forms.Keys.Oemplus | System.Windows.Forms.Keys.Control)), resSerializableAppearanceObject5, "", null, null, true),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Favorite_Minus", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("buttonEditPath.Properties.Buttons5"))), new DevExpress.Utils.KeyShortcut((System.Windows.Forms.Keys.OemMinus | System.Windows.Forms.Keys.Control)), resSerializableAppearanceObject6, "", null, null, true),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Favorite", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("buttonEditPath.Properties.Buttons6"))), new DevExpress.Utils.KeyShortcut((System.Windows.Forms.Keys.D | System.Windows.Forms.Keys.Control)), resSerializableAppearanceObject7, "", null, null, true)});
 			this.buttonEditPath.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.buttonEditPath_Properties_ButtonClick);
 			this.buttonEditPath.Size = new System.Drawing.Size(755, 22);
@@ -1436,15 +1436,15 @@ namespace SyneTro
 				}
                 else if (fileSize / 1024 >= 1 && fileSize / 1024 < 1024)
 				{
-					e.CellText = string.Format("{0:N}KB",(float)(fileSize/1024.0f));
+					e.CellText = string.Format("{0:N}KB",fileSize/1024.0f);
 				}
 				else if (fileSize / 1024 / 1024 >= 1 && fileSize / 1024 / 1024 < 1024)
 				{
-					e.CellText = string.Format("{0:N}MB",(float)(fileSize/1024.0f/1024.0f));
+					e.CellText = string.Format("{0:N}MB",fileSize/1024.0f/1024.0f);
 				}
 				else
 				{
-					e.CellText = string.Format("{0:N}GB",(float)(fileSize/1024.0f/1024.0f/1024.0f));
+					e.CellText = string.Format("{0:N}GB",fileSize/1024.0f/1024.0f/1024.0f);
 				}
 			}
 			if(e.Column.FieldName=="Permission")
@@ -1896,7 +1896,7 @@ namespace SyneTro
 					return false;
 			}
 
-			string remoteFile = GetRemoteFileFileName(fileName);
+			string remoteFile = GetRemoteFileName(fileName);
 			ftp.Rename(remoteFile, newFileName);
 			if(ftp.Server.HasError)
 			{
@@ -1969,7 +1969,7 @@ namespace SyneTro
 		/// Uses the same join rule as navigation: "" gives "name", and otherwise the result is
 		/// "dir/name".
 		/// </summary>
-		private string GetRemoteFileFileName(string fileName)
+		private string GetRemoteFileName(string fileName)
 		{
 			string remoteFile = null;
 			if(string.IsNullOrEmpty(currentDir))
@@ -1996,7 +1996,7 @@ namespace SyneTro
 					ChangeDir("Reload");
 				else if(e.KeyCode==Keys.H)
 					ChangeDir("Home");
-				else if(e.KeyValue==220)
+				else if(e.KeyCode==Keys.OemPipe)
 					ChangeDir("Root");
 			}
 		}
@@ -2086,7 +2086,7 @@ namespace SyneTro
 
 					string fileName = treeListFiles.Nodes[i].GetValue("FileName") as string;
 					if(fileName=="..") continue;
-					string remoteFile = GetRemoteFileFileName(fileName);
+					string remoteFile = GetRemoteFileName(fileName);
 					// A failure in a checked row offers to stop. Rows after it are skipped only
 					// when the user declines.
 					if(FtpFilesInfo[fileName].isDirectory)
@@ -2105,7 +2105,7 @@ namespace SyneTro
 			else
 			{
 				string fileName = treeListFiles.FocusedNode.GetValue("FileName") as string;
-				string remoteFile = GetRemoteFileFileName(fileName);
+				string remoteFile = GetRemoteFileName(fileName);
 
 				if(FtpFilesInfo[fileName].isDirectory)
 					DeleteDirectory(currentDir,fileName);
@@ -2213,8 +2213,7 @@ namespace SyneTro
 					DownloadFile(fileName, currentDir, localDir,false);
 				}
 			}
-			string tt = string.Format("\"{0}\"",localDir);
-			System.Diagnostics.Process.Start("explorer.exe",tt);
+			System.Diagnostics.Process.Start("explorer.exe",string.Format("\"{0}\"",localDir));
 		}
 
 		private void barButtonItemUpload_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -252,6 +252,14 @@ namespace DevExpress.XtraBars
 				Control.Size = new Size(Editor.Right + 2, Editor.Height + 2);
 				Size = Control.Size;
 			}
+			/// <summary>Up and Down in a spin editor step its value, as outside a menu, instead of moving the menu's highlight.</summary>
+			protected override bool ProcessDialogKey(Keys keyData)
+			{
+				NumericUpDown spin = (Editor as SpinEdit)?.Spin;
+				if (spin == null || !spin.ContainsFocus || keyData != Keys.Up && keyData != Keys.Down) return base.ProcessDialogKey(keyData);
+				if (keyData == Keys.Up) spin.UpButton(); else spin.DownButton();
+				return true;
+			}
 		}
 		internal override ToolStripItem CreateUiCore(UiKind kind, BarItemLink link)
 		{

@@ -306,10 +306,12 @@ namespace DevExpress.XtraEditors
 	public class SpinEdit : BaseEdit
 	{
 		internal readonly NumericUpDown Spin = new NumericUpDown();
+		bool stepping;
 		public SpinEdit()
 		{
 			Hook(Spin);
-			Spin.ValueChanged += (s, e) => SetValue(Spin.Value, true);
+			// Mono raises ValueChanged (an arrow's step) before the box shows the new value: its old text is not read back then.
+			Spin.ValueChanged += (s, e) => { stepping = true; try { SetValue(Spin.Value, true); } finally { stepping = false; } };
 			SetValue(0m, false);
 			Height = Spin.PreferredHeight;
 		}
@@ -318,7 +320,7 @@ namespace DevExpress.XtraEditors
 		public override object EditValue
 		{
 			// What the box shows, within the limits, even before the focus leaves it (Mono may not take a one-key edit in).
-			get { decimal typed; if (decimal.TryParse(Spin.Text, out typed)) Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, typed)); return base.EditValue; }
+			get { decimal typed; if (!stepping && decimal.TryParse(Spin.Text, out typed)) Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, typed)); return base.EditValue; }
 			set { try { value = value == null ? null : (object)Convert.ToDecimal(value); } catch (Exception) { } base.EditValue = value; }
 		}
 		public decimal Value { get { return EditValue is decimal d ? d : 0m; } set { EditValue = value; } }

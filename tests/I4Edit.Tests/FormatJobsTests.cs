@@ -159,6 +159,18 @@ namespace I4Edit.Tests
                 spin.Text = "8";
                 Pump();
                 Assert.Equal(8, editor.Document.TabSize);
+                // A click on the box's up arrow steps on from the typed value; Down in the box of the open menu steps back.
+                Send(spin.Controls[0], 0x201, 1, 4 << 16 | 8);
+                Send(spin.Controls[0], 0x202, 0, 4 << 16 | 8);
+                Assert.Equal(9, editor.Document.TabSize);
+                var host = Field<System.Collections.Generic.List<ToolStripItem>>(item, "Uis").OfType<ToolStripControlHost>().First();
+                ((ToolStripDropDownItem)host.OwnerItem).ShowDropDown();
+                spin.Focus();
+                var down = Message.Create(spin.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
+                host.Owner.PreProcessMessage(ref down);
+                Pump();
+                Assert.Equal(8, editor.Document.TabSize);
+                host.Owner.Hide();
                 editor.SelectedView.TypeText("a\tb");
                 Assert.Equal(9, editor.Caret.CharacterColumn);
                 Click(main, "barButtonItemAutoConvertTabsToSpaces");

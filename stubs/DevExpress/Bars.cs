@@ -273,7 +273,13 @@ namespace DevExpress.XtraBars
 			Label label = new Label { AutoSize = true, Location = new Point(2, 4), BackColor = Color.Transparent };
 			Panel panel = new Panel { Height = editor.Height + 2, BackColor = Color.Transparent };
 			panel.Controls.Add(label); panel.Controls.Add(editor);
-			return new EditHost(label, editor, panel) { AutoSize = false };
+			EditHost host = new EditHost(label, editor, panel) { AutoSize = false };
+			// A menu that closes with its editor focused hands the keyboard back to the form's own control.
+			host.OwnerChanged += (s, e) =>
+			{
+				if (host.Owner is ToolStripDropDown menu) menu.Closed += (m, a) => { if (editor.ContainsFocus) Manager?.Form?.Focus(); };
+			};
+			return host;
 		}
 		internal override void ApplyState(ToolStripItem ui)
 		{

@@ -159,7 +159,8 @@ namespace I4Edit.Tests
                 spin.Text = "8";
                 Pump();
                 Assert.Equal(8, editor.Document.TabSize);
-                // A click on the box's up arrow steps on from the typed value; Down in the box of the open menu steps back.
+                // A click on the box's up arrow steps on from the typed value; Down in the box of the open menu steps back,
+                // and the closed menu leaves the keyboard to the document.
                 Send(spin.Controls[0], 0x201, 1, 4 << 16 | 8);
                 Send(spin.Controls[0], 0x202, 0, 4 << 16 | 8);
                 Assert.Equal(9, editor.Document.TabSize);
@@ -170,7 +171,8 @@ namespace I4Edit.Tests
                 host.Owner.PreProcessMessage(ref down);
                 Pump();
                 Assert.Equal(8, editor.Document.TabSize);
-                host.Owner.Hide();
+                ((ToolStripDropDown)host.Owner).Close();
+                Assert.True(editor.TextArea.Focused);
                 editor.SelectedView.TypeText("a\tb");
                 Assert.Equal(9, editor.Caret.CharacterColumn);
                 Click(main, "barButtonItemAutoConvertTabsToSpaces");
